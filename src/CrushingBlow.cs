@@ -1,0 +1,58 @@
+using UnityEngine;
+
+/// <summary>
+/// Damage card with separate formulas for the player and for an enemy.
+/// </summary>
+public class CrushingBlow : MonoBehaviour, IplayableCard
+{
+    private int totalValue;
+    public CardScriptableObject thisCard { get; set; }
+
+    public string GetCardDescription(bool player)
+    {
+        // The description uses the enemy's power when the card belongs to an enemy.
+        if (player)
+        {
+            GetTotal();
+        }
+        else
+        {
+            MonsterTotal();
+        }
+
+        string text = "Deal " + totalValue.ToString() + " damage;" + "\n<b>Weakness</b> 1";
+        return (text);
+    }
+
+    /// <summary>
+    /// UseCard always uses the player formula and damages the enemy, whichever side is passed in.
+    /// </summary>
+    public void UseCard(bool player)
+    {
+        GetTotal();
+        Damager.EnemyDamage(totalValue);
+        EffectManager.instance.SetEffect("weaken", true, 1);
+
+        thisCard = FightManager.instance.playedCard;
+
+    }
+
+    public int GetTotal()
+    {
+        // Example: power 3 gives 12. An enemy with power 3 gives 6 + 3 = 9.
+        totalValue = 4 * (PlayerManager.instance.playerStats.playerPower);
+        return totalValue;
+    }
+
+    public int MonsterTotal()
+    {
+        totalValue = 6 + GameManager.instance.currentEnemy.enemyPower;
+
+        return totalValue;
+    }
+
+    public void RemoveEffect()
+    {
+        Destroy(gameObject);
+    }
+}

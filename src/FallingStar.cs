@@ -1,0 +1,25 @@
+using UnityEngine;
+
+/// <summary>
+/// Offers to chase a falling star, which schedules its event again a few events later.
+/// </summary>
+public class FallingStar : MonoBehaviour
+{
+    public EventScriptableObject theFallenStar;
+
+    //Return this event to the event list, 1 - 3 events from now
+    public void GoAfterIt()
+    {
+        // Range is max-exclusive, so loc is 1, 2 or 3; with fewer than loc entries in eventOrder,
+        // Insert throws.
+        int loc = UnityEngine.Random.Range(1, 4);
+        GameManager.instance.eventOrder.Insert(loc, theFallenStar);
+        Leave();
+    }
+
+    //Go back to managing events
+    public void Leave()
+    {
+        EventManager.instance.Leave();
+    }
+}

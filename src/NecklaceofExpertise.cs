@@ -1,0 +1,26 @@
+using HeathenEngineering.Events;
+using HeathenEngineering.SteamworksIntegration.API;
+using HeathenEngineering.SteamworksIntegration.Steam;
+using Unity.Cloud.BugReporting.Plugin;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.PlayerLoop;
+using UnityEngine.SceneManagement;
+
+/// <summary>
+/// Adds one expertise while worn.
+/// </summary>
+public class NecklaceofExpertise : MonoBehaviour, IequipmentCard
+{
+    public void EquipEquipment()
+    {
+        PlayerManager.instance.playerStats.playerExpertise++;
+        
+    }
+
+    public void RemoveEquipment()
+    {
+        // Mirrors EquipEquipment.
+        PlayerManager.instance.playerStats.playerExpertise--;
+    }
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class ThiefsArmor : MonoBehaviour, IequipmentCard
+{
+    /// <summary>
+    /// Equipping and removing change no stats.
+    /// </summary>
+    public void EquipEquipment()
+    {
+
+    }
+
+    public void RemoveEquipment()
+    {
+        
+    }
+}
