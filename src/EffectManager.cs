@@ -52,6 +52,9 @@ public class EffectManager : MonoBehaviour
         }
     }
 
+    /// <summary>The form some cards call, naming the second argument callNow; it means playerPlayed.</summary>
+    public void SetEffect(string type, bool callNow, int amount, bool namedCall = false) => SetEffect(type, callNow, amount);
+
     /// <summary>
     /// Used to set an effect to the enemy or the player
     /// </summary>

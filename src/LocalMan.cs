@@ -84,7 +84,7 @@ public class LocalMan : MonoBehaviour
         return result;
     }
 
-    public string ToTranslate(string key, bool hasVal, int val)
+    public string ToTranslate(string key, bool hasVal = false, int val = 0)
     {
         string trans = LocalizationManager.GetTranslation(key);
         if(string.IsNullOrEmpty(trans))

@@ -169,7 +169,7 @@ public class SoundManager : MonoBehaviour
         }
     }
 
-    public void PlaySound(AudioClip clip, float volume)
+    public void PlaySound(AudioClip clip, float volume = 1f)
     {
         this.audioSources[2].PlayOneShot(clip, volume);
     }

@@ -247,7 +247,7 @@ public class SurvivalBuild : MonoBehaviour {
 		artifactItem.SetActive(false);
 
 		foreach (EquipmentScriptableObject eq in playerStats.survivalEquipment) {
-			if (eq.equipmentSlot == EquipmentSlot.Helm) {
+			if (eq.equipmentSlot == EquipmentSlot.Head) {
 				headItem.SetActive(true);
 				headItem.GetComponent<ItemCardBuilder>().BuildCard(eq);
 			}

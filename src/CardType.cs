@@ -1,0 +1,7 @@
+public enum CardType
+{
+    Attack,
+    Defend,
+    Skill,
+    Potion
+}

@@ -1,0 +1,6 @@
+public interface Iboon
+{
+    BoonScriptableObject thisboon { get; set; }
+    void SetBoon();
+    void EndEffect();
+}

@@ -1,0 +1,5 @@
+public interface IequipmentCard
+{
+    void EquipEquipment();
+    void RemoveEquipment();
+}

@@ -1,0 +1,4 @@
+public interface Iodyssey
+{
+    void SetupOdyssey();
+}

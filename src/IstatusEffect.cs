@@ -1,0 +1,6 @@
+public interface IstatusEffect
+{
+    void SetEffect(bool playerAffected);
+    void UpdateEffect();
+    void EndEffect();
+}

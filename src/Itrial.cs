@@ -1,0 +1,6 @@
+public interface Itrial
+{
+    TrialSo thisTrial { get; set; }
+    void SetUpTrial();
+    void TrialComplete();
+}

@@ -1,0 +1,6 @@
+public enum Stats
+{
+    Power,
+    Arcana,
+    Expertise
+}
