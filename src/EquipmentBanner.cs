@@ -1,3 +1,4 @@
+global using CurrentBanner = EquipmentBanner;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -6,6 +7,10 @@ using UnityEngine.UI;
 /// </summary>
 public class EquipmentBanner : MonoBehaviour
 {
+    /// <summary>
+    /// The banner shown last; callers reach it as CurrentBanner.instance.
+    /// </summary>
+    public static EquipmentBanner instance;
     public Image[] equipmentSlots;
 
     /// <summary>
@@ -14,6 +19,7 @@ public class EquipmentBanner : MonoBehaviour
     /// </summary>
     private void OnEnable()
     {
+        instance = this;
         for (int i = 0; i < equipmentSlots.Length; i++)
         {
             if (PlayerManager.instance.playerStats.playerEquipment[i] != null)

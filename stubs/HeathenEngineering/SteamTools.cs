@@ -7,6 +7,8 @@ namespace HeathenEngineering.SteamTools
     public class SteamAchievementData : ScriptableObject
     {
         public string achievementId;
+        public bool IsAchieved;
+        public void Unlock() => IsAchieved = true;
     }
 
     public class SteamIntStatData : ScriptableObject

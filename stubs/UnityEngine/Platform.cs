@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text.Json;
 using System.Text.Json.Serialization.Metadata;
@@ -189,6 +190,17 @@ namespace UnityEngine
         public static string ToJson(object obj, bool prettyPrint) => obj == null ? "" : JsonSerializer.Serialize(obj, obj.GetType(), prettyPrint ? pretty : options);
         public static T FromJson<T>(string json) => JsonSerializer.Deserialize<T>(json, options);
         public static object FromJson(string json, Type type) => JsonSerializer.Deserialize(json, type, options);
+        /// <summary>Reads the JSON into an existing object: the fields it names are set, the rest are kept.</summary>
+        public static void FromJsonOverwrite(string json, object objectToOverwrite)
+        {
+            Type type = objectToOverwrite.GetType();
+            object read = JsonSerializer.Deserialize(json, type, options);
+            foreach (string field in JsonDocument.Parse(json).RootElement.EnumerateObject().Select(p => p.Name))
+            {
+                FieldInfo f = type.GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                f?.SetValue(objectToOverwrite, f.GetValue(read));
+            }
+        }
     }
 
     public static class Resources

@@ -23,7 +23,11 @@ namespace UnityEngine
     }
 
     public class Font : Object { }
-    public class Material : Object { }
+    public class Material : Object
+    {
+        readonly Dictionary<string, Texture> textures = new Dictionary<string, Texture>();
+        public void SetTexture(string name, Texture value) => textures[name] = value;
+    }
 
     public class Renderer : Component
     {
