@@ -57,6 +57,8 @@ namespace UnityEngine
             endOfFrame.Clear();
             Time.Reset();
             Input.EndFrame();
+            PlayerPrefs.Forget();
+            Application.isQuitting = false;
         }
 
         public static IEnumerable<GameObject> AllObjects()
@@ -108,14 +110,17 @@ namespace UnityEngine
             return hooks[(type, name)] = m;
         }
 
-        /// <summary>Calls a parameterless method by name, as the engine calls its messages; a routine it returns runs as a coroutine.</summary>
+        /// <summary>
+        /// Calls a parameterless method by name, as the engine calls its messages; a routine it returns
+        /// runs as a coroutine. An exception is logged and the other scripts go on, as in the engine.
+        /// </summary>
         internal static object CallHook(MonoBehaviour b, string name)
         {
             MethodInfo m = Hook(b.GetType(), name);
             if (m == null) return null;
             object result;
             try { result = m.Invoke(b, null); }
-            catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
+            catch (TargetInvocationException e) { Debug.LogException(e.InnerException); return null; }
             if (result is IEnumerator routine && name != "StartCoroutine") return StartCoroutine(b, routine);
             return result;
         }
@@ -255,7 +260,12 @@ namespace UnityEngine
             Input.EndFrame();
             foreach (var d in toDestroy.ToArray())
                 if (d.at <= Time.time) { toDestroy.Remove(d); DestroyNow(d.obj); }
-            foreach (Action a in endOfFrame.ToArray()) { endOfFrame.Remove(a); a(); }
+            foreach (Action a in endOfFrame.ToArray())
+            {
+                endOfFrame.Remove(a);
+                try { a(); }
+                catch (Exception e) { Debug.LogException(e); }
+            }
         }
 
         /// <summary>Runs frames for that much game time.</summary>
@@ -353,7 +363,10 @@ namespace UnityEngine
             while (!done && stack.Count > 0)
             {
                 IEnumerator top = stack.Peek();
-                if (!top.MoveNext()) { stack.Pop(); continue; }
+                bool more;
+                try { more = top.MoveNext(); }
+                catch (Exception e) { Debug.LogException(e); break; }
+                if (!more) { stack.Pop(); continue; }
                 object current = top.Current;
                 if (current is IEnumerator nested) { stack.Push(nested); continue; }
                 waiting = WaitFor(current);

@@ -106,7 +106,7 @@ namespace UnityEngine
             return Path.Combine(Directory.GetCurrentDirectory(), "assets");
         }
 
-        public static bool isQuitting { get; private set; }
+        public static bool isQuitting { get; internal set; }
         public static string lastOpenedURL { get; private set; }
         public static bool isEditor => false;
         public static string version => "1.0";
@@ -122,6 +122,7 @@ namespace UnityEngine
         public static void Log(object message) => output.WriteLine(message);
         public static void LogWarning(object message) => output.WriteLine("Warning: " + message);
         public static void LogError(object message) => output.WriteLine("Error: " + message);
+        public static void LogException(Exception exception) => output.WriteLine(exception);
     }
 
     public enum CursorMode { Auto, ForceSoftware }

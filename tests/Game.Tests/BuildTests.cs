@@ -9,8 +9,8 @@ public class BuildTests : World
         LocalMan local = Make<LocalMan>("LocalMan");
         local.gameObject.SetActive(true);
 
-        Assert.Equal("Deal 7 damage.", LocalMan.instance.ToTranslate("Deal_damage", true, 7));
-        Assert.Equal("Deal {total_value} damage.", LocalMan.instance.ToTranslate("Deal_damage"));
+        Assert.Equal("Deal 7 damage", LocalMan.instance.ToTranslate("Deal_damage", true, 7));
+        Assert.Equal("Deal {total_value} damage", LocalMan.instance.ToTranslate("Deal_damage"));
         Assert.Equal("No_such_term", LocalMan.instance.ToTranslate("No_such_term", false));
     }
 

@@ -11,8 +11,12 @@ public abstract class World : IDisposable
 {
     protected readonly string saveFolder = Path.Combine(Path.GetTempPath(), "cardgame-tests", Guid.NewGuid().ToString("N"));
 
+    /// <summary>What the scripts logged; an exception a script threw is logged here, as the engine logs it.</summary>
+    protected readonly StringWriter log = new StringWriter();
+
     protected World()
     {
+        Debug.output = log;
         Engine.Reset();
         Directory.CreateDirectory(saveFolder);
         Application.persistentDataPath = saveFolder;
@@ -21,6 +25,7 @@ public abstract class World : IDisposable
     public void Dispose()
     {
         Engine.Reset();
+        Assert.DoesNotContain("   at ", log.ToString());
         Directory.Delete(saveFolder, true);
     }
 

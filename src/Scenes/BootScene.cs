@@ -1,0 +1,73 @@
+using UnityEngine;
+using UnityEngine.Audio;
+using UnityEngine.EventSystems;
+
+/// <summary>
+/// The first scene: the persistent managers, each kept across scenes by DontDestroy and handed the
+/// game's data, and PreLoade, which applies the saved settings and loads the main menu.
+/// </summary>
+public static class BootScene
+{
+    public const string version = "1.0";
+
+    public static void Build()
+    {
+        GameData data = GameData.Build();
+        Transform root = null;
+        T Keep<T>(System.Action<T> set = null, bool blanks = true) where T : Component
+        {
+            T c = SceneKit.Add(typeof(T).Name, root, set, blanks);
+            c.gameObject.AddComponent<DontDestroy>();
+            return c;
+        }
+
+        Keep<GameManager>(g =>
+        {
+            g.eventDatabase = data.events;
+            g.EnemeyDatabase = data.enemies;
+            g.classDatabase = data.classes;
+            g.mapDatabase = data.maps;
+            g.trialDatabase = data.trials;
+            g.odysseyDatabase = data.odysseys;
+            g.versionNumber = version;
+        }, false);
+        Keep<SaveLoad>();
+        Keep<LocalMan>(l => l.defaultLanguage = "English.json");
+        Keep<SoundManager>(s =>
+        {
+            s.audioSources = new[] { s.gameObject.AddComponent<AudioSource>(), s.gameObject.AddComponent<AudioSource>(), s.gameObject.AddComponent<AudioSource>() };
+            s.audioMixer = new AudioMixer { name = "Mixer" };
+            s.MusicDatabase = data.music;
+        });
+        Keep<ScoreManager>();
+        Keep<Timer>();
+        EventSystem events = Keep<EventSystem>();
+        Keep<InputManager>(i => i.eventSystem = events);
+        Keep<PlayerManager>(p =>
+        {
+            p.playerStats = data.playerStats;
+            p.PlayerProgress = data.playerProgress;
+        });
+        Keep<CardManager>(c =>
+        {
+            c.CardDatabase = data.cards;
+            c.PotionDatabase = data.potions;
+        });
+        Keep<EquipmentManager>(e => e.itemDatabase = data.items);
+        Keep<BoonManager>(b => b.boonDatabase = data.boons);
+        Keep<ResetManager>(r =>
+        {
+            r.cardDatabase = data.cards;
+            r.potionDatabase = data.potions;
+            r.itemDatabase = data.items;
+            r.enemyDatabase = data.enemies;
+            r.classDatabase = data.classes;
+            r.eventDatabase = data.events;
+        });
+        Keep<AchievmentManager>(a => a.achievementDatabase = data.achievements);
+        UnlockUI unlockUI = Keep<UnlockUI>();
+        unlockUI.gameObject.SetActive(false);
+        Keep<UnlockManager>(u => u.unlockUI = unlockUI);
+        SceneKit.Add<PreLoade>("PreLoade", root);
+    }
+}

@@ -1,0 +1,74 @@
+using System;
+using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.UI;
+
+/// <summary>
+/// What the scene builders share: objects under a parent, components wired as GameData wires
+/// prefabs, and the widgets a player clicks. Only the objects and references the scripts need are
+/// made; nothing is drawn.
+/// </summary>
+public static class SceneKit
+{
+    /// <summary>Every scene the scripts load, by the name they load it under.</summary>
+    public static void Register()
+    {
+        Engine.sceneBuilders["Boot"] = BootScene.Build;
+        Engine.sceneBuilders["DemoStartScene"] = StartMenuScene.Build;
+        Engine.sceneBuilders["StartScene"] = StartMenuScene.Build;
+    }
+
+    public static GameObject Obj(string name, Transform parent, bool active = true)
+    {
+        GameObject go = new GameObject(name);
+        go.transform.SetParent(parent, false);
+        go.SetActive(active);
+        return go;
+    }
+
+    /// <summary>
+    /// A component on a new object, with its fields set before the engine wakes it, its events
+    /// wired, and blanks for the references left unset where it needs them.
+    /// </summary>
+    public static T Add<T>(string name, Transform parent, Action<T> set = null, bool blanks = true) where T : Component
+    {
+        T c = Obj(name, parent).AddComponent<T>();
+        set?.Invoke(c);
+        GameData.current.Wire(c);
+        return blanks ? Blanks.Fill(c) : c;
+    }
+
+    public static Text Label(string name, Transform parent, string text)
+    {
+        Text label = Obj(name, parent).AddComponent<Text>();
+        label.text = text;
+        return label;
+    }
+
+    /// <summary>A button with its label, calling onClick as the scene's button would.</summary>
+    public static Button Button(string name, Transform parent, string text, UnityAction onClick)
+    {
+        GameObject go = Obj(name, parent);
+        go.AddComponent<Image>();
+        Button button = go.AddComponent<Button>();
+        button.onClick.AddListener(onClick);
+        Label("Label", go.transform, text);
+        return button;
+    }
+
+    public static Toggle Toggle(string name, Transform parent, string text)
+    {
+        GameObject go = Obj(name, parent);
+        Label("Label", go.transform, text);
+        return go.AddComponent<Toggle>();
+    }
+
+    public static Slider Slider(string name, Transform parent, float min, float max, UnityAction<float> onValueChanged)
+    {
+        Slider slider = Obj(name, parent).AddComponent<Slider>();
+        slider.minValue = min;
+        slider.maxValue = max;
+        slider.onValueChanged.AddListener(onValueChanged);
+        return slider;
+    }
+}
