@@ -139,6 +139,7 @@ public class Host
             {
                 case Text t when t.text != "": parts.Add("\"" + t.text + "\""); break;
                 case Image i when i.sprite != null: parts.Add("<" + i.sprite.name + ">"); break;
+                case SpriteRenderer r when r.sprite != null: parts.Add("<" + r.sprite.name + (r.color == Color.white ? ">" : ", dim>")); break;
                 case Button b: parts.Add(b.interactable ? "[button]" : "[button, locked]"); break;
                 case Toggle t: parts.Add(t.isOn ? "[on]" : "[off]"); break;
                 case Slider s: parts.Add("[" + s.value.ToString(CultureInfo.InvariantCulture) + "]"); break;

@@ -23,7 +23,7 @@ public partial class GameData
         boons.allBoons = new List<BoonScriptableObject>();
 
         // The status box some curses put in the fight's effect area.
-        GameObject fightBox = Prefab("EffectBox", typeof(EffectBox));
+        GameObject fightBox = effectBox;
 
         List<BoonScriptableObject> pc = boons.positiveCommonBoon;
         Boon(pc, "Lucky", "Lucky", "+1 luck", true);
@@ -120,7 +120,7 @@ public partial class GameData
             if (script == "MercenaryBoon" || script == "MysteriousEggboon" || script == "ParasiticBond" ||
                 script == "WeakenedNegative" || script == "ScryingItemBoon")
             {
-                Wire(boon.boonObject.AddComponent<EffectBox>());
+                AddEffectBox(boon.boonObject);
             }
             SetData(boon.boonObject, "fightBox", fightBox);
             list.Add(boon);

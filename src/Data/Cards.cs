@@ -63,6 +63,46 @@ public partial class GameData
         cards.allCards.Add(Card(typeof(CullTheLiving), R.Common, attack: true, effects: Fx(E.attack), keywords: Kw("negative")));
         cards.allCards.Add(Card(typeof(SpreadtheBight), R.Common));
 
+        // The attack and defence cards of the starting decks, and more player cards, appended so the
+        // positions above stay where saves left them.
+        Pool(cards, Card(typeof(Slash), R.Common, attack: true, stats: St(S.Power), effects: Fx(E.attack)));
+        Pool(cards, Card(typeof(ShieldsUp), R.Common, defend: true, stats: St(S.Power), effects: Fx(E.defend)));
+        Pool(cards, Card(typeof(Defend), R.Common, defend: true, effects: Fx(E.defend)));
+        Pool(cards, Card(typeof(Hit), R.Common, attack: true, stats: St(S.Power, S.Expertise), effects: Fx(E.attack)));
+        Pool(cards, Card(typeof(Bash), R.Common, attack: true, stats: St(S.Power), effects: Fx(E.attack)));
+        Pool(cards, Card(typeof(Parry), R.Common, defend: true, stats: St(S.Power, S.Expertise), effects: Fx(E.defend)));
+        Pool(cards, Card(typeof(Ping), R.Common, attack: true, stats: St(S.Expertise, S.Arcana), effects: Fx(E.attack)));
+        Pool(cards, Card(typeof(Sidestep), R.Common, defend: true, stats: St(S.Expertise), effects: Fx(E.defend)));
+        Pool(cards, Card(typeof(ThrowingStar), R.Common, attack: true, stats: St(S.Expertise, S.Power), effects: Fx(E.attack)));
+        Pool(cards, Card(typeof(PoisonDart), R.Uncommon, attack: true, stats: St(S.Expertise), effects: Fx(E.attack, E.poison)));
+        Pool(cards, Card(typeof(MagicMissile), R.Common, attack: true, stats: St(S.Arcana), effects: Fx(E.attack)));
+        Pool(cards, Card(typeof(MageArmor), R.Common, defend: true, stats: St(S.Arcana), effects: Fx(E.defend)));
+        Pool(cards, Card(typeof(FireBolt), R.Common, attack: true, stats: St(S.Arcana), effects: Fx(E.attack, E.burn)));
+        Pool(cards, Card(typeof(Frostbolt), R.Uncommon, consumable: true, stats: St(S.Arcana), effects: Fx(E.frost, E.consume)));
+        Pool(cards, Card(typeof(PaladinHolyLight), R.Common, attack: true, stats: St(S.Arcana), effects: Fx(E.attack)));
+        Pool(cards, Card(typeof(ShieldOfFaith), R.Common, defend: true, stats: St(S.Arcana), effects: Fx(E.defend)));
+
+        // The Gambler's Loaded Deck card; LoadedDeck knows it by the name "Loaded Deck".
+        cards.allCards.Add(Card(typeof(LoadedDeckCard), R.Rare, cost: 0, cardName: "Loaded Deck"));
+
+        // More enemy cards, in allCards only.
+        cards.allCards.Add(Card(typeof(Bite), R.Common, attack: true, stats: St(S.Power, S.Expertise), effects: Fx(E.attack)));
+        cards.allCards.Add(Card(typeof(Club), R.Common, attack: true, stats: St(S.Power), effects: Fx(E.attack)));
+        cards.allCards.Add(Card(typeof(Slam), R.Common, attack: true, stats: St(S.Power), effects: Fx(E.attack)));
+        cards.allCards.Add(Card(typeof(Stomp), R.Common, attack: true, stats: St(S.Power), effects: Fx(E.attack)));
+        cards.allCards.Add(Card(typeof(Scratch), R.Common, attack: true, stats: St(S.Power), effects: Fx(E.attack, E.bleed)));
+        cards.allCards.Add(Card(typeof(WolfSwipe), R.Common, attack: true, stats: St(S.Expertise), effects: Fx(E.attack, E.bleed)));
+        cards.allCards.Add(Card(typeof(HardenedSkin), R.Common, defend: true, stats: St(S.Power), effects: Fx(E.defend)));
+        cards.allCards.Add(Card(typeof(Withdraw), R.Common, defend: true, stats: St(S.Power, S.Arcana), effects: Fx(E.defend)));
+        cards.allCards.Add(Card(typeof(Cower), R.Common, defend: true, effects: Fx(E.defend)));
+        cards.allCards.Add(Card(typeof(Glower), R.Common, defend: true, stats: St(S.Expertise), effects: Fx(E.defend)));
+        // The Goblin's retreat and The Lost's buffs.
+        cards.allCards.Add(Card(typeof(CowardsRetreat), R.Common, defend: true, stats: St(S.Expertise), effects: Fx(E.defend)));
+        foreach (Type buff in new[] { typeof(LostCrit), typeof(LostDefense), typeof(LostFirstStrike), typeof(LostFortify), typeof(LostRegen) })
+        {
+            cards.allCards.Add(Card(buff, R.Common));
+        }
+
         // Potions. "Consumed" potions are used up for the fight; "Destroyed" ones leave the deck.
         Pool(potions, Potion(typeof(Antidote), R.Common, consumable: true, effects: Fx(E.cleanse, E.consume)));
         Pool(potions, Potion(typeof(FireWardElixir), R.Common, consumable: true, effects: Fx(E.cleanse, E.consume)));
@@ -106,6 +146,8 @@ public partial class GameData
             c.cardKeywords = new List<string>(keywords ?? new string[0]);
             c.cardImage = Art<UnityEngine.Sprite>(name);
             c.cardEffectObject = Prefab(name, script);
+            // Cards that stay on as a lasting effect show it in their own box.
+            AddEffectBox(c.cardEffectObject);
             return c;
         }
 

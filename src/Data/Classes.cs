@@ -18,82 +18,81 @@ public partial class GameData
         classes.LockedClasses = new List<ClassScriptableObject>();
         classes.allClasses = new List<ClassScriptableObject>();
 
-        // A class power whose script is not in the build yet has powerObj null; the comment names
-        // the script. Level texts follow the values in each script's comments.
+        // Level texts follow the values in each power script's comments.
         ClassScriptableObject paladin = Class("Paladin", 2, 2, 1, 12,
-            Powers("Lay On Hands", null /* LayOnHands */,
+            Powers("Lay On Hands", Prefab("LayOnHands", typeof(LayOnHands)),
                 "Cards that heal restore 6 more health", "Cards that heal restore 20 more health", "Cards that heal restore 50 more health"),
-            DeckOf("PreciseStrike", 3, "ArrowOfLight", 2, "Cleanse", 2, "DestroyShields", 1),
+            DeckOf("PaladinHolyLight", 3, "Slash", 1, "ShieldOfFaith", 3, "Defend", 1, "Cleanse", 1, "ArrowOfLight", 1),
             DeckOf("Antidote", 1), "Every third run won or lost unlocks the next class");
         ClassScriptableObject wizard = Class("Wizard", 1, 3, 1, 12,
-            Powers("Energy Conduit", null /* EnergyConduit */,
+            Powers("Energy Conduit", Prefab("EnergyConduit", typeof(EnergyConduit)),
                 "Gain critical 3 at the start of each fight", "Gain critical 6 at the start of each fight", "Gain critical 12 at the start of each fight"),
-            DeckOf("ArrowOfLight", 3, "PhantomShuriken", 2, "FireMastery", 1, "RealForeshadow", 1, "Cleanse", 1),
+            DeckOf("MagicMissile", 4, "MageArmor", 3, "FireBolt", 1, "RealForeshadow", 1, "Cleanse", 1),
             DeckOf("EnergyPotion", 1), "");
         ClassScriptableObject thief = Class("Thief", 1, 1, 3, 12,
             Powers("Five Finger Discount", Prefab("FiveFingerdiscount", typeof(FiveFingerdiscount)),
                 "Moderate discount in cities (10%)", "Larger discount in cities (20%)", "Large discount in cities (35%)"),
-            DeckOf("Filch", 2, "PhantomShuriken", 2, "PreciseStrike", 2, "RealForeshadow", 1, "DestroyShields", 1),
+            DeckOf("Ping", 3, "PoisonDart", 1, "Sidestep", 3, "Filch", 1, "RealForeshadow", 1, "DestroyShields", 1),
             DeckOf("Antidote", 1), "");
         ClassScriptableObject warrior = Class("Warrior", 3, 1, 1, 12,
-            Powers("One Punch", null /* OnePunchPower */,
+            Powers("One Punch", Prefab("OnePunchPower", typeof(OnePunchPower)),
                 "Gain Strengthen 10 every turn", "Gain Strengthen 10 every turn", "Gain Strengthen 10 every turn"),
-            DeckOf("PreciseStrike", 4, "SpectralStrike", 2, "DestroyShields", 1, "Cleanse", 1),
+            DeckOf("Slash", 4, "ShieldsUp", 3, "Hit", 1, "Defend", 1, "DestroyShields", 1),
             DeckOf("FireWardElixir", 1), "");
         ClassScriptableObject elementalist = Class("Elementalist", 1, 3, 1, 12,
-            Powers("Elemental Roulette", null /* ElementalRoulete */,
+            Powers("Elemental Roulette", Prefab("ElementalRoulete", typeof(ElementalRoulete)),
                 "At the start of each fight gain fortify 3, burn 6 or frost 2 at random",
                 "At the start of each fight gain fortify 4, burn 15 or frost 6 at random",
                 "At the start of each fight gain fortify 5, burn 30 or frost 15 at random"),
-            DeckOf("ArrowOfLight", 2, "PhantomShuriken", 2, "FireMastery", 2, "Cleanse", 1, "RealForeshadow", 1),
+            DeckOf("FireBolt", 2, "MagicMissile", 2, "MageArmor", 3, "Frostbolt", 1, "FireMastery", 1, "Cleanse", 1),
             DeckOf("FrostWardElixir", 1), "Every third run won or lost unlocks the next class");
         ClassScriptableObject assassin = Class("Assassin", 1, 1, 3, 12,
-            Powers("Hit List", null /* HitList */,
+            Powers("Hit List", Prefab("HitList", typeof(HitList)),
                 "Gain 1 expertise for every 10 Assassinate cards", "Gain 1 expertise for every 8 Assassinate cards", "Gain 1 expertise for every 6 Assassinate cards"),
-            DeckOf("PhantomShuriken", 3, "PreciseStrike", 2, "Filch", 1, "DestroyShields", 1, "RealForeshadow", 1),
+            DeckOf("Ping", 2, "ThrowingStar", 1, "PoisonDart", 1, "Sidestep", 3, "Filch", 1, "DestroyShields", 1, "RealForeshadow", 1),
             DeckOf("Antidote", 1), "Every third run won or lost unlocks the next class");
         ClassScriptableObject barbarian = Class("Barbarian", 3, 1, 1, 12,
-            Powers("Toxicity", null /* ToxicityClassPower */,
+            Powers("Toxicity", Prefab("ToxicityClassPower", typeof(ToxicityClassPower)),
                 "Add poison 1 every card played", "Add poison 1 every card played", "Add poison 1 every card played"),
-            DeckOf("PreciseStrike", 3, "SpectralStrike", 2, "Fury", 1, "DestroyShields", 1, "Cleanse", 1),
+            DeckOf("Slash", 3, "Bash", 1, "ShieldsUp", 3, "Fury", 1, "DestroyShields", 1, "Cleanse", 1),
             DeckOf("EnergyPotion", 1), "Every third run won or lost unlocks the next class");
         ClassScriptableObject gambler = Class("Gambler", 2, 1, 2, 12,
-            Powers("Loaded Deck", null /* LoadedDeck */,
+            Powers("Loaded Deck", LoadedDeckPower(),
                 "Start each fight with a free card in hand", "Start each fight with a better free card in hand", "Start each fight with the best free card in hand"),
-            DeckOf("PreciseStrike", 2, "PhantomShuriken", 2, "Filch", 2, "RealForeshadow", 1, "DestroyShields", 1),
+            DeckOf("Slash", 2, "Ping", 2, "Sidestep", 2, "Defend", 1, "Filch", 1, "RealForeshadow", 1, "DestroyShields", 1),
             DeckOf("EnergyPotion", 1), "Every third run won or lost unlocks the next class");
         ClassScriptableObject alchemist = Class("Alchemist", 1, 2, 2, 12,
             Powers("Endless Brew", Prefab("EndlessBrew", typeof(EndlessBrew)),
                 "Gain a common potion at the start of each fight",
                 "Gain a potion at the start of each fight: 60% common, 40% uncommon",
                 "Gain a potion at the start of each fight: 40% common, 50% uncommon, 10% rare"),
-            DeckOf("ArrowOfLight", 2, "PhantomShuriken", 2, "FireMastery", 1, "Cleanse", 2, "RealForeshadow", 1),
+            DeckOf("MagicMissile", 3, "Ping", 1, "MageArmor", 3, "Cleanse", 2, "RealForeshadow", 1),
             DeckOf("Antidote", 1, "EnergyPotion", 1), "Every third run won or lost unlocks the next class");
         ClassScriptableObject champion = Class("Champion", 2, 1, 2, 12,
-            Powers("Iron Maiden", null /* IronMaidenPower */,
+            Powers("Iron Maiden", Prefab("IronMaidenPower", typeof(IronMaidenPower)),
                 "Can not attack; gain reinforce 6 at the start of each fight", "Can not attack; gain reinforce 6 at the start of each fight", "Can not attack; gain reinforce 6 at the start of each fight"),
-            DeckOf("PreciseStrike", 3, "SpectralStrike", 2, "DestroyShields", 2, "Cleanse", 1),
+            DeckOf("Slash", 2, "ShieldsUp", 3, "Parry", 2, "Defend", 1, "DestroyShields", 1, "Cleanse", 1),
             DeckOf("FireWardElixir", 1), "Defeat the Champion in its event");
         ClassScriptableObject farmer = Class("Farmer", 2, 1, 2, 12,
             Powers("Till The Earth", Prefab("TillTheEarth", typeof(TillTheEarth)),
                 "Gain 50 gold at the start of each fight", "Gain 100 gold at the start of each fight", "Gain 225 gold at the start of each fight"),
-            DeckOf("PreciseStrike", 3, "Filch", 3, "Cleanse", 1, "DestroyShields", 1),
+            DeckOf("Slash", 3, "Hit", 1, "Defend", 2, "ShieldsUp", 1, "Filch", 2, "Cleanse", 1),
             DeckOf("Antidote", 1), "Unlock the Champion and win a run with it");
         ClassScriptableObject king = Class("The King", 2, 2, 2, 12,
             Powers("King's Tribute", Prefab("KingPower", typeof(KingPower)),
                 "Gain 100 gold on the first visit to a city", "Gain 250 gold on the first visit to a city", "Gain 500 gold on the first visit to a city"),
-            DeckOf("PreciseStrike", 3, "ArrowOfLight", 2, "Filch", 1, "DestroyShields", 1, "Cleanse", 1),
+            DeckOf("Slash", 2, "PaladinHolyLight", 1, "ShieldOfFaith", 2, "Defend", 1, "Filch", 1, "DestroyShields", 1, "Cleanse", 1),
             DeckOf("EnergyPotion", 1), "Beat the King's quest trial on hard");
         // ChampionOfFlame and ChampionOfFrost: "4 + 6 = 10 vitality" on hard, so the class starts at 4.
         ClassScriptableObject flame = Class("Champion of Flame", 1, 3, 1, 4,
-            Powers("Flame Of Power", null /* FlameOfPower */,
+            Powers("Flame Of Power", Prefab("FlameOfPower", typeof(FlameOfPower)),
                 "Attack cards add burn 1", "Attack cards add burn 3", "Attack cards add burn 6"),
-            DeckOf("ArrowOfLight", 3, "FireMastery", 2, "PhantomShuriken", 2, "Cleanse", 1),
+            DeckOf("FireBolt", 4, "MageArmor", 3, "FireMastery", 1, "Cleanse", 1),
             DeckOf("FireWardElixir", 1), "Beat the Champion of Flame trial on hard");
         ClassScriptableObject frost = Class("Champion of Frost", 1, 3, 1, 4,
-            Powers("Frost Hand", null /* FrostHand */,
+            Powers("Frost Hand", Prefab("FrostHand", typeof(FrostHand)),
                 "Every card played adds frost 1", "Every card played adds frost 2", "Every card played adds frost 3"),
-            DeckOf("ArrowOfLight", 3, "PhantomShuriken", 3, "RealForeshadow", 1, "Cleanse", 1),
+            DeckOf("MagicMissile", 4, "MageArmor", 3, "Frostbolt", 1, "Cleanse", 1),
             DeckOf("FrostWardElixir", 1), "Beat the Champion of Frost trial on hard");
 
         // Wizard first: the character select screen opens on index 0 and names index 1 next.
@@ -144,6 +143,15 @@ public partial class GameData
             }
             return levels;
         }
+    }
+
+    /// <summary>The Gambler's power with the Loaded Deck card for each of its levels.</summary>
+    GameObject LoadedDeckPower()
+    {
+        GameObject prefab = Prefab("LoadedDeck", typeof(LoadedDeck));
+        LoadedDeck power = prefab.GetComponent<LoadedDeck>();
+        power.loadeddeck = power.loadeddeckTwo = power.loadeddeckThree = cards.allCards.Find(x => x.cardName == "Loaded Deck");
+        return prefab;
     }
 
     PowerScriptableObject PowerAsset(string assetName, string powerName, string powerDesc, GameObject powerObj)

@@ -1,12 +1,15 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 
 /// <summary>
-/// One event asset for each of the 76 event panel scripts. The event scripts are left out of the
-/// build until EventManager exists, so they are named here and found at run time: an event joins
-/// its list when its script enters the build. Follow-up events, which only another event (or a
-/// potion) puts into the event order, are in allEvents alone.
+/// One event asset for each of the 77 event panel scripts, named here and found at run time: an
+/// event joins its list when its script enters the build. Follow-up events, which only another
+/// event (or a potion) puts into the event order, are in allEvents alone. Each panel prefab carries
+/// the card and item faces its script builds into, each on the page that shows it, its drop tables
+/// (the outcomes its script tests for, equally weighted) and its enemies, cards and gear, taken
+/// from the working sets; every other page is a blank placeholder.
 /// </summary>
 public partial class GameData
 {
@@ -16,6 +19,135 @@ public partial class GameData
         events.UnlockedEventDatabase = new List<EventScriptableObject>();
         events.LockedEventDatabase = new List<EventScriptableObject>();
         events.allEvents = new List<EventScriptableObject>();
+
+        // Shared prefabs the panels instantiate: a card and an item face that can be clicked, and the
+        // dialogue that asks which piece of gear to keep when the slot is taken.
+        Transform templates = GameObject.CreateAsset("EventTemplates").transform;
+        GameObject cardButton = SceneKit.CardFace("CardPrefab", templates).gameObject;
+        cardButton.AddComponent<UnityEngine.UI.Button>();
+        GameObject itemButton = SceneKit.ItemFace("EquipmentPrefab", templates).gameObject;
+        itemButton.AddComponent<UnityEngine.UI.Button>();
+        GameObject equipDialogue = SceneKit.Obj("EquipDialogue", templates);
+        Type dialogueType = typeof(GameData).Assembly.GetType("EquipDialogue");
+        if (dialogueType != null)
+        {
+            Component dialogue = Wire(equipDialogue.AddComponent(dialogueType));
+            Set(dialogue, "newEquipment", SceneKit.ItemFace("newEquipment", equipDialogue.transform).gameObject);
+            Set(dialogue, "oldEquipment", SceneKit.ItemFace("oldEquipment", equipDialogue.transform).gameObject);
+            Blanks.Fill(dialogue);
+        }
+
+        // What each panel needs beyond blank pages, by script.
+        Dictionary<string, Action<Component>> parts = new Dictionary<string, Action<Component>>
+        {
+            ["AStrangeAlter"] = p =>
+            {
+                Face(p, "upgradeEquipCard", "UpgradeArea", true);
+                Face(p, "randomEquipCard", "randomArea", true);
+                Rates(p, "eventRates", "nothing", "upgrade", "destroy", "gold", "random");
+            },
+            ["AbandonedFarmhouse"] = p => { Face(p, "itemObj", "roomItem", true); Face(p, "potionObj", "roomPotion", false); },
+            ["AbandonedMines"] = p => Face(p, "sevenItem", "seven", true),
+            ["Alchemist"] = p =>
+            {
+                Face(p, "potionCard", "shopArea", false);
+                Rates(p, "eventRates", "badBoon", "goodBoon", "randomLoss", "randomGain", "loseHealth", "gainHealth");
+            },
+            ["AncientTome"] = p => Faces(p, "cards", "rewardArea", 3, true),
+            ["ArtifactByCardType"] = p => Face(p, "artifactDisplay", "rewardArea", true),
+            ["Campfire"] = p => Face(p, "cardObj", "passedArea", false),
+            ["CrossRoads"] = p =>
+            {
+                Rates(p, "badRates", "curse", "lose", "cards", "stat");
+                Rates(p, "goodRates", "stat", "health", "energy", "boon");
+            },
+            ["DesertedCamp"] = p =>
+            {
+                Face(p, "equipmentHolder", "equipment", true);
+                Face(p, "cardHolder", "potion", false);
+                Set(p, "potionCard", potions.commonCards.ToArray());
+                Rates(p, "eventRates", "fight", "gold", "potion", "equipment");
+            },
+            ["DroppedBagOfGold"] = p => Face(p, "equipmentObj", "TurnIngood", true),
+            ["EndlessRain"] = p =>
+            {
+                Rates(p, "waitList", "heal", "tavern", "train", "idle");
+                Rates(p, "rainList", "nothing", "cursed", "boon", "lost", "potion");
+            },
+            ["Fishingday"] = p =>
+            {
+                Face(p, "necklaceObj", "necklaceArea", true);
+                Face(p, "ringObj", "ringArea", true);
+                Rates(p, "eventRates", "catch", "magicFish", "necklace", "ring", "fight", "nothing");
+            },
+            ["Gambler"] = p => Faces(p, "cards", "GameArea", 3, false),
+            ["HeroDilema"] = p => Face(p, "equipmentObj", "goodEquipmentArea", true),
+            ["InjuredTraveler"] = p =>
+            {
+                Faces(p, "cardObjs", "cardRewardCardScreen", 3, false);
+                Rates(p, "dropRates", "common", "uncommon", "rare");
+            },
+            // The blacksmith's and the pantheon's legendary gear is not in the working set, so
+            // they offer the set's best pieces.
+            ["LegendaryBlacksmith"] = p =>
+            {
+                Face(p, "equipObj", "rewardArea", true);
+                Set(p, "aegis", items.offHandDatabase[items.offHandDatabase.Count - 1]);
+                Set(p, "ares", items.mainHandDatabase[items.mainHandDatabase.Count - 1]);
+                Set(p, "cratos", items.mainHandDatabase[items.mainHandDatabase.Count - 2]);
+                Set(p, "helmet", items.headDatabase[items.headDatabase.Count - 1]);
+            },
+            ["LostLettersTwo"] = p => Face(p, "itemObj", "finalArea", true),
+            ["LostOutpost"] = p => Set(p, "enemies", new List<EnemyScriptableObject>(enemies.UnlockedLostEnemies)),
+            ["MimicChest"] = p =>
+            {
+                Face(p, "artifactDisplay", "artifactArea", true);
+                Face(p, "cardDisplay", "cardArea", false);
+                Rates(p, "eventRates", "artifact", "cards", "equipment", "gold", "trap", "fight");
+            },
+            ["Mired"] = p => Face(p, "equipmentObj", "failedEquipment", true),
+            ["OldShrine"] = p => Rates(p, "choices", "nothing", "stat", "other"),
+            ["Oracle"] = p =>
+            {
+                Face(p, "cardDisplay", "potionArea", false);
+                Rates(p, "eventRates", "boss", "event", "potion", "boon");
+            },
+            ["Pantheon"] = p =>
+            {
+                Face(p, "itemObj", "itemArea", true);
+                Set(p, "godItems", new List<EquipmentScriptableObject>(items.ultraRareEquipment));
+            },
+            ["Patrol"] = p => Face(p, "equipmentObj", "passedArea", true),
+            ["Raid"] = p => { Face(p, "itemObj", "lootFindItem", true); Rates(p, "eventRates", "gold", "item", "nothing"); },
+            ["RunicCircle"] = p => Face(p, "cardObj", "resultArea", false),
+            ["SanctuaryEvent"] = p => Faces(p, "cardsTaken", "revealArea", 3, false),
+            ["StrangeBerries"] = p => Rates(p, "eventRates", "energized", "weakened", "replenished", "tactical", "numb", "tired", "poison"),
+            ["TheFallenStar"] = p => Rates(p, "eventRates", "nothing", "surge", "starBuff", "boon"),
+            ["TheLegion"] = p =>
+            {
+                Face(p, "equipItem", "weakArea", true);
+                Set(p, "enemies", new List<EnemyScriptableObject>(enemies.UnlockedLevel2Enemies));
+            },
+            ["ThePriceOfKarma"] = p => Rates(p, "eventRates", "nothing", "gold", "fight"),
+            ["TheScentOfFood"] = p => Rates(p, "eventRates", "heal", "sick", "fight"),
+            ["UndeadAttack"] = p => Set(p, "enemies", new List<EnemyScriptableObject>(enemies.UnlockedLevel1Enemies)),
+            ["UnfortunateAdventurer"] = p =>
+            {
+                Face(p, "equipmentObj", "EquipmentArea", true);
+                Face(p, "searchCardObj", "searchCardarea", false);
+            },
+            ["WanderingCardMerchant"] = p => Face(p, "cardHolder", "cardArea", false),
+            ["WanderingMerchant"] = p => Face(p, "equipmentHolder", "equipmentArea", true),
+            ["WanderingTrader"] = p => Faces(p, "cardObjs", "cardRewardCardScreen", 3, false),
+            // The well's first page is the only one its script never shows, so it starts shown.
+            ["WishingWell"] = p =>
+            {
+                Page(p, "initialArea").gameObject.SetActive(true);
+                Faces(p, "cardObjs", "newCardsObj", 1, false);
+                Rates(p, "dropRates", "1stat", "1energy", "heal", "health", "newcard", "dupe", "shields", "3stat", "nothing");
+            },
+            ["XMarksTheSpot"] = p => { Face(p, "cardObj", "cardAra", false); Face(p, "equipmentObj", "equipmentArea", true); },
+        };
 
         const int open = 0, locked = 1, followUp = 2;
         Ev("ABeautifulDay", "A Beautiful Day", open);
@@ -114,6 +246,29 @@ public partial class GameData
             { "oracleSight", "OracleSight" }, { "starBuff", "TouchedByTheStars" }, { "fortifyEffect", "Fortified" },
             { "sick", "SickenedCurse" }, { "potionLost", "Intolerant" },
         };
+        // The enemies the events fight by field name, from the working set.
+        Dictionary<string, string> eventEnemies = new Dictionary<string, string>
+        {
+            { "goblin", "Goblin" }, { "thief", "Goblin" }, { "highwayMan", "FallenAdventurer" },
+            { "enemy", "OrcWarrior" }, { "crab", "StoneGolem" }, { "mimicCard", "CrystalGolem" },
+            { "cultist", "CultistLeader" }, { "wolf", "Werewolf" }, { "bandit", "OrcChieftan" },
+            { "leader", "GoblinChieftan" }, { "demon", "BoneDragon" }, { "dragon", "ElderDragon" },
+            { "champion", "Champion" },
+        };
+        // The cards the events give by field name: the card of the script named first when it is in
+        // the card data, else the working set's card named second.
+        Dictionary<string, CardScriptableObject> eventCards = new Dictionary<string, CardScriptableObject>
+        {
+            { "vialOfFire", Named(potions, "FireFlask", "FireWardElixir") },
+            { "futureForeseen", Named(potions, "FutureForeseen", "EnergyPotion") },
+            { "potionCard", Named(potions, "HealingPotion", "Antidote") },
+            { "yellowRune", Named(cards, "BrandOfLightning", "ArrowOfLight") },
+            { "purpleRune", Named(cards, "BrandOfDarkness", "DarkBargain") },
+            { "greenRune", Named(cards, "BrandOfRegrowth", "Cleanse") },
+            { "redRune", Named(cards, "BrandOfFire", "FireMastery") },
+            { "blueRune", Named(cards, "BrandOfIce", "PhantomShuriken") },
+        };
+        string[] dialogueFields = { "equipmentOverride", "equipmentOveride", "equipOverride", "equipOveride", "overideItem", "itemOveride", "itemModal", "equipModal", "equipmentModal" };
         foreach (EventScriptableObject e in events.allEvents)
         {
             GameObject panel = e.eventObject;
@@ -126,8 +281,27 @@ public partial class GameData
             {
                 SetData(panel, boon.Key, boons.allBoons.Find(x => x.name == boon.Value));
             }
+            foreach (KeyValuePair<string, string> enemy in eventEnemies)
+            {
+                SetData(panel, enemy.Key, enemies.allEnemies.Find(x => x.name == enemy.Value));
+            }
+            foreach (KeyValuePair<string, CardScriptableObject> card in eventCards)
+            {
+                SetData(panel, card.Key, card.Value);
+            }
+            foreach (string dialogue in dialogueFields)
+            {
+                SetData(panel, dialogue, equipDialogue);
+            }
+            SetData(panel, "cardPrefab", cardButton);
+            SetData(panel, "equipmentPrefab", itemButton);
             SetAll(panel, items);
             SetAll(panel, cards);
+        }
+        EventScriptableObject deathsCall = events.allEvents.Find(x => x.name == "DeathsCAllEvent");
+        if (deathsCall != null)
+        {
+            SetData(deathsCall.eventObject, "cultist", enemies.allEnemies.Find(x => x.name == "Death"));
         }
         EventScriptableObject mercenary = events.allEvents.Find(x => x.name == "Mercenary");
         if (mercenary != null)
@@ -164,7 +338,7 @@ public partial class GameData
             EventScriptableObject e = Asset<EventScriptableObject>(script);
             e.eventName = eventName;
             e.eventImage = Art<Sprite>(script);
-            e.eventObject = Prefab(script, type);
+            e.eventObject = Panel(script, type);
             e.isRepeatable = false;
             e.raiting = 1;
             if (list == open)
@@ -177,5 +351,65 @@ public partial class GameData
             }
             events.allEvents.Add(e);
         }
+
+        //The panel prefab: its script, wired, with the parts it needs, then blanks for the rest.
+        GameObject Panel(string script, Type type)
+        {
+            GameObject panel = GameObject.CreateAsset(script);
+            Component behaviour = Wire(panel.AddComponent(type));
+            if (parts.TryGetValue(script, out Action<Component> make))
+            {
+                make(behaviour);
+            }
+            Blanks.Fill(behaviour);
+            return panel;
+        }
+
+        //A page of the panel, made now when a face goes on it.
+        Transform Page(Component panel, string page)
+        {
+            if (!(Get(panel, page) is GameObject go))
+            {
+                go = (GameObject)Blanks.Blank(typeof(GameObject), page, panel.transform);
+                Set(panel, page, go);
+            }
+            return go.transform;
+        }
+
+        void Face(Component panel, string field, string page, bool item)
+        {
+            Transform on = Page(panel, page);
+            Set(panel, field, item ? SceneKit.ItemFace(field, on).gameObject : SceneKit.CardFace(field, on).gameObject);
+        }
+
+        //Card faces for an array or list field; clicked faces carry a Button.
+        void Faces(Component panel, string field, string page, int count, bool button)
+        {
+            List<GameObject> faces = new List<GameObject>();
+            for (int i = 0; i < count; i++)
+            {
+                CardBuilder face = SceneKit.CardFace(field + i, Page(panel, page));
+                if (button)
+                {
+                    face.gameObject.AddComponent<UnityEngine.UI.Button>();
+                }
+                faces.Add(face.gameObject);
+            }
+            Set(panel, field, Get(panel, field) is GameObject[] ? faces.ToArray() : (object)faces);
+        }
+
+        void Rates(Component panel, string field, params string[] outcomes)
+        {
+            Set(panel, field, outcomes.Select(o => new DropRates(o, 1)).ToList());
+        }
+
+        static CardScriptableObject Named(CardDatabase db, string script, string workingSet)
+        {
+            return db.allCards.Find(x => x.name == script) ?? db.allCards.Find(x => x.name == workingSet);
+        }
+
+        static object Get(Component c, string field) => c.GetType().GetField(field).GetValue(c);
+
+        static void Set(Component c, string field, object value) => c.GetType().GetField(field).SetValue(c, value);
     }
 }

@@ -41,6 +41,7 @@ public partial class GameData
         data.playerStats = Asset<PlayerStats>("PlayerStats");
         data.playerProgress = Asset<PlayerProgress>("PlayerProgress");
         data.MakeMedia();
+        data.MakeStatusEffects();
         data.MakeCards();
         data.MakeItems();
         data.MakeBoons();
@@ -81,7 +82,16 @@ public partial class GameData
     public GameObject Prefab(string name, Type behaviour)
     {
         GameObject prefab = GameObject.CreateAsset(name);
-        Blanks.Fill(Wire(prefab.AddComponent(behaviour)));
+        Component b = prefab.AddComponent(behaviour);
+        foreach (string field in effectBoxFields)
+        {
+            FieldInfo f = behaviour.GetField(field, BindingFlags.Instance | BindingFlags.Public);
+            if (f != null && f.FieldType == typeof(GameObject))
+            {
+                f.SetValue(b, effectBox);
+            }
+        }
+        Blanks.Fill(Wire(b));
         return prefab;
     }
 
@@ -98,10 +108,18 @@ public partial class GameData
                 f.SetValue(behaviour, Event(f.Name));
             }
         }
+        string type = behaviour.GetType().Name;
         foreach (KeyValuePair<string, string[]> e in GameEventTable.hooks)
         {
-            foreach (string hook in e.Value)
+            foreach (string entry in e.Value)
             {
+                // "Type.Method" wires that type's method only, in place of the plain entries.
+                string[] parts = entry.Split('.');
+                string hook = parts[parts.Length - 1];
+                if (parts.Length == 2 ? parts[0] != type : GameEventTable.qualified.Contains(type + "." + hook))
+                {
+                    continue;
+                }
                 MethodInfo m = behaviour.GetType().GetMethod(hook, BindingFlags.Instance | BindingFlags.Public, null, Type.EmptyTypes, null);
                 if (m == null)
                 {

@@ -2,12 +2,167 @@ using System.Collections.Generic;
 
 /// <summary>
 /// Which public methods answer each GameEvent, as the scene data wires them through
-/// GameEventListener. A script's GameEvent field raises the event of the field's name.
+/// GameEventListener. A script's GameEvent field raises the event of the field's name; FightManager
+/// raises the fight phases. "Type.Method" wires only that type's method, and that type then skips
+/// the plain entries of the same method: hooks whose name means another phase on another script.
 /// </summary>
 public static class GameEventTable
 {
     public static readonly Dictionary<string, string[]> hooks = new Dictionary<string, string[]>
     {
+        // Status displays refresh after an amount changes.
         { "updateEffect", new[] { "UpdateEffect" } },
+        // Fight start, first: the items build their boxes, which the later hooks use.
+        { "setEffectBox", new[] { "SetEffectBox" } },
+        // Fight start.
+        {
+            "startOfFight", new[]
+            {
+                "StartOfFight", "FightStart", "StartFight", "StartOfFIght", "SatrtOfFight", "StartofFight",
+                "SetLifeSaver", "CheckTiletype", "SetFortifyOn", "IncreaseMoney", "StartOfGame", "Setenergy",
+                "WorkDamit", "SwordMasterPower.AddEvasion"
+            }
+        },
+        // Player turn start, after armour decay and energy, before the hand is dealt.
+        {
+            "startOfPlayerTurn", new[]
+            {
+                "AddArmor", "TicPlayerBleed", "PlayerTurnStart", "StartOfPlayerTurn", "StartOfTurn",
+                "CheckFortify", "StartplayerTurn", "StartPlayerTurn", "StarTofPlayerUtrn", "StartOfPlayerturn",
+                "PlayerTurnSTart", "Playerturn", "PlayerTurn", "StartTurn", "PlayerStartOfTurn", "triggerPlague",
+                "CheckBite", "PlayerPoisonTic", "CheckRestoration", "Meditate.CheckEffect", "StartOfRound"
+            }
+        },
+        // The hand has been dealt.
+        { "handDealt", new[] { "HandDealt", "GainCard", "AddCardtoPlayer" } },
+        // A player card is played, before its effect; listeners may cancel it. The enemy-side scripts
+        // named here answer the player's attacks.
+        {
+            "playerPlayedCard", new[]
+            {
+                "PlayerPlayedCard", "CheckAttack", "CheckCard", "CheckCardPlayed", "PlayedCard", "AttackEnemy",
+                "PlayerPlayedcard", "PlayeadCard", "Playedcard", "CardPlayed", "Cardplayed", "PlayerPlayed",
+                "PlayedAttack", "CheckPlayerCard", "CheckPlayedCard", "PlayerAttack", "PlayerAttacked",
+                "CheckCritical", "GainRage", "AttackModifier", "WhenAttacking", "CheckStun", "CheckDeath",
+                "BloodFrenzy.Heal", "RemoveFromDiscard", "PlayerPlayedCardTurn", "TicFrost", "TicEnemyBleed",
+                "FindPoison", "HawkHelmet.CheckDamage", "ArmorOfSouls.Attacked", "BrambleGrowth.Attacked",
+                "Entomb.Attacked", "SpikedCarapace.Attacked", "TakeFlight.Attacked", "Target.Attacked",
+                "UndeadGuardPower.Attacked", "Voodoo.Attacked"
+            }
+        },
+        // A player card's effect has been used.
+        { "playerUsedCard", new[] { "PlayerUsedCard", "CardUsed" } },
+        // After a player card.
+        {
+            "playerEndCard", new[]
+            {
+                "EndCardPlayed", "PlayerPlayedCardEnd", "LateCardPlay", "PlayerEndCard", "AfterCardPlayed",
+                "EndOfPlayerPlayedCard", "LastCardPlayed", "LateCall", "Cleansed", "KeepPoison", "CheckHealth",
+                "SetFrost", "UnfetteredAssault.CheckDamage"
+            }
+        },
+        // Player turn end, after the hand is discarded.
+        {
+            "endOfPlayerTurn", new[]
+            {
+                "EndOfPlayerTurn", "PlayerTurnEnd", "EndOfPlayerturn", "EndPlayerTurn", "Colar.EndTurn",
+                "Energizer.EndTurn", "EnergyCreator.EndTurn", "KeepFortify", "CheckStolen", "RemoveClarity",
+                "EndOfTurn", "Explode", "GraspFromBeyond.Done", "EndTakeAim"
+            }
+        },
+        // Enemy turn start, after its armour decays.
+        {
+            "startOfEnemyTurn", new[]
+            {
+                "RunAway", "StartOfEnemyTurn", "EnemyTurnStart", "EnemyturnStart", "StartOfEnemyturn",
+                "StartofEnemyTurn", "StartEnemyTurn", "StartOfChieftanTurn", "HealEnemy", "GainDefense",
+                "HealSelf", "Medic.Heal", "DarkRegeneration.GainHealth", "UpdateEffects"
+            }
+        },
+        // An enemy card is played, before its effect; listeners may cancel it. The player-side scripts
+        // named here answer the enemy's attacks.
+        {
+            "enemyPlayedCard", new[]
+            {
+                "EnemyPlayedCard", "Attacked", "enemyPlayedCard", "EnemyAttacked", "EnemeyAttacked",
+                "CheckEnemyCard", "CheckEnemyAttack", "EnemyAttackPlayed", "CheckTotal", "TrapSetOff",
+                "CheckShackles", "MaskOfTheCoward.CheckEffect", "HelmOfDarkness.EndAttacked",
+                "HeavyHelmet.CheckDamage", "BerserkingHelmet.CheckDamage", "LostCrit.CheckCard"
+            }
+        },
+        // An enemy card's effect has been used.
+        {
+            "enemyUsedCard", new[]
+            {
+                "EnemyUseCard", "NotWeakened", "EnemyPlayed", "EnemyPlayedcard", "Removepoison",
+                "Aegis.EndAttacked", "HelmOftheConqueror.Check", "RingOfPunishment.CheckDamage"
+            }
+        },
+        // Enemy turn end.
+        {
+            "endOfEnemyTurn", new[]
+            {
+                "EnemyTurnEnd", "EndOfEnemyTurn", "EndOfEnemyturn", "EnfOfEnemyturn", "EndofMonsterTurn",
+                "CheckIfWorked", "CheckClarity", "CheckTurn", "IncreaseCritChance", "EndShackles", "EndScurry"
+            }
+        },
+        // The enemy's draw pile ran out and was reshuffled.
+        { "deckIs0", new[] { "DeckIs0" } },
+        // The player's discard pile was shuffled into the draw pile.
+        { "shuffled", new[] { "Shuffled" } },
+        // The player died with a life saver armed.
+        { "playerKilled", new[] { "PlayerKilled", "Extralife.Triggered", "ShieldOfConviction.Triggered" } },
+        // The enemy died with a life saver armed.
+        { "enemyKilled", new[] { "MarkOfTheKing.Triggered" } },
+        // A fight won or left, while the fight screen still shows.
+        {
+            "endOfFight", new[]
+            {
+                "EndOfFight", "EndFight", "EndOfFIght", "RemovePotion", "GainHealth", "HealPlayer",
+                "VictorsRing.Done", "StrategistHat.Done", "HeadbandOfIntellect.Done", "RemoveStacks",
+                "RemoveExpertise", "HealAtEnd", "EndBite", "DestroyTouch", "EndDarkAffliction", "GainMoreGold",
+                "ShadowTunic.AddDamage"
+            }
+        },
+        // Multi-hit player cards raise these per hit.
+        { "cardUsed", new[] { "PlayerUsedCard" } },
+        { "attacked", new[] { "PlayerUsedCard" } },
+        // Multi-hit enemy cards raise these per hit.
+        { "raise", new[] { "EnemyUseCard" } },
+        { "trigger", new[] { "EnemyUseCard" } },
+        { "attackedEvent", new[] { "EnemyUseCard" } },
+        // HowlFromBeyond raises this after each replay of an enemy card.
+        { "playedCArd", null },
+        // An enemy card fizzled (shock), or the player evaded it.
+        { "enemyShocked", new[] { "CardNegated" } },
+        { "playerEvaded", new[] { "CardNegated" } },
+        // The enemy evaded a player card.
+        { "enemyEvaded", new[] { "EnemyEvaded" } },
+        // Other names scripts give their display refresh event.
+        { "updateEvent", new[] { "UpdateEffect" } },
+        { "update", new[] { "UpdateEffect" } },
+        { "updateE", new[] { "UpdateEffect" } },
+        // Map and city events.
+        { "movedToCity", new[] { "EnteredCity" } },
+        { "itemPurchased", new[] { "BoughtItem" } },
+        { "loadedToMap", new[] { "MapLoaded", "LoadedToMap", "twelveOdRule.BackToMap", "ToMap" } },
     };
+
+    /// <summary>The "Type.Method" entries.</summary>
+    public static readonly HashSet<string> qualified = new HashSet<string>();
+
+    static GameEventTable()
+    {
+        hooks["playedCArd"] = hooks["enemyPlayedCard"];
+        foreach (string[] entries in hooks.Values)
+        {
+            foreach (string entry in entries)
+            {
+                if (entry.Contains("."))
+                {
+                    qualified.Add(entry);
+                }
+            }
+        }
+    }
 }

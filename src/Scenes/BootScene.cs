@@ -38,6 +38,7 @@ public static class BootScene
             s.audioSources = new[] { s.gameObject.AddComponent<AudioSource>(), s.gameObject.AddComponent<AudioSource>(), s.gameObject.AddComponent<AudioSource>() };
             s.audioMixer = new AudioMixer { name = "Mixer" };
             s.MusicDatabase = data.music;
+            s.footsteps = new[] { GameData.Art<AudioClip>("Footstep1"), GameData.Art<AudioClip>("Footstep2") };
         });
         Keep<ScoreManager>();
         Keep<Timer>();

@@ -16,6 +16,9 @@ public static class SceneKit
         Engine.sceneBuilders["Boot"] = BootScene.Build;
         Engine.sceneBuilders["DemoStartScene"] = StartMenuScene.Build;
         Engine.sceneBuilders["StartScene"] = StartMenuScene.Build;
+        Engine.sceneBuilders["CharacterSelect"] = CharacterSelectScene.Build;
+        Engine.sceneBuilders["InfoScreen"] = InfoScreenScene.Build;
+        Engine.sceneBuilders["WorldOverlay"] = WorldScene.Build;
     }
 
     public static GameObject Obj(string name, Transform parent, bool active = true)
@@ -70,5 +73,56 @@ public static class SceneKit
         slider.maxValue = max;
         slider.onValueChanged.AddListener(onValueChanged);
         return slider;
+    }
+
+    /// <summary>The loading overlay the loaders animate: an Animator (bool "Loading") and an Image.</summary>
+    public static GameObject Loading(Transform parent)
+    {
+        GameObject loading = Obj("Loading", parent);
+        loading.AddComponent<Animator>();
+        loading.AddComponent<Image>();
+        return loading;
+    }
+
+    public static LevelLoader Loader(Transform parent)
+    {
+        return Add<LevelLoader>("LevelLoader", parent, l => l.loadingObj = Loading(parent));
+    }
+
+    public static Sprite[] Sprites(params string[] names)
+    {
+        return Array.ConvertAll(names, n => GameData.Art<Sprite>(n));
+    }
+
+    /// <summary>A card face: CardBuilder with its rarity, type and stat sprites and two stat slots.</summary>
+    public static CardBuilder CardFace(string name, Transform parent)
+    {
+        CardBuilder card = Obj(name, parent).AddComponent<CardBuilder>();
+        card.rarityImages = Sprites("Common", "Uncommon", "Rare", "UltraRare", "Curse");
+        card.typeBG = Sprites("PowerBG", "ExpertiseBG", "ArcanaBG");
+        card.cardAttackDefend = Sprites("Attack", "Defend");
+        card.attackDefendBanners = Sprites("AttackBanner", "DefendBanner");
+        card.setImages = Sprites("Power", "Arcana", "Expertise");
+        card.setSlots = new[] { StatSlot("SetSlot0", card.transform), StatSlot("SetSlot1", card.transform) };
+        return Blanks.Fill(card);
+    }
+
+    static GameObject StatSlot(string name, Transform parent)
+    {
+        GameObject slot = Obj(name, parent, false);
+        Obj("icon", slot.transform).AddComponent<Image>();
+        Obj("bg", slot.transform).AddComponent<Image>();
+        return slot;
+    }
+
+    /// <summary>An item face: ItemCardBuilder with its rarity and slot sprites.</summary>
+    public static ItemCardBuilder ItemFace(string name, Transform parent)
+    {
+        ItemCardBuilder item = Obj(name, parent).AddComponent<ItemCardBuilder>();
+        item.rarityImages = Sprites("Common", "Uncommon", "Rare", "UltraRare", "Curse");
+        item.setImages = Sprites("Power", "Arcana", "Expertise");
+        item.setSlots = new[] { StatSlot("SetSlot0", item.transform), StatSlot("SetSlot1", item.transform) };
+        item.slotSprites = Sprites("Head", "Chest", "MainHand", "OffHand", "Ring", "Neck", "Artifact");
+        return Blanks.Fill(item);
     }
 }

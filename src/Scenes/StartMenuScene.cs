@@ -12,7 +12,7 @@ public static class StartMenuScene
     {
         GameData data = GameData.current;
         Transform canvas = SceneKit.Obj("Canvas", null).transform;
-        LevelLoader loader = SceneKit.Add<LevelLoader>("LevelLoader", canvas, l => l.loadingObj = Loading(canvas));
+        LevelLoader loader = SceneKit.Loader(canvas);
         MainGameMenu gameMenu = SceneKit.Add<MainGameMenu>("GameMenu", canvas);
         StartScreen start = SceneKit.Obj("StartScreen", canvas).AddComponent<StartScreen>();
         Transform menu = SceneKit.Obj("MainMenu", canvas).transform;
@@ -39,7 +39,7 @@ public static class StartMenuScene
         Fancy("Quit", "Quit", loader.Quit);
 
         Transform newMenu = SceneKit.Obj("NewMenu", canvas).transform;
-        foreach ((string name, string text, float difficulty) in new[] { ("Easy", "Easy", 0.75f), ("Normal", "Normal", 1f), ("Hard", "Hard", 1.5f), ("VeryHard", "Very hard", 2f) })
+        foreach ((string name, string text, float difficulty) in new[] { ("Story", "Story", 0.75f), ("Easy", "Easy", 1f), ("Normal", "Normal", 1.2f), ("Hard", "Hard", 1.5f), ("Legend", "Legend", 2f) })
         {
             Fancy(name, text, () => { start.SetMap(data.maps.map[0]); start.StartGameSelected(difficulty); }, newMenu);
         }
@@ -71,7 +71,7 @@ public static class StartMenuScene
         start.demoMap = data.maps.map[0];
         start.hasSavedGameObj = hasSaved;
         start.hasSavedSurvivalObj = hasSavedSurvival;
-        start.loadingObj = Loading(canvas);
+        start.loadingObj = SceneKit.Loading(canvas);
         start.mainMenu = menu.gameObject;
         start.newMenu = newMenu.gameObject;
         start.survivalBtn = survival;
@@ -86,14 +86,6 @@ public static class StartMenuScene
             s.startBtn = newGame;
             s.menuBtn = gameMenu.gameObject;
         });
-    }
-
-    static GameObject Loading(Transform canvas)
-    {
-        GameObject loading = SceneKit.Obj("Loading", canvas);
-        loading.AddComponent<Animator>();
-        loading.AddComponent<Image>();
-        return loading;
     }
 
     /// <summary>The settings panel, hidden until its button shows it.</summary>

@@ -1,0 +1,119 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// "WorldOverlay", the game scene: the map with its builder, the cameras, the fight, event, city,
+/// reward, dungeon and end screens, the areas items, powers and boons are placed under, and the HUD.
+/// The cameras start off, so GameManager turns the map on at the first frame, as it does whenever no
+/// camera is on.
+/// </summary>
+public static class WorldScene
+{
+    public static void Build()
+    {
+        GameData data = GameData.current;
+        Transform root = SceneKit.Obj("WorldOverlay", null).transform;
+
+        GameObject main = SceneKit.Obj("Main", root, false);
+        main.tag = "MainCamera";
+        main.AddComponent<Camera>();
+        Blanks.Fill(main.AddComponent<CameraDrag>());
+        GameObject secondary = SceneKit.Obj("Secondary", root, false);
+        secondary.AddComponent<Camera>();
+
+        foreach (string area in new[] { "EquipmentArea", "PowerEffectHolder", "BoonArea", "ExtraItems", "GUIoverlay", "CityAnimationLayer" })
+        {
+            SceneKit.Obj(area, root);
+        }
+        SceneKit.Label("LostText", root, "");
+        GameObject power = SceneKit.Obj("PlayerPower", root);
+        SceneKit.Add<GameSetup>("ScriptHolder", root, g =>
+        {
+            g.mainCam = main;
+            g.secondaryCam = secondary;
+            g.playerpower = power;
+        });
+
+        GameObject play = FightScene.Build(root);
+        GameObject eventScreen = EventScene.Build(root);
+        GameObject city = Screen<CityScreen>("CityScreen", root);
+        city.AddComponent<AudioSource>();
+        GameObject reward = Screen<RewardScreen>("RewardScreen", root);
+        GameObject campReward = Screen<CampRewardScreen>("CampRewardScreen", root);
+        GameObject dungeon = Screen<DungeonController>("DungeonScreen", root);
+        GameObject defeated = Screen<DefeatedScreen>("DefeatedScreen", root);
+        GameObject victory = SceneKit.Obj("Victory", root, false);
+        GameObject lostCapital = Screen<LostCity>("LostCapital", root);
+        FightManager fight = play.GetComponent<FightManager>();
+        fight.victoryObject = victory;
+        fight.defeatObject = defeated;
+
+        GameObject hex = GameObject.CreateAsset("Hex");
+        hex.AddComponent<SpriteRenderer>();
+        HexInfo info = hex.AddComponent<HexInfo>();
+        info.hoverState = GameObject.CreateAsset("hoverState");
+        info.hoverState.transform.SetParent(hex.transform, false);
+        info.hoverState.AddComponent<SpriteRenderer>();
+        Blanks.Fill(info);
+        GameObject banner = GameObject.CreateAsset("PlayerBanner");
+        Blanks.Fill(banner.AddComponent<PlayerBanner>()).playerport.AddComponent<SpriteRenderer>();
+        GameObject line = GameObject.CreateAsset("LineManager");
+        line.AddComponent<LineRenderer>();
+
+        GameObject mapHolder = SceneKit.Obj("MapHolder", root);
+        MapGenerator generator = mapHolder.AddComponent<MapGenerator>();
+        generator.hexPrefab = hex;
+        generator.campBanner = GameObject.CreateAsset("CampBanner");
+        generator.hexTypesDatabase = data.hexTypes;
+        MapUsage map = mapHolder.AddComponent<MapUsage>();
+        map.hexTypesDatabase = data.hexTypes;
+        map.mapObject = mapHolder;
+        map.dungeonObject = dungeon;
+        map.playObject = play;
+        map.cityObject = city;
+        map.eventObject = eventScreen;
+        map.campRewardObject = campReward;
+        map.rewardObject = reward;
+        map.victoryObject = victory;
+        map.defeatObject = defeated;
+        map.LostCapital = lostCapital;
+        map.mainCamObject = main;
+        map.hexButtons = new GameObject[0];
+        map.playerBanner = banner;
+        map.lineManager = line;
+        map.animator = SceneKit.Loading(root).GetComponent<Animator>();
+        Blanks.Fill(data.Wire(map));
+
+        EventManager events = eventScreen.GetComponent<EventManager>();
+        events.mapObject = mapHolder;
+        events.playObject = play;
+        events.cityObject = city;
+
+        Transform hud = SceneKit.Obj("HUD", root).transform;
+        SceneKit.Add<MainGameMenu>("MainGameMenu", hud, m => m.mapHolder = mapHolder);
+        SceneKit.Add<PlayerImage>("PlayerImage", hud, p => p.playerStats = PlayerManager.instance.playerStats);
+        SceneKit.Add<Score>("Score", hud);
+        Timer.instance.timerText = SceneKit.Label("Timer", hud, "");
+        EquipmentBanner gear = SceneKit.Obj("EquipmentBanner", hud).AddComponent<EquipmentBanner>();
+        gear.equipmentSlots = new Image[7];
+        for (int i = 0; i < gear.equipmentSlots.Length; i++)
+        {
+            gear.equipmentSlots[i] = SceneKit.Obj("Slot" + i, gear.transform).AddComponent<Image>();
+        }
+        Transform deck = SceneKit.Obj("DeckPanel", hud, false).transform;
+        SceneKit.Add<DeckScript>("DeckScript", deck, d =>
+        {
+            d.playerStats = PlayerManager.instance.playerStats;
+            d.cardPrefab = SceneKit.CardFace("DeckCard", GameObject.CreateAsset("DeckPrefabs").transform).gameObject;
+            d.itemPrefab = SceneKit.ItemFace("DeckItem", GameObject.CreateAsset("DeckPrefabs").transform).gameObject;
+        });
+    }
+
+    /// <summary>A screen that MapUsage or FightManager shows, hidden until then.</summary>
+    static GameObject Screen<T>(string name, Transform parent) where T : Component
+    {
+        GameObject screen = SceneKit.Obj(name, parent, false);
+        Blanks.Fill(GameData.current.Wire(screen.AddComponent<T>()));
+        return screen;
+    }
+}
