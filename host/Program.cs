@@ -53,10 +53,11 @@ public class Host
             {
                 case "call": Call(rest); Engine.Frame(); break;
                 case "click": Click(rest); Engine.Frame(); break;
+                case "drag": Drag(rest); Engine.Frame(); break;
                 case "wait": Engine.Run(float.Parse(rest, CultureInfo.InvariantCulture)); break;
                 case "show": Show(rest); break;
                 case "quit": running = false; break;
-                default: output.WriteLine("Commands: call Type.Method [args], click Name, wait Seconds, show [Name], quit"); break;
+                default: output.WriteLine("Commands: call Type.Method [args], click Name, drag Name Target, wait Seconds, show [Name], quit"); break;
             }
         }
         catch (Exception e)
@@ -111,7 +112,42 @@ public class Host
         }
         var data = new PointerEventData(EventSystem.current);
         foreach (IPointerDownHandler h in go.GetComponents<IPointerDownHandler>()) h.OnPointerDown(data);
-        foreach (IPointerClickHandler h in handlers) h.OnPointerClick(data);
+        foreach (IPointerClickHandler h in handlers)
+        {
+            // A disabled script gets no pointer events; a game script that counts clicks gets the
+            // second click of a double click.
+            if (h is Behaviour b && !b.enabled)
+            {
+                continue;
+            }
+            h.OnPointerClick(data);
+            if (h.GetType().Assembly != typeof(Button).Assembly)
+            {
+                h.OnPointerClick(new PointerEventData(EventSystem.current) { clickCount = 2 });
+            }
+        }
+    }
+
+    /// <summary>
+    /// Drags an object onto another, as the mouse would: the object's drag events with the pointer
+    /// over the target, for scripts such as a hand card's DraggableHelper.
+    /// </summary>
+    void Drag(string text)
+    {
+        string[] names = text.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+        GameObject go = GameObject.Find(names[0]) ?? throw new ArgumentException("no active object " + names[0]);
+        GameObject target = GameObject.Find(names[1]) ?? throw new ArgumentException("no active object " + names[1]);
+        EventTrigger trigger = go.GetComponent<EventTrigger>();
+        if (trigger == null || !trigger.isActiveAndEnabled)
+        {
+            throw new ArgumentException(names[0] + " can't be dragged now");
+        }
+        var data = new PointerEventData(EventSystem.current);
+        Input.mousePosition = target.transform.position;
+        foreach (EventTriggerType step in new[] { EventTriggerType.BeginDrag, EventTriggerType.Drag, EventTriggerType.PointerUp, EventTriggerType.EndDrag })
+        {
+            trigger.Raise(step, data);
+        }
     }
 
     /// <summary>The active objects under a name, or under every root, with their texts, sprites and buttons.</summary>

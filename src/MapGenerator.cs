@@ -19,7 +19,11 @@ public class MapGenerator : MonoBehaviour
     private const float rowStep = 1.5f;
     private const float hexStep = 1.7f;
 
-    private void Start()
+    /// <summary>
+    /// Runs as the world scene wakes, after GameSetup (whose cameras AutoLoadIt uses) and before
+    /// the HUD reads the player's gear.
+    /// </summary>
+    private void Awake()
     {
         if (GameManager.instance.loadedAutoSave)
         {

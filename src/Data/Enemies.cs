@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -26,10 +27,10 @@ public partial class GameData
         enemies.LockedCampEnemies = new List<EnemyScriptableObject>();
         enemies.allEnemies = new List<EnemyScriptableObject>();
 
-        List<CardScriptableObject> low = DeckOf("RagingCharge", 3, "NeptuneCall", 1, "Reconstruct", 1, "WildMushrooms", 1);
-        List<CardScriptableObject> mid = DeckOf("RagingCharge", 3, "PhaseStrike", 1, "Reconstruct", 1, "MonstrousPresence", 1, "HatchlingResilience", 1);
-        List<CardScriptableObject> high = DeckOf("RagingCharge", 3, "PhaseStrike", 2, "HatchlingResilience", 1, "MonstrousPresence", 1, "NeptuneCall", 1);
-        List<CardScriptableObject> lost = DeckOf("RagingCharge", 2, "PhaseStrike", 1, "CullTheLiving", 1, "SpreadtheBight", 1, "BreathOfUndeath", 1);
+        List<CardScriptableObject> low = DeckOf("Bite", 2, "Club", 2, "HardenedSkin", 2, "RagingCharge", 1, "Reconstruct", 1);
+        List<CardScriptableObject> mid = DeckOf("Bite", 1, "Slam", 2, "Scratch", 1, "Withdraw", 2, "Cower", 1, "PhaseStrike", 1, "HatchlingResilience", 1);
+        List<CardScriptableObject> high = DeckOf("Stomp", 2, "WolfSwipe", 2, "Slam", 1, "Withdraw", 2, "Glower", 1, "NeptuneCall", 1, "MonstrousPresence", 1);
+        List<CardScriptableObject> lost = DeckOf("Stomp", 2, "PhaseStrike", 1, "CullTheLiving", 1, "SpreadtheBight", 1, "BreathOfUndeath", 1, "Withdraw", 1);
 
         GameObject stoneGolem = Prefab("StoneGolemPower", typeof(StoneGolemPower));
         GameObject dragon = Prefab("ElderdragonPower", typeof(ElderdragonPower));
@@ -41,10 +42,15 @@ public partial class GameData
         // Level enemies: stats level+1, vitality and gold growing with the level.
         enemies.UnlockedLevel0Enemies.Add(Enemy("Plague Rat", 0, low, Prefab("PlagueRatPower", typeof(PlagueRatPower)),
             "Carries the plague", "Carries the plague"));
-        // GoblinPower's retreat card (CowardsRetreat) is not in the build yet, so retreat is left empty.
-        enemies.UnlockedLevel0Enemies.Add(Enemy("Goblin", 0, low, Prefab("GoblinPower", typeof(GoblinPower)),
+        // The Goblin's retreat card goes on top of its draw pile.
+        GameObject goblin = Prefab("GoblinPower", typeof(GoblinPower));
+        GameObject goblinTwo = Prefab("goblinPowerTwo", typeof(goblinPowerTwo));
+        CardScriptableObject retreat = cards.allCards.Find(x => x.name == "CowardsRetreat");
+        SetData(goblin, "retreat", retreat);
+        SetData(goblinTwo, "retreat", retreat);
+        enemies.UnlockedLevel0Enemies.Add(Enemy("Goblin", 0, low, goblin,
             "At 15 health or less, may put a retreat on top of its draw pile", "At 20 health or less, puts a retreat on top of its draw pile",
-            Prefab("goblinPowerTwo", typeof(goblinPowerTwo))));
+            goblinTwo));
         enemies.UnlockedLevel1Enemies.Add(Enemy("Orc Warrior", 1, low, Prefab("OrcWarriorPower", typeof(OrcWarriorPower)),
             "Gains 2 power for each of its turns that hurts the player", "Gains 2 power for each of its turns that hurts the player"));
         enemies.UnlockedLevel1Enemies.Add(Enemy("Stone Golem", 1, low, stoneGolem,
@@ -72,9 +78,17 @@ public partial class GameData
         enemies.LockedCampEnemies.Add(Camp(Enemy("Champion", 0, high, Prefab("ChampPower", typeof(ChampPower)),
             "Takes 10% less damage", "Takes 10% less damage"), 3, 3, 3));
 
-        // The Lost. LostPower's buffs (LostCrit, LostDefense, LostFirstStrike, LostFortify,
-        // LostRegen) are not in the build yet, so buffsToUse is empty.
-        enemies.UnlockedLostEnemies.Add(Enemy("The Lost", 2, lost, Prefab("LostPower", typeof(LostPower)),
+        // The Lost. LostPower's buffs are parts of its power object, each showing its card.
+        GameObject lostPower = Prefab("LostPower", typeof(LostPower));
+        foreach (Type buff in new[] { typeof(LostCrit), typeof(LostDefense), typeof(LostFirstStrike), typeof(LostFortify), typeof(LostRegen) })
+        {
+            GameObject part = Prefab(buff.Name, buff);
+            AddEffectBox(part);
+            SetData(part, "cardToUse", cards.allCards.Find(x => x.name == buff.Name));
+            part.transform.SetParent(lostPower.transform, false);
+            lostPower.GetComponent<LostPower>().buffsToUse.Add(part);
+        }
+        enemies.UnlockedLostEnemies.Add(Enemy("The Lost", 2, lost, lostPower,
             "Gains two random buffs", "Gains two random buffs"));
 
         // Locked: UnlockManager moves each into the level list of its difficultyRating.

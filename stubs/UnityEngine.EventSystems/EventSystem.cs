@@ -1,5 +1,6 @@
 // Stand-in for UnityEngine.EventSystems: the selected object, pointer event data and the handler
 // interfaces that the host calls when it clicks or hovers an object.
+using System;
 using System.Collections.Generic;
 
 namespace UnityEngine.EventSystems
@@ -49,19 +50,20 @@ namespace UnityEngine.EventSystems
     public interface IDragHandler : IEventSystemHandler { void OnDrag(PointerEventData eventData); }
     public interface IEndDragHandler : IEventSystemHandler { void OnEndDrag(PointerEventData eventData); }
 
-    public enum EventTriggerType { PointerEnter, PointerExit, PointerDown, PointerUp, PointerClick, Drag, Drop, Scroll }
+    public enum EventTriggerType { PointerEnter, PointerExit, PointerDown, PointerUp, PointerClick, Drag, Drop, Scroll, BeginDrag, EndDrag }
 
     /// <summary>Calls the entries' callbacks for the pointer events it receives.</summary>
     public class EventTrigger : MonoBehaviour, IPointerClickHandler, IPointerEnterHandler, IPointerExitHandler, IPointerDownHandler, IPointerUpHandler
     {
-        public class TriggerEvent : Events.UnityEvent<BaseEventData> { }
-        public class Entry
+        [Serializable] public class TriggerEvent : Events.UnityEvent<BaseEventData> { }
+        [Serializable] public class Entry
         {
             public EventTriggerType eventID;
             public TriggerEvent callback = new TriggerEvent();
         }
         public List<Entry> triggers = new List<Entry>();
-        void Raise(EventTriggerType id, BaseEventData data) { foreach (Entry e in triggers.ToArray()) if (e.eventID == id) e.callback.Invoke(data); }
+        /// <summary>Calls the entries of that event; the host sends the drag events this way.</summary>
+        public void Raise(EventTriggerType id, BaseEventData data) { foreach (Entry e in triggers.ToArray()) if (e.eventID == id) e.callback.Invoke(data); }
         public void OnPointerClick(PointerEventData eventData) => Raise(EventTriggerType.PointerClick, eventData);
         public void OnPointerEnter(PointerEventData eventData) => Raise(EventTriggerType.PointerEnter, eventData);
         public void OnPointerExit(PointerEventData eventData) => Raise(EventTriggerType.PointerExit, eventData);

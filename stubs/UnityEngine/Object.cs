@@ -44,6 +44,10 @@ namespace UnityEngine
             {
                 var plain = (Object)original.MemberwiseClone();
                 plain.destroyed = false;
+                // The copy's lists are its own, as the engine's serializer copies them.
+                var none = new Dictionary<object, object>();
+                foreach (FieldInfo f in SerializedFields(plain.GetType()))
+                    if (f.GetValue(plain) is IList) f.SetValue(plain, Remap(f.GetValue(plain), none));
                 plain.name = original.name + "(Clone)";
                 return plain;
             }
@@ -141,6 +145,14 @@ namespace UnityEngine
                 return made;
             }
             if (value is Events.UnityEventBase e) return e.CopyFor(map);
+            Type type = value.GetType();
+            if (type.IsClass && type.IsSerializable && !(value is string) && !(value is Object) && !(value is Delegate))
+            {
+                object made = System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(type);
+                foreach (FieldInfo f in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+                    if (!f.IsInitOnly) f.SetValue(made, Remap(f.GetValue(value), map));
+                return made;
+            }
             return value;
         }
 

@@ -174,6 +174,15 @@ namespace UnityEngine
                 if (info.Kind != JsonTypeInfoKind.Object) return;
                 for (int i = info.Properties.Count - 1; i >= 0; i--)
                     if (!(info.Properties[i].AttributeProvider is FieldInfo)) info.Properties.RemoveAt(i);
+                // The engine writes a null string as "" and a null list as empty.
+                foreach (JsonPropertyInfo p in info.Properties)
+                {
+                    Func<object, object> get = p.Get;
+                    Type t = p.PropertyType;
+                    if (t == typeof(string)) p.Get = o => get(o) ?? "";
+                    else if (t.IsArray) p.Get = o => get(o) ?? Array.CreateInstance(t.GetElementType(), 0);
+                    else if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) p.Get = o => get(o) ?? Activator.CreateInstance(t);
+                }
                 if (info.Type.GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Length == 0) return;
                 foreach (FieldInfo f in info.Type.GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
                 {

@@ -25,8 +25,23 @@ public abstract class World : IDisposable
     public void Dispose()
     {
         Engine.Reset();
-        Assert.DoesNotContain("   at ", log.ToString());
+        Assert.False(log.ToString().Contains("   at "), log.ToString());
         Directory.Delete(saveFolder, true);
+    }
+
+    /// <summary>
+    /// Boots the game after a finished tutorial and starts a run from the menu as a player does:
+    /// a difficulty, the first unlocked class, the info screen, then the world map.
+    /// </summary>
+    protected Host StartRun(TextWriter screen, string difficulty = "Normal")
+    {
+        ES3.Save("tutFinished", true, "playerData/gameManager.es3");
+        Host host = new Host(screen);
+        foreach (string command in new[] { "click " + difficulty, "wait 1", "click Select", "click Begin", "wait 3", "click BeginAdventure", "wait 7" })
+        {
+            host.Execute(command);
+        }
+        return host;
     }
 
     /// <summary>A component woken with its fields set, as the engine wakes a scene object.</summary>
