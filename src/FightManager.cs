@@ -180,10 +180,7 @@ public class FightManager : MonoBehaviour
         ps.playerDiscard.Clear();
         ps.playerHand.Clear();
         ps.potionsAvailable = new List<CardScriptableObject>(ps.potionDeck);
-        foreach (Transform card in playArea)
-        {
-            Destroy(card.gameObject);
-        }
+        ClearAreas();
         potionButton.interactable = true;
         potionBag.SetActive(false);
         endTurnBtn.interactable = false;
@@ -801,7 +798,19 @@ public class FightManager : MonoBehaviour
     {
         hasLifeSaver = false;
         enemyLifeSaver = false;
-        foreach (Transform area in new[] { playerStatusEffectArea, enemyStatusEffectArea, enemyPowerArea, playArea, playerPlayedCards, cardEffectArea, enemyCard })
+        ClearAreas();
+        foreach (Transform power in enemyPowerArea)
+        {
+            Destroy(power.gameObject);
+        }
+    }
+
+    /// <summary>
+    /// Empties the hand, the played cards and the status areas of what a fight left there.
+    /// </summary>
+    void ClearAreas()
+    {
+        foreach (Transform area in new[] { playerStatusEffectArea, enemyStatusEffectArea, playArea, playerPlayedCards, cardEffectArea, enemyCard })
         {
             foreach (Transform child in area)
             {

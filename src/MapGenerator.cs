@@ -55,7 +55,10 @@ public class MapGenerator : MonoBehaviour
             }
         }
 
-        // Cities, events and a camp in each level's band of rows; the capital is a city.
+        // Cities, events and a camp in each level's band of rows; the capital is a city. Survival
+        // travels only to the hex 3 to the right (MapUsage.SelectTravelHexes), every other row in
+        // the capital's column, so there they and the boss lie on that path.
+        bool survival = GameManager.instance.survivalGame;
         int start = 0;
         for (int level = 0; level < levelEnds.Length; level++)
         {
@@ -65,7 +68,10 @@ public class MapGenerator : MonoBehaviour
             {
                 for (int x = 0; x < map.height; x++)
                 {
-                    band.Add(hexes[x, y]);
+                    if (!survival || (x == map.height / 2 && y % 2 == 0))
+                    {
+                        band.Add(hexes[x, y]);
+                    }
                 }
             }
             band.Shuffle();
@@ -97,7 +103,7 @@ public class MapGenerator : MonoBehaviour
 
         HexInfo capital = hexes[map.height / 2, 0];
         MakeCity(capital);
-        HexInfo boss = hexes[map.height / 2, map.width - 1];
+        HexInfo boss = hexes[map.height / 2, survival ? (map.width - 1) / 2 * 2 : map.width - 1];
         boss.isBoss = true;
         MapData.startingHex = capital.gameObject;
         MapData.currentHex = capital.gameObject;

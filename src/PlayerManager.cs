@@ -72,14 +72,15 @@ public class PlayerManager : MonoBehaviour
             EquipmentManager.instance.EquipItem(item);
         }
 
-        SetPower();
-
         if (GameManager.instance.trialGame && GameManager.instance.thisTrial != null)
         {
             GameObject trial = Instantiate(GameManager.instance.thisTrial.trialObj, GameObject.Find("ExtraItems").transform);
             trial.GetComponent<Itrial>().thisTrial = GameManager.instance.thisTrial;
             trial.GetComponent<Itrial>().SetUpTrial();
         }
+
+        // After the trial, which may pick the class (AllRandomTrial).
+        SetPower();
     }
 
     /// <summary>

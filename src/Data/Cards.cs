@@ -66,7 +66,7 @@ public partial class GameData
         // The attack and defence cards of the starting decks, and more player cards, appended so the
         // positions above stay where saves left them.
         Pool(cards, Card(typeof(Slash), R.Common, attack: true, stats: St(S.Power), effects: Fx(E.attack)));
-        Pool(cards, Card(typeof(ShieldsUp), R.Common, defend: true, stats: St(S.Power), effects: Fx(E.defend)));
+        Pool(cards, Card(typeof(ShieldsUp), R.Common, defend: true, stats: St(S.Power), effects: Fx(E.defend), cardName: "Shields Up"));
         Pool(cards, Card(typeof(Defend), R.Common, defend: true, effects: Fx(E.defend)));
         Pool(cards, Card(typeof(Hit), R.Common, attack: true, stats: St(S.Power, S.Expertise), effects: Fx(E.attack)));
         Pool(cards, Card(typeof(Bash), R.Common, attack: true, stats: St(S.Power), effects: Fx(E.attack)));
@@ -102,6 +102,9 @@ public partial class GameData
         {
             cards.allCards.Add(Card(buff, R.Common));
         }
+        // The Assassinate card Hit List counts, which the survival build gives back with the Hit List
+        // skill: in allCards only.
+        cards.allCards.Add(Card(typeof(Assassinate), R.Common, attack: true, consumable: true, stats: St(S.Expertise), effects: Fx(E.attack, E.consume)));
 
         // Potions. "Consumed" potions are used up for the fight; "Destroyed" ones leave the deck.
         Pool(potions, Potion(typeof(Antidote), R.Common, consumable: true, effects: Fx(E.cleanse, E.consume)));

@@ -19,6 +19,7 @@ public partial class GameData
         classes.allClasses = new List<ClassScriptableObject>();
 
         // Level texts follow the values in each power script's comments.
+        // The Warrior's and the Barbarian's powers have the names SurvivalBuild.SelectSkill knows them by.
         ClassScriptableObject paladin = Class("Paladin", 2, 2, 1, 12,
             Powers("Lay On Hands", Prefab("LayOnHands", typeof(LayOnHands)),
                 "Cards that heal restore 6 more health", "Cards that heal restore 20 more health", "Cards that heal restore 50 more health"),
@@ -35,9 +36,9 @@ public partial class GameData
             DeckOf("Ping", 3, "PoisonDart", 1, "Sidestep", 3, "Filch", 1, "RealForeshadow", 1, "DestroyShields", 1),
             DeckOf("Antidote", 1), "");
         ClassScriptableObject warrior = Class("Warrior", 3, 1, 1, 12,
-            Powers("One Punch", Prefab("OnePunchPower", typeof(OnePunchPower)),
+            Powers("Armor Mastery", Prefab("OnePunchPower", typeof(OnePunchPower)),
                 "Gain Strengthen 10 every turn", "Gain Strengthen 10 every turn", "Gain Strengthen 10 every turn"),
-            DeckOf("Slash", 4, "ShieldsUp", 3, "Hit", 1, "Defend", 1, "DestroyShields", 1),
+            DeckOf("Slash", 4, "Shields Up", 3, "Hit", 1, "Defend", 1, "DestroyShields", 1),
             DeckOf("FireWardElixir", 1), "");
         ClassScriptableObject elementalist = Class("Elementalist", 1, 3, 1, 12,
             Powers("Elemental Roulette", Prefab("ElementalRoulete", typeof(ElementalRoulete)),
@@ -52,9 +53,9 @@ public partial class GameData
             DeckOf("Ping", 2, "ThrowingStar", 1, "PoisonDart", 1, "Sidestep", 3, "Filch", 1, "DestroyShields", 1, "RealForeshadow", 1),
             DeckOf("Antidote", 1), "Every third run won or lost unlocks the next class");
         ClassScriptableObject barbarian = Class("Barbarian", 3, 1, 1, 12,
-            Powers("Toxicity", Prefab("ToxicityClassPower", typeof(ToxicityClassPower)),
+            Powers("Battle Rage", Prefab("ToxicityClassPower", typeof(ToxicityClassPower)),
                 "Add poison 1 every card played", "Add poison 1 every card played", "Add poison 1 every card played"),
-            DeckOf("Slash", 3, "Bash", 1, "ShieldsUp", 3, "Fury", 1, "DestroyShields", 1, "Cleanse", 1),
+            DeckOf("Slash", 3, "Bash", 1, "Shields Up", 3, "Fury", 1, "DestroyShields", 1, "Cleanse", 1),
             DeckOf("EnergyPotion", 1), "Every third run won or lost unlocks the next class");
         ClassScriptableObject gambler = Class("Gambler", 2, 1, 2, 12,
             Powers("Loaded Deck", LoadedDeckPower(),
@@ -71,12 +72,12 @@ public partial class GameData
         ClassScriptableObject champion = Class("Champion", 2, 1, 2, 12,
             Powers("Iron Maiden", Prefab("IronMaidenPower", typeof(IronMaidenPower)),
                 "Can not attack; gain reinforce 6 at the start of each fight", "Can not attack; gain reinforce 6 at the start of each fight", "Can not attack; gain reinforce 6 at the start of each fight"),
-            DeckOf("Slash", 2, "ShieldsUp", 3, "Parry", 2, "Defend", 1, "DestroyShields", 1, "Cleanse", 1),
+            DeckOf("Slash", 2, "Shields Up", 3, "Parry", 2, "Defend", 1, "DestroyShields", 1, "Cleanse", 1),
             DeckOf("FireWardElixir", 1), "Defeat the Champion in its event");
         ClassScriptableObject farmer = Class("Farmer", 2, 1, 2, 12,
             Powers("Till The Earth", Prefab("TillTheEarth", typeof(TillTheEarth)),
                 "Gain 50 gold at the start of each fight", "Gain 100 gold at the start of each fight", "Gain 225 gold at the start of each fight"),
-            DeckOf("Slash", 3, "Hit", 1, "Defend", 2, "ShieldsUp", 1, "Filch", 2, "Cleanse", 1),
+            DeckOf("Slash", 3, "Hit", 1, "Defend", 2, "Shields Up", 1, "Filch", 2, "Cleanse", 1),
             DeckOf("Antidote", 1), "Unlock the Champion and win a run with it");
         ClassScriptableObject king = Class("The King", 2, 2, 2, 12,
             Powers("King's Tribute", Prefab("KingPower", typeof(KingPower)),

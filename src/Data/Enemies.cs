@@ -78,14 +78,13 @@ public partial class GameData
         enemies.LockedCampEnemies.Add(Camp(Enemy("Champion", 0, high, Prefab("ChampPower", typeof(ChampPower)),
             "Takes 10% less damage", "Takes 10% less damage"), 3, 3, 3));
 
-        // The Lost. LostPower's buffs are parts of its power object, each showing its card.
+        // The Lost. LostPower uses its buffs on the prefabs it holds, each showing its card.
         GameObject lostPower = Prefab("LostPower", typeof(LostPower));
         foreach (Type buff in new[] { typeof(LostCrit), typeof(LostDefense), typeof(LostFirstStrike), typeof(LostFortify), typeof(LostRegen) })
         {
             GameObject part = Prefab(buff.Name, buff);
             AddEffectBox(part);
             SetData(part, "cardToUse", cards.allCards.Find(x => x.name == buff.Name));
-            part.transform.SetParent(lostPower.transform, false);
             lostPower.GetComponent<LostPower>().buffsToUse.Add(part);
         }
         enemies.UnlockedLostEnemies.Add(Enemy("The Lost", 2, lost, lostPower,

@@ -52,6 +52,7 @@ public partial class GameData
         data.MakeTrials();
         data.MakeOdysseys();
         data.MakeAchievements();
+        data.MakeTutorial();
         return data;
     }
 
@@ -83,14 +84,7 @@ public partial class GameData
     {
         GameObject prefab = GameObject.CreateAsset(name);
         Component b = prefab.AddComponent(behaviour);
-        foreach (string field in effectBoxFields)
-        {
-            FieldInfo f = behaviour.GetField(field, BindingFlags.Instance | BindingFlags.Public);
-            if (f != null && f.FieldType == typeof(GameObject))
-            {
-                f.SetValue(b, effectBox);
-            }
-        }
+        SetPrefabParts(b);
         Blanks.Fill(Wire(b));
         return prefab;
     }

@@ -146,6 +146,9 @@ public static class GameEventTable
         { "movedToCity", new[] { "EnteredCity" } },
         { "itemPurchased", new[] { "BoughtItem" } },
         { "loadedToMap", new[] { "MapLoaded", "LoadedToMap", "twelveOdRule.BackToMap", "ToMap" } },
+        // The victory screen records a win; a trial's object then awards its stars, and the timer
+        // gives the run's time to the screen.
+        { "victoryEvent", new[] { "TrialComplete", "Timer.SendTime" } },
     };
 
     /// <summary>The "Type.Method" entries.</summary>

@@ -66,7 +66,21 @@ public static class BootScene
             r.eventDatabase = data.events;
         });
         Keep<AchievmentManager>(a => a.achievementDatabase = data.achievements);
-        UnlockUI unlockUI = Keep<UnlockUI>();
+        UnlockUI unlockUI = Keep<UnlockUI>(u =>
+        {
+            // The pop-ups build the unlocked cards, potions and items on these faces.
+            u.cardObj = SceneKit.CardFace("cardObj", u.transform).gameObject;
+            u.cardObjSecond = SceneKit.CardFace("cardObjSecond", u.transform).gameObject;
+            u.cardObjThird = SceneKit.CardFace("cardObjThird", u.transform).gameObject;
+            u.potionObj = SceneKit.CardFace("potionObj", u.transform).gameObject;
+            u.cardOne = SceneKit.CardFace("cardOne", u.transform).gameObject;
+            u.cardTwo = SceneKit.CardFace("cardTwo", u.transform).gameObject;
+            u.cardThree = SceneKit.CardFace("cardThree", u.transform).gameObject;
+            u.itemObj = SceneKit.ItemFace("itemObj", u.transform).gameObject;
+            u.itemObjSecond = SceneKit.ItemFace("itemObjSecond", u.transform).gameObject;
+            u.itemOne = SceneKit.ItemFace("itemOne", u.transform).gameObject;
+            u.itemTwo = SceneKit.ItemFace("itemTwo", u.transform).gameObject;
+        });
         unlockUI.gameObject.SetActive(false);
         Keep<UnlockManager>(u => u.unlockUI = unlockUI);
         SceneKit.Add<PreLoade>("PreLoade", root);

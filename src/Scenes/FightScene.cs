@@ -58,9 +58,15 @@ public static class FightScene
         Transform prefabs = GameObject.CreateAsset("FightPrefabs").transform;
         CardBuilder handCard = SceneKit.CardFace("HandCard", prefabs);
         handCard.gameObject.AddComponent<CanvasGroup>();
-        Blanks.Fill(handCard.gameObject.AddComponent<DraggableHelper>());
-        // BeginDrag, OnDrag, OnPointerUp and EndDrag are its targets; the host plays cards by double click.
-        handCard.gameObject.AddComponent<EventTrigger>();
+        DraggableHelper dragged = Blanks.Fill(handCard.gameObject.AddComponent<DraggableHelper>());
+        EventTrigger trigger = handCard.gameObject.AddComponent<EventTrigger>();
+        foreach ((EventTriggerType id, UnityEngine.Events.UnityAction action) in new (EventTriggerType, UnityEngine.Events.UnityAction)[]
+            { (EventTriggerType.BeginDrag, dragged.BeginDrag), (EventTriggerType.Drag, dragged.OnDrag), (EventTriggerType.PointerUp, dragged.OnPointerUp), (EventTriggerType.EndDrag, dragged.EndDrag) })
+        {
+            EventTrigger.Entry entry = new EventTrigger.Entry { eventID = id };
+            entry.callback.AddVoidPersistentListener(action);
+            trigger.triggers.Add(entry);
+        }
         CardBuilder potionCard = SceneKit.CardFace("PotionCard", prefabs);
         potionCard.gameObject.AddComponent<Button>();
         GameObject damageText = SceneKit.Obj("DamageText", prefabs);

@@ -17,8 +17,15 @@ public static class SceneKit
         Engine.sceneBuilders["DemoStartScene"] = StartMenuScene.Build;
         Engine.sceneBuilders["StartScene"] = StartMenuScene.Build;
         Engine.sceneBuilders["CharacterSelect"] = CharacterSelectScene.Build;
+        Engine.sceneBuilders["Tutorial"] = TutorialScene.Build;
         Engine.sceneBuilders["InfoScreen"] = InfoScreenScene.Build;
         Engine.sceneBuilders["WorldOverlay"] = WorldScene.Build;
+        Engine.sceneBuilders["PauseMenu"] = PauseMenuScene.Build;
+        Engine.sceneBuilders["Compendium"] = CompendiumScene.Build;
+        Engine.sceneBuilders["RunHistory"] = RunHistoryScene.Build;
+        Engine.sceneBuilders["DiedScene"] = DiedScene.Build;
+        Engine.sceneBuilders["SurvivalBuild"] = SurvivalBuildScene.Build;
+        Engine.sceneBuilders["Trials"] = TrialsScene.Build;
     }
 
     public static GameObject Obj(string name, Transform parent, bool active = true)
@@ -107,7 +114,8 @@ public static class SceneKit
         return Blanks.Fill(card);
     }
 
-    static GameObject StatSlot(string name, Transform parent)
+    /// <summary>A stat slot of a card face: hidden, with its "icon" and "bg" images.</summary>
+    public static GameObject StatSlot(string name, Transform parent)
     {
         GameObject slot = Obj(name, parent, false);
         Obj("icon", slot.transform).AddComponent<Image>();

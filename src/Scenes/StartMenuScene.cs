@@ -30,7 +30,8 @@ public static class StartMenuScene
         GameObject continueOdyssey = Fancy("ContinueOdyssey", "Continue Odyssey", () => { start.LoadAutoOdyssey(); loader.LoadLevel("WorldOverlay"); }).gameObject;
         Button survival = Fancy("Survival", "Survival", start.StartSurvival);
         Button trials = Fancy("Trials", "Trials", () => loader.LoadLevel("Trials"));
-        Button odyssey = Fancy("Odyssey", "Odyssey", () => loader.LoadLevel("Odyssey"));
+        GameObject odysseys = Odysseys(canvas);
+        Button odyssey = Fancy("Odyssey", "Odyssey", () => odysseys.SetActive(true));
         GameObject settings = Settings(canvas);
         Fancy("Settings", "Settings", () => settings.SetActive(true));
         Fancy("Compendium", "Compendium", gameMenu.LoadCompendium);
@@ -88,8 +89,28 @@ public static class StartMenuScene
         });
     }
 
+    /// <summary>
+    /// The odysseys, an OdsseySelector with its name for each, hidden until the Odyssey button
+    /// shows them. No script starts a new odyssey (the scripts load no odyssey scene); a saved
+    /// odyssey run goes on through Continue Odyssey.
+    /// </summary>
+    static GameObject Odysseys(Transform canvas)
+    {
+        GameObject panel = SceneKit.Obj("OdysseyPanel", canvas);
+        foreach (OdysseySO od in GameData.current.odysseys.odysseDB)
+        {
+            OdsseySelector selector = SceneKit.Obj(od.name, panel.transform).AddComponent<OdsseySelector>();
+            selector.thisOd = od;
+            selector.odysseyName = SceneKit.Label("Name", selector.transform, "");
+            selector.SetSelector(od.odysseyName);
+        }
+        SceneKit.Button("CloseOdyssey", panel.transform, "Close", () => panel.SetActive(false));
+        panel.SetActive(false);
+        return panel;
+    }
+
     /// <summary>The settings panel, hidden until its button shows it.</summary>
-    static GameObject Settings(Transform canvas)
+    public static GameObject Settings(Transform canvas)
     {
         GameObject panel = SceneKit.Obj("SettingsPanel", canvas);
         SettingsMenu s = panel.AddComponent<SettingsMenu>();

@@ -36,15 +36,14 @@ public static class WorldScene
 
         GameObject play = FightScene.Build(root);
         GameObject eventScreen = EventScene.Build(root);
-        GameObject city = Screen<CityScreen>("CityScreen", root);
-        city.AddComponent<AudioSource>();
-        GameObject reward = Screen<RewardScreen>("RewardScreen", root);
-        GameObject campReward = Screen<CampRewardScreen>("CampRewardScreen", root);
-        GameObject dungeon = Screen<DungeonController>("DungeonScreen", root);
-        GameObject defeated = Screen<DefeatedScreen>("DefeatedScreen", root);
-        GameObject victory = SceneKit.Obj("Victory", root, false);
-        GameObject lostCapital = Screen<LostCity>("LostCapital", root);
         FightManager fight = play.GetComponent<FightManager>();
+        GameObject city = CityScreenScene.Build(root);
+        GameObject reward = RewardScreenScene.Build(root, play);
+        GameObject campReward = CampRewardScreenScene.Build(root, play, reward);
+        GameObject dungeon = DungeonScene.Build(root);
+        GameObject defeated = DefeatedScreenScene.Build(root, fight);
+        GameObject victory = VictoryScreenScene.Build(root);
+        GameObject lostCapital = LostCityScene.Build(root);
         fight.victoryObject = victory;
         fight.defeatObject = defeated;
 
@@ -88,32 +87,8 @@ public static class WorldScene
         events.mapObject = mapHolder;
         events.playObject = play;
         events.cityObject = city;
+        city.GetComponent<CityScreen>().mapObject = mapHolder;
 
-        Transform hud = SceneKit.Obj("HUD", root).transform;
-        SceneKit.Add<MainGameMenu>("MainGameMenu", hud, m => m.mapHolder = mapHolder);
-        SceneKit.Add<PlayerImage>("PlayerImage", hud, p => p.playerStats = PlayerManager.instance.playerStats);
-        SceneKit.Add<Score>("Score", hud);
-        Timer.instance.timerText = SceneKit.Label("Timer", hud, "");
-        EquipmentBanner gear = SceneKit.Obj("EquipmentBanner", hud).AddComponent<EquipmentBanner>();
-        gear.equipmentSlots = new Image[7];
-        for (int i = 0; i < gear.equipmentSlots.Length; i++)
-        {
-            gear.equipmentSlots[i] = SceneKit.Obj("Slot" + i, gear.transform).AddComponent<Image>();
-        }
-        Transform deck = SceneKit.Obj("DeckPanel", hud, false).transform;
-        SceneKit.Add<DeckScript>("DeckScript", deck, d =>
-        {
-            d.playerStats = PlayerManager.instance.playerStats;
-            d.cardPrefab = SceneKit.CardFace("DeckCard", GameObject.CreateAsset("DeckPrefabs").transform).gameObject;
-            d.itemPrefab = SceneKit.ItemFace("DeckItem", GameObject.CreateAsset("DeckPrefabs").transform).gameObject;
-        });
-    }
-
-    /// <summary>A screen that MapUsage or FightManager shows, hidden until then.</summary>
-    static GameObject Screen<T>(string name, Transform parent) where T : Component
-    {
-        GameObject screen = SceneKit.Obj(name, parent, false);
-        Blanks.Fill(GameData.current.Wire(screen.AddComponent<T>()));
-        return screen;
+        HudScene.Build(root, mapHolder, fight);
     }
 }

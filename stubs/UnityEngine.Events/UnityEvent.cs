@@ -11,6 +11,8 @@ namespace UnityEngine.Events
     {
         internal readonly List<Delegate> listeners = new List<Delegate>();
         public void RemoveAllListeners() => listeners.Clear();
+        /// <summary>A call that takes none of the event's arguments, as the editor wires a method without parameters.</summary>
+        public void AddVoidPersistentListener(UnityAction call) => listeners.Add(call);
         public int GetListenerCount() => listeners.Count;
 
         /// <summary>A copy for an instantiated object: a listener on a part of the original calls the copy's part.</summary>
@@ -37,6 +39,10 @@ namespace UnityEngine.Events
     {
         public void AddListener(UnityAction<T0> call) => listeners.Add(call);
         public void RemoveListener(UnityAction<T0> call) => listeners.Remove(call);
-        public void Invoke(T0 arg0) { foreach (UnityAction<T0> a in listeners.ToArray()) a(arg0); }
+        public void Invoke(T0 arg0)
+        {
+            foreach (Delegate d in listeners.ToArray())
+                if (d is UnityAction<T0> a) a(arg0); else ((UnityAction)d)();
+        }
     }
 }

@@ -139,6 +139,21 @@ public abstract class World : IDisposable
         Wake<UnlockManager>(m => m.unlockUI = unlockUI);
     }
 
+    /// <summary>
+    /// A new run begun at the start command as a player begins one, the tutorial done: Normal, the
+    /// first class, Begin, then the adventure once the world is loaded, and the map's camera pan.
+    /// </summary>
+    protected static Host StartRun(TextWriter screen)
+    {
+        ES3.Save("tutFinished", true, "playerData/gameManager.es3");
+        Host host = new Host(screen);
+        foreach (string command in new[] { "click Normal", "wait 1", "click Select", "click Begin", "wait 2", "click BeginAdventure", "wait 8" })
+        {
+            host.Execute(command);
+        }
+        return host;
+    }
+
     /// <summary>An inactive object with the component, so its fields can be set before the engine wakes it.</summary>
     protected static T Make<T>(string name) where T : Component
     {

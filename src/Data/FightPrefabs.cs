@@ -1,11 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// The status box that effects, items, powers and lasting cards show in a fight, and EffectManager's
-/// status effect prefabs, each a status manager on a box.
+/// The parts that fight prefabs share: the status box that effects, items, powers and lasting cards
+/// show, EffectManager's status effect prefabs (each a status manager on a box), and the card face
+/// that cards showing or offering other cards build them on.
 /// </summary>
 public partial class GameData
 {
@@ -17,8 +19,14 @@ public partial class GameData
     /// <summary>EffectManager's status prefabs by the name of its field.</summary>
     public Dictionary<string, GameObject> statusEffects;
 
+    /// <summary>A card face with a Button, as the cards that offer cards to pick build them.</summary>
+    public GameObject cardFace;
+
     /// <summary>Prefab fields that are filled with the box prefab.</summary>
     static readonly string[] effectBoxFields = { "effectBox", "fightBox", "poisoneffectBox", "frostEffectBox", "exposeEffectBox", "burnEffectBox" };
+    /// <summary>A card's fields that are filled with the card face, and its rows of three faces.</summary>
+    static readonly string[] cardFaceFields = { "cardPrefab", "cardBuilder", "enemyCardBuilder", "mosnterCardObj", "monsterInstantiateObj", "cardObj" };
+    static readonly string[] cardFaceRows = { "cardPrefabs", "discardObjs", "toHandObjs" };
 
     GameObject triggeredImage, triggeredAni, activeAni;
 
@@ -32,6 +40,7 @@ public partial class GameData
         activeAni = GameObject.CreateAsset("ActiveAni");
         effectBox = GameObject.CreateAsset("PowerEffectObj");
         AddEffectBox(effectBox);
+        cardFace = CardFace("CardFace", GameObject.CreateAsset("CardFaces").transform);
 
         statusEffects = new Dictionary<string, GameObject>
         {
@@ -61,6 +70,37 @@ public partial class GameData
             AddEffectBox(prefab);
             return prefab;
         }
+    }
+
+    /// <summary>
+    /// Sets a new prefab's box and card face fields. A card's rows of faces are parts of it, so each
+    /// copy of the card has its own.
+    /// </summary>
+    void SetPrefabParts(Component behaviour)
+    {
+        bool card = behaviour is IplayableCard;
+        foreach (FieldInfo f in behaviour.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+        {
+            if (f.FieldType == typeof(GameObject) && Array.IndexOf(effectBoxFields, f.Name) >= 0)
+            {
+                f.SetValue(behaviour, effectBox);
+            }
+            else if (card && f.FieldType == typeof(GameObject) && Array.IndexOf(cardFaceFields, f.Name) >= 0)
+            {
+                f.SetValue(behaviour, cardFace);
+            }
+            else if (card && f.FieldType == typeof(GameObject[]) && Array.IndexOf(cardFaceRows, f.Name) >= 0)
+            {
+                f.SetValue(behaviour, new[] { CardFace(f.Name + "0", behaviour.transform), CardFace(f.Name + "1", behaviour.transform), CardFace(f.Name + "2", behaviour.transform) });
+            }
+        }
+    }
+
+    static GameObject CardFace(string name, Transform parent)
+    {
+        GameObject face = SceneKit.CardFace(name, parent).gameObject;
+        face.AddComponent<Button>();
+        return face;
     }
 
     /// <summary>
