@@ -33,6 +33,7 @@ public partial class GameData
             }
             GameObject rule = Prefab(script, type);
             SetData(rule, "curses", curses);
+            SetData(rule, "potionModal", potionModal);
             SetAll(rule, hexTypes);
             odysseys.odysseyRules.Add(new OdysseyRule { ruleObj = rule });
         }

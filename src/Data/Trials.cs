@@ -9,10 +9,21 @@ using UnityEngine;
 /// </summary>
 public partial class GameData
 {
+    /// <summary>The modal PotionExplosion and sixOdRule open to have a potion removed.</summary>
+    public GameObject potionModal;
+
     void MakeTrials()
     {
         trials = Asset<TrialDatabase>("Trials");
         trials.trials = new List<TrialSo>();
+        potionModal = GameObject.CreateAsset("PotionModal");
+        PotionModal modal = potionModal.AddComponent<PotionModal>();
+        modal.contentHolder = SceneKit.Obj("Potions", potionModal.transform).transform;
+        modal.potionPrefab = SceneKit.CardFace("Potion", GameObject.CreateAsset("PotionModalPrefabs").transform).gameObject;
+        modal.potionPrefab.AddComponent<UnityEngine.UI.Button>();
+        modal.SelectBtn = SceneKit.Button("RemovePotion", potionModal.transform, "Select a potion", modal.RemoveCard);
+        modal.SelectBtnText = modal.SelectBtn.GetComponentInChildren<UnityEngine.UI.Text>();
+        Blanks.Fill(modal);
 
         // Easy, medium and hard maps by the difficulties the scripts compare.
         MapSO[] quarter = { MapNamed("TrialMap075"), MapNamed("Map"), MapNamed("TrialMap15") };
@@ -94,6 +105,7 @@ public partial class GameData
             t.hardMap = trialMaps[2];
             t.trialObj = Prefab(script, type);
             SetData(t.trialObj, "unlock", unlock());
+            SetData(t.trialObj, "potionModal", potionModal);
             SetAll(t.trialObj, classes);
             SetAll(t.trialObj, icons);
             SetAll(t.trialObj, hexTypes);

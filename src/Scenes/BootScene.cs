@@ -82,6 +82,8 @@ public static class BootScene
             u.itemTwo = SceneKit.ItemFace("itemTwo", u.transform).gameObject;
         });
         unlockUI.gameObject.SetActive(false);
+        // Hidden until an unlock shows it, so its DontDestroy never wakes: kept here instead.
+        Object.DontDestroyOnLoad(unlockUI.gameObject);
         Keep<UnlockManager>(u => u.unlockUI = unlockUI);
         SceneKit.Add<PreLoade>("PreLoade", root);
     }

@@ -99,7 +99,7 @@ public static class StartMenuScene
         GameObject panel = SceneKit.Obj("OdysseyPanel", canvas);
         foreach (OdysseySO od in GameData.current.odysseys.odysseDB)
         {
-            OdsseySelector selector = SceneKit.Obj(od.name, panel.transform).AddComponent<OdsseySelector>();
+            OdsseySelector selector = SceneKit.Obj(od.name + "Selector", panel.transform).AddComponent<OdsseySelector>();
             selector.thisOd = od;
             selector.odysseyName = SceneKit.Label("Name", selector.transform, "");
             selector.SetSelector(od.odysseyName);

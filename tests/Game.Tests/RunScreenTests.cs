@@ -146,9 +146,6 @@ public class RunScreenTests : World
     {
         host = StartRun(screen);
         Assert.Equal("Wizard", Stats.classSelected.name);
-        Assert.NotNull(UnlockManager.instance.unlockUI.cardOne);
-        Assert.Equal("x", string.Join(",", UnlockManager.instance.unlockUI.cardOne.GetComponents<Component>().Select(c => c.GetType().Name)) + UnlockManager.instance.unlockUI.cardOne.name + (UnlockManager.instance.unlockUI.cardOne == null));
-        Assert.NotNull(UnlockManager.instance.unlockUI.cardOne.GetComponent<CardBuilder>());
         Travel(h => h.isBoss = true);
         WinFight();
 

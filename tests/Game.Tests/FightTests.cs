@@ -1,0 +1,173 @@
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class FightTests : FightWorld
+{
+    [Fact]
+    public void AFightOnTheMapIsWonByDoubleClickingCardsAndItsRewardLeadsBackToTheMap()
+    {
+        Host host = StartRun(new StringWriter());
+        // A plain level-0 neighbour, fought against an enemy of the data that does not flee.
+        HexInfo hex = Object.FindObjectOfType<MapUsage>().availableHexes.Select(c => c.GetComponent<HexInfo>()).First(h => h.gameObject != MapData.currentHex);
+        hex.hasCity = hex.hasEvent = hex.isCamp = false;
+        hex.hexLevel = 0;
+        GameManager.instance.EnemeyDatabase.UnlockedLevel0Enemies.RemoveAll(e => e.enemyName == "Goblin");
+        int gold = Stats.playerGold;
+        Random.InitState(7);
+        host.Execute("click " + hex.name);
+        host.Execute("wait 2");
+        FightManager fight = FightManager.instance;
+        Assert.True(fight.gameObject.activeSelf);
+        Assert.Equal("Plague Rat", Enemy.enemyName);
+
+        GameObject reward = GameManager.instance.rewardObj;
+        bool attack = false;
+        for (int turn = 0; turn < 30 && !reward.activeSelf; turn++)
+        {
+            // Attack and defence cards in turn, while energy lasts.
+            Transform[] playable;
+            while (GameManager.instance.inFight && (playable = fight.playArea.Cast<Transform>().Where(c => c.GetComponent<DraggableHelper>().enabled).ToArray()).Length > 0)
+            {
+                attack = !attack;
+                Transform card = playable.FirstOrDefault(c => c.GetComponent<CardBuilder>().thisCard.isAttack == attack) ?? playable[0];
+                host.Execute("click " + card.name);
+            }
+            host.Execute("click EndTurn");
+            host.Execute("wait 3");
+        }
+
+        Assert.Contains(fight.fightLog, l => Stats.playerDeck.Exists(c => c.isAttack && l == "You play " + c.cardName));
+        Assert.Contains(fight.fightLog, l => Stats.playerDeck.Exists(c => c.isDefend && l == "You play " + c.cardName));
+        Assert.Contains("Plague Rat is defeated", fight.fightLog);
+        Assert.True(reward.activeSelf);
+        Assert.False(fight.gameObject.activeSelf);
+        Assert.Equal((Stats.playerGold - gold).ToString(), reward.GetComponent<RewardScreen>().goldText.text);
+
+        host.Execute("click TakeReward");
+        host.Execute("wait 1");
+        Assert.NotNull(GameObject.Find("MapHolder"));
+        Assert.Null(Enemy);
+        Assert.False(GameManager.instance.inFight);
+    }
+
+    [Fact]
+    public void PoisonFromACardTicksAtTheEnemysNextTurnStart()
+    {
+        Run("Thief");
+        StartFight("Orc Warrior");
+        fight.CardtoDraw(CardAsset("PoisonDart"));
+        Engine.Frame();
+        int health = Enemy.enemyHealth;
+        Play("PoisonDart");
+        int poison = Enemy.poisonAmount;
+        int afterHit = Enemy.enemyHealth;
+        Assert.True(poison > 0 && afterHit < health);
+        Assert.NotNull(fight.enemyStatusEffectArea.GetComponentInChildren<PoisonManager>());
+
+        EnemyNext("Club");
+        EndTurn();
+
+        Assert.Equal(afterHit - poison, Enemy.enemyHealth);
+        Assert.Equal(poison - 1, Enemy.poisonAmount);
+    }
+
+    [Fact]
+    public void ACardThePlayerCannotAffordIsDisabled()
+    {
+        Run("Warrior");
+        StartFight("Orc Warrior");
+        Assert.Equal(3, Stats.currentEnergy);
+        Assert.All(fight.playArea.Cast<Transform>(), c => Assert.True(c.GetComponent<DraggableHelper>().enabled));
+
+        for (int i = 0; i < 3; i++)
+        {
+            Play(fight.playArea.GetChild(0).name);
+        }
+        Engine.Frame();
+        Assert.Equal(0, Stats.currentEnergy);
+        Transform left = fight.playArea.GetChild(0);
+        Assert.False(left.GetComponent<DraggableHelper>().enabled);
+        Assert.Equal(0.5f, left.GetComponent<CanvasGroup>().alpha);
+
+        Play(left.name);
+        Assert.Equal(2, fight.playArea.childCount);
+        Assert.Equal(0, Stats.currentEnergy);
+    }
+
+    [Fact]
+    public void TheEnemysCardDamagesArmourFirstThenHealth()
+    {
+        Run("Warrior");
+        StartFight("Orc Warrior");
+        Stats.playerArmor = 5;
+        int health = Stats.currentHealth;
+        EnemyNext("Club");
+        int damage = CardAsset("Club").cardEffectObject.GetComponent<IplayableCard>().MonsterTotal();
+        Assert.True(damage > 5);
+
+        EndTurn();
+
+        Assert.Contains(Enemy.enemyName + " plays Club", fight.fightLog);
+        Assert.Contains("You defended 5 damage", fight.fightLog);
+        Assert.Equal(health - (damage - 5), Stats.currentHealth);
+    }
+
+    [Fact]
+    public void ThePlayersDeathOpensTheDefeatScreen()
+    {
+        Run("Warrior");
+        StartFight("Orc Warrior");
+        Stats.currentHealth = 1;
+        EnemyNext("Club");
+
+        EndTurn();
+
+        Assert.True(defeatScreen.activeSelf);
+        Assert.False(GameManager.instance.inFight);
+        Assert.Equal("Club", fight.playedCard.name);
+        Assert.Equal("Club", defeatScreen.GetComponent<DefeatedScreen>().enemyCardObj.GetComponent<CardBuilder>().thisCard.name);
+        Assert.Equal("Orc Warrior", defeatScreen.GetComponent<DefeatedScreen>().enemyText.text);
+    }
+
+    [Fact]
+    public void APotionFromTheBagIsUsedAndLeavesThePotions()
+    {
+        Run("Warrior");
+        StartFight("Orc Warrior");
+        CardScriptableObject potion = Stats.potionDeck[0];
+        Assert.Equal(new[] { potion }, Stats.potionsAvailable);
+
+        host.Execute("click Potions");
+        Assert.True(fight.potionBag.activeSelf);
+        host.Execute("click " + potion.name);
+
+        Assert.False(fight.potionBag.activeSelf);
+        Assert.Same(potion, fight.selectedPotion);
+        Assert.Contains("You play " + potion.cardName, fight.fightLog);
+        Assert.Empty(Stats.potionsAvailable);
+        Assert.Contains(potion, fight.consumedcards);
+        Assert.Contains(potion, Stats.potionDeck);
+        host.Execute("click Potions");
+        Assert.Equal(0, fight.potionArea.childCount);
+    }
+
+    [Fact]
+    public void AClassPowersHookFiresWhenACardIsPlayed()
+    {
+        Run("Barbarian");
+        new GameObject("PowerEffectHolder");
+        PlayerManager.instance.placement = new GameObject("PlayerPower");
+        PlayerManager.instance.SetPower();
+        StartFight("Orc Warrior");
+        Assert.Equal(0, Enemy.poisonAmount);
+
+        Play(fight.playArea.GetChild(0).name);
+
+        Assert.Equal(1, Enemy.poisonAmount);
+        Play(fight.playArea.GetChild(0).name);
+        Assert.Equal(2, Enemy.poisonAmount);
+    }
+}
