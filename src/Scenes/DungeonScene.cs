@@ -14,19 +14,9 @@ public static class DungeonScene
         dungeon.dungeonMap = SceneKit.Obj("DungeonMap", screen.transform);
         dungeon.dungeonToUse = GameData.current.dungeon;
 
-        GameObject hex = GameObject.CreateAsset("DungeonHex");
-        hex.AddComponent<SpriteRenderer>();
-        HexInfo info = hex.AddComponent<HexInfo>();
-        info.hoverState = GameObject.CreateAsset("hoverState");
-        info.hoverState.transform.SetParent(hex.transform, false);
-        info.hoverState.AddComponent<SpriteRenderer>();
-        Blanks.Fill(info);
-        dungeon.hexPrefab = hex;
-        GameObject banner = GameObject.CreateAsset("PlayerBanner");
-        Blanks.Fill(banner.AddComponent<PlayerBanner>()).playerport.AddComponent<SpriteRenderer>();
-        dungeon.playerBanner = banner;
-        dungeon.lineManager = GameObject.CreateAsset("LineManager");
-        dungeon.lineManager.AddComponent<LineRenderer>();
+        dungeon.hexPrefab = SceneKit.HexPrefab("DungeonHex");
+        dungeon.playerBanner = SceneKit.BannerPrefab();
+        dungeon.lineManager = SceneKit.LinePrefab();
         Blanks.Fill(GameData.current.Wire(dungeon));
         return screen;
     }

@@ -133,4 +133,33 @@ public static class SceneKit
         item.slotSprites = Sprites("Head", "Chest", "MainHand", "OffHand", "Ring", "Neck", "Artifact");
         return Blanks.Fill(item);
     }
+
+    /// <summary>A map hex: HexInfo and SpriteRenderer, with its hover state as child 0 (hidden on a click).</summary>
+    public static GameObject HexPrefab(string name)
+    {
+        GameObject hex = GameObject.CreateAsset(name);
+        hex.AddComponent<SpriteRenderer>();
+        HexInfo info = hex.AddComponent<HexInfo>();
+        info.hoverState = GameObject.CreateAsset("hoverState");
+        info.hoverState.transform.SetParent(hex.transform, false);
+        info.hoverState.AddComponent<SpriteRenderer>();
+        Blanks.Fill(info);
+        return hex;
+    }
+
+    /// <summary>The player's banner on a hex, showing the portrait.</summary>
+    public static GameObject BannerPrefab()
+    {
+        GameObject banner = GameObject.CreateAsset("PlayerBanner");
+        Blanks.Fill(banner.AddComponent<PlayerBanner>()).playerport.AddComponent<SpriteRenderer>();
+        return banner;
+    }
+
+    /// <summary>The path line drawn from the hex just left.</summary>
+    public static GameObject LinePrefab()
+    {
+        GameObject line = GameObject.CreateAsset("LineManager");
+        line.AddComponent<LineRenderer>();
+        return line;
+    }
 }

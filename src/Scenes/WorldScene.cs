@@ -47,21 +47,9 @@ public static class WorldScene
         fight.victoryObject = victory;
         fight.defeatObject = defeated;
 
-        GameObject hex = GameObject.CreateAsset("Hex");
-        hex.AddComponent<SpriteRenderer>();
-        HexInfo info = hex.AddComponent<HexInfo>();
-        info.hoverState = GameObject.CreateAsset("hoverState");
-        info.hoverState.transform.SetParent(hex.transform, false);
-        info.hoverState.AddComponent<SpriteRenderer>();
-        Blanks.Fill(info);
-        GameObject banner = GameObject.CreateAsset("PlayerBanner");
-        Blanks.Fill(banner.AddComponent<PlayerBanner>()).playerport.AddComponent<SpriteRenderer>();
-        GameObject line = GameObject.CreateAsset("LineManager");
-        line.AddComponent<LineRenderer>();
-
         GameObject mapHolder = SceneKit.Obj("MapHolder", root);
         MapGenerator generator = mapHolder.AddComponent<MapGenerator>();
-        generator.hexPrefab = hex;
+        generator.hexPrefab = SceneKit.HexPrefab("Hex");
         generator.campBanner = GameObject.CreateAsset("CampBanner");
         generator.hexTypesDatabase = data.hexTypes;
         MapUsage map = mapHolder.AddComponent<MapUsage>();
@@ -78,8 +66,8 @@ public static class WorldScene
         map.LostCapital = lostCapital;
         map.mainCamObject = main;
         map.hexButtons = new GameObject[0];
-        map.playerBanner = banner;
-        map.lineManager = line;
+        map.playerBanner = SceneKit.BannerPrefab();
+        map.lineManager = SceneKit.LinePrefab();
         map.animator = SceneKit.Loading(root).GetComponent<Animator>();
         Blanks.Fill(data.Wire(map));
 
