@@ -134,11 +134,14 @@ public static class SceneKit
         return Blanks.Fill(item);
     }
 
-    /// <summary>A map hex: HexInfo and SpriteRenderer, with its hover state as child 0 (hidden on a click).</summary>
+    /// <summary>
+    /// A map hex: HexInfo and a SpriteRenderer dimmed as a hex out of reach is, with its hover state
+    /// as child 0 (hidden on a click).
+    /// </summary>
     public static GameObject HexPrefab(string name)
     {
         GameObject hex = GameObject.CreateAsset(name);
-        hex.AddComponent<SpriteRenderer>();
+        hex.AddComponent<SpriteRenderer>().color = new Color(0.3f, 0.3f, 0.3f, 1);
         HexInfo info = hex.AddComponent<HexInfo>();
         info.hoverState = GameObject.CreateAsset("hoverState");
         info.hoverState.transform.SetParent(hex.transform, false);
