@@ -10,7 +10,7 @@ public class RunTests : World
     static PlayerStats Stats => PlayerManager.instance.playerStats;
 
     [Fact]
-    public void NewGameReachesCharacterSelectAndTheClassChosenBuildsThePlayer()
+    public void NewGameReachesCharacterSelectTheClassChosenBuildsThePlayerAndTheInfoScreenOpensTheWorld()
     {
         ES3.Save("tutFinished", true, "playerData/gameManager.es3");
         Host host = new Host(screen);
@@ -30,8 +30,15 @@ public class RunTests : World
 
         host.Execute("click Begin");
         host.Execute("wait 3");
-        Assert.NotNull(GameObject.Find("InfoScreen"));
         Assert.NotNull(GameObject.Find("BeginAdventure"));
+        Assert.NotNull(GameObject.Find("MapHolder"));
+        host.Execute("click ViewBoons");
+        Assert.Equal(BoonManager.instance.boonDatabase.positiveCommonBoon[0].boonName,
+            GameObject.Find("BoonsSection").GetComponentInChildren<InfoBoonHolder>().header.text);
+
+        host.Execute("click BeginAdventure");
+        host.Execute("wait 1");
+        Assert.Null(GameObject.Find("InfoScreen"));
     }
 
     [Fact]
