@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
+using UnityEngine.Events;
 using UnityEngine.UI;
 
 /// <summary>
@@ -19,7 +20,10 @@ public partial class GameData
     /// <summary>EffectManager's status prefabs by the name of its field.</summary>
     public Dictionary<string, GameObject> statusEffects;
 
-    /// <summary>A card face with a Button, as the cards that offer cards to pick build them.</summary>
+    /// <summary>
+    /// A card face with a Button, as the cards that offer cards to pick build them. Each copy is
+    /// named after the card built on it.
+    /// </summary>
     public GameObject cardFace;
 
     /// <summary>Prefab fields that are filled with the box prefab.</summary>
@@ -27,6 +31,16 @@ public partial class GameData
     /// <summary>A card's fields that are filled with the card face, and its rows of three faces.</summary>
     static readonly string[] cardFaceFields = { "cardPrefab", "cardBuilder", "enemyCardBuilder", "mosnterCardObj", "monsterInstantiateObj", "cardObj" };
     static readonly string[] cardFaceRows = { "cardPrefabs", "discardObjs", "toHandObjs" };
+    /// <summary>
+    /// A card's buttons that take the player's choice, with the method each calls, as the prefab's
+    /// button would.
+    /// </summary>
+    static readonly Dictionary<string, string> choiceButtons = new Dictionary<string, string>
+    {
+        { "selectCardBtn", "PlaceSelectedCard" },
+        { "DiscardBtn", "DiscardCard" },
+        { "toHandBtn", "CardToHand" },
+    };
 
     GameObject triggeredImage, triggeredAni, activeAni;
 
@@ -41,6 +55,7 @@ public partial class GameData
         effectBox = GameObject.CreateAsset("PowerEffectObj");
         AddEffectBox(effectBox);
         cardFace = CardFace("CardFace", GameObject.CreateAsset("CardFaces").transform);
+        cardFace.AddComponent<NamedAfterCard>();
 
         statusEffects = new Dictionary<string, GameObject>
         {
@@ -74,20 +89,33 @@ public partial class GameData
 
     /// <summary>
     /// Sets a new prefab's box and card face fields. A card's rows of faces are parts of it, so each
-    /// copy of the card has its own.
+    /// copy of the card has its own; so is a card face that the card builds in place, one it has no
+    /// scrollContent to copy into. A card's choice buttons call the method that takes the choice.
     /// </summary>
     void SetPrefabParts(Component behaviour)
     {
         bool card = behaviour is IplayableCard;
+        bool scroll = behaviour.GetType().GetField("scrollContent") != null;
         foreach (FieldInfo f in behaviour.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
         {
             if (f.FieldType == typeof(GameObject) && Array.IndexOf(effectBoxFields, f.Name) >= 0)
             {
                 f.SetValue(behaviour, effectBox);
             }
+            else if (card && f.FieldType == typeof(GameObject) && f.Name == "cardPrefab" && !scroll)
+            {
+                f.SetValue(behaviour, SceneKit.CardFace(f.Name, behaviour.transform).gameObject);
+            }
             else if (card && f.FieldType == typeof(GameObject) && Array.IndexOf(cardFaceFields, f.Name) >= 0)
             {
                 f.SetValue(behaviour, cardFace);
+            }
+            else if (card && f.FieldType == typeof(Button) && choiceButtons.TryGetValue(f.Name, out string choice)
+                && behaviour.GetType().GetMethod(choice, Type.EmptyTypes) is MethodInfo take)
+            {
+                Button button = (Button)Blanks.Blank(typeof(Button), f.Name, behaviour.transform);
+                button.onClick.AddListener((UnityAction)Delegate.CreateDelegate(typeof(UnityAction), behaviour, take));
+                f.SetValue(behaviour, button);
             }
             else if (card && f.FieldType == typeof(GameObject[]) && Array.IndexOf(cardFaceRows, f.Name) >= 0)
             {

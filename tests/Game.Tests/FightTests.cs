@@ -170,4 +170,28 @@ public class FightTests : FightWorld
         Play(fight.playArea.GetChild(0).name);
         Assert.Equal(2, Enemy.poisonAmount);
     }
+
+    [Fact]
+    public void AChoiceCardOffersTheDrawPileAndPutsThePickedCardOnTop()
+    {
+        Run("Thief");
+        StartFight("Orc Warrior");
+        fight.CardtoDraw(CardAsset("RealForeshadow"));
+        CardScriptableObject pick = CardAsset("PoisonDart");
+        Stats.playerDraw.Add(pick);
+        Engine.Frame();
+        int offered = Stats.playerDraw.Count;
+
+        Play("RealForeshadow");
+        RealForeshadow picker = Object.FindObjectOfType<RealForeshadow>();
+        Assert.Equal(offered, picker.scrollContent.childCount);
+        host.Execute("click scrollContent/PoisonDart");
+        Assert.Same(pick, picker.selectedCard);
+        host.Execute("click selectCardBtn");
+        host.Execute("wait 0.5");
+
+        Assert.Same(pick, Stats.playerDraw[0]);
+        Assert.Equal(offered, Stats.playerDraw.Count);
+        Assert.Null(Object.FindObjectOfType<RealForeshadow>());
+    }
 }
