@@ -43,6 +43,7 @@ public class EventManager : MonoBehaviour
         GameManager.instance.eventOrder.RemoveAt(0);
         GameManager.instance.inEvent = true;
         PlayerManager.instance.PlayerProgress.eventsVisited++;
+        UnlockManager.instance.EventPointCount();
         currentEventObj = Instantiate(currentEvent.eventObject, eventArea);
     }
 

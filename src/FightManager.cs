@@ -728,6 +728,7 @@ public class FightManager : MonoBehaviour
             }
             PlayerManager.instance.playerStats.gameStatCampsDefeated++;
             PlayerManager.instance.PlayerProgress.campsDefeated++;
+            UnlockManager.instance.CampPointCount();
             hex.isCamp = false;
         }
         ClearFight();

@@ -107,6 +107,7 @@ public class LevelLoader : MonoBehaviour
         ScoreManager.instance.score = 0;
         GameManager.instance.gameInteractable = true;
         GameManager.instance.gameStarted = true;
+        GameManager.instance.loadedAutoSave = false;
         GameManager.instance.onMap = false;
         GameManager.instance.inFight = false;
         GameManager.instance.inEvent = false;

@@ -53,7 +53,7 @@ public class ResetManager : MonoBehaviour
 
     /// <summary>
     /// Every unlock list back to its starting entries, every owned, fought and unlocked flag and
-    /// odyssey clear count off, and PlayerProgress back to a fresh one.
+    /// odyssey clear count off, and PlayerProgress back to a fresh one, then saves.
     /// </summary>
     public void ResetEverything()
     {
@@ -68,6 +68,7 @@ public class ResetManager : MonoBehaviour
         foreach (ClassScriptableObject c in classDatabase.allClasses) c.odysseyClears = 0;
         foreach (AchivementScriptableobject a in AchievmentManager.instance.achievementDatabase.achievement) a.achievmentUnlocked = false;
         JsonUtility.FromJsonOverwrite(JsonUtility.ToJson(ScriptableObject.CreateInstance<PlayerProgress>()), PlayerManager.instance.PlayerProgress);
+        SaveLoad.instance.SavePlayerProgression();
     }
 
     /// <summary>

@@ -4,10 +4,10 @@ using UnityEngine;
 /// <summary>
 /// Counts discovery points and unlocks locked content, showing each unlock through the UnlockUI
 /// pop-up. The game's data gives no thresholds, so one plain rule holds for every category: each
-/// point (card bought, potion bought or taken, item bought, fight won) is one exp, every
-/// unlockStep exp is a level, and each level unlocks the first entry of that category's locked
-/// list. Classes follow the same step: every unlockStep-th win and every unlockStep-th lost run
-/// unlocks the next locked class.
+/// point (card bought, potion bought or taken, item bought, fight won, event visited, camp won) is
+/// one exp, every unlockStep exp is a level, and each level unlocks the first entry of that
+/// category's locked list. Classes follow the same step: every unlockStep-th win and every
+/// unlockStep-th lost run unlocks the next locked class.
 /// </summary>
 public class UnlockManager : MonoBehaviour
 {
@@ -114,6 +114,44 @@ public class UnlockManager : MonoBehaviour
         p.unlockedMobs = ResetManager.instance.enemyDatabase.allEnemies.Count - db.LockedEnemies.Count - db.LockedCampEnemies.Count;
         p.collectedAllMobs = db.LockedEnemies.Count == 0;
         ShowUI().UnlockMob(enemy);
+    }
+
+    /// <summary>
+    /// Called on every event visited.
+    /// </summary>
+    public void EventPointCount()
+    {
+        PlayerProgress p = PlayerManager.instance.PlayerProgress;
+        EventDatabase db = GameManager.instance.eventDatabase;
+        if (db.LockedEventDatabase.Count == 0 || !AddExp(ref p.eventExp, ref p.eventLevel))
+        {
+            return;
+        }
+        EventScriptableObject unlocked = db.LockedEventDatabase[0];
+        db.LockedEventDatabase.RemoveAt(0);
+        db.UnlockedEventDatabase.Add(unlocked);
+        p.unlockedEvents = ResetManager.instance.eventDatabase.allEvents.Count - db.LockedEventDatabase.Count;
+        p.collectedAllEvents = db.LockedEventDatabase.Count == 0;
+        ShowUI().UnlockEvent(unlocked);
+    }
+
+    /// <summary>
+    /// Called on every map camp won.
+    /// </summary>
+    public void CampPointCount()
+    {
+        PlayerProgress p = PlayerManager.instance.PlayerProgress;
+        EnemeyDatabase db = GameManager.instance.EnemeyDatabase;
+        if (db.LockedCampEnemies.Count == 0 || !AddExp(ref p.campExp, ref p.campLevel))
+        {
+            return;
+        }
+        EnemyScriptableObject unlocked = db.LockedCampEnemies[0];
+        db.LockedCampEnemies.RemoveAt(0);
+        db.UnlockedCampEnemies.Add(unlocked);
+        p.unlockedCamps = db.UnlockedCampEnemies.Count;
+        p.collectedAllCamps = db.LockedCampEnemies.Count == 0;
+        ShowUI().UnlockCamp(unlocked);
     }
 
     public void UnlockTrial(string description)

@@ -120,6 +120,23 @@ public class EventTests : World
     }
 
     [Fact]
+    public void TheThirdEventVisitedUnlocksTheFirstLockedEventAndShowsIt()
+    {
+        StartRun("Monk");
+        EventDatabase events = GameManager.instance.eventDatabase;
+        EventScriptableObject locked = events.LockedEventDatabase[0];
+        PlayerManager.instance.PlayerProgress.eventExp = 2;
+
+        OpenEventHex();
+
+        Assert.Contains(locked, events.UnlockedEventDatabase);
+        Assert.DoesNotContain(locked, events.LockedEventDatabase);
+        UnlockUI unlockUI = UnlockManager.instance.unlockUI;
+        Assert.True(unlockUI.eventUnlock.activeInHierarchy);
+        Assert.Equal(locked.eventName, unlockUI.eventName.text);
+    }
+
+    [Fact]
     public void PayingTheMonkCostsGoldGivesABoonAndTurnsThePage()
     {
         StartRun("Monk");

@@ -64,18 +64,20 @@ public class PlayerTests : World
     public void SavedProgressAndUnlocksComeBackFromTheFiles()
     {
         CardDatabase cards = CardManager.instance.CardDatabase;
-        CardScriptableObject locked = cards.lockedCards[0];
         PlayerManager.instance.PlayerProgress.goldEarned = 1234;
         PlayerManager.instance.PlayerProgress.bestTime = 95.5f;
         cards.allCards[0].cardHasBeenOwned = true;
         ResetManager.instance.UnlockEverything();
 
-        ResetManager.instance.ResetEverything();
+        // The next start: fresh managers over fresh data, then the saved progress.
+        Engine.Reset();
+        StartManagers();
+        cards = CardManager.instance.CardDatabase;
         SaveLoad.instance.LoadPlayeProgression();
 
         Assert.Equal(1234, PlayerManager.instance.PlayerProgress.goldEarned);
         Assert.Equal(95.5f, PlayerManager.instance.PlayerProgress.bestTime);
-        Assert.Contains(locked, cards.rareCards);
+        Assert.Contains(cards.rareCards, c => c.name == "Locked");
         Assert.Empty(cards.lockedCards);
         Assert.True(cards.allCards[0].cardHasBeenOwned);
         Assert.Equal(2, GameManager.instance.classDatabase.UnlockedClasses.Count);

@@ -183,6 +183,30 @@ public class RunScreenTests : World
     }
 
     [Fact]
+    public void PlayAgainAfterAContinuedRunStartsAFreshRun()
+    {
+        StartRun(screen);
+        Engine.Reset();
+        host = new Host(screen);
+        Command("click Continue");
+        Command("wait 2");
+        Travel(h => { });
+        for (int turn = 0; turn < 10 && GameManager.instance.inFight; turn++)
+        {
+            Stats.currentHealth = 1;
+            Command("click EndTurn");
+            Command("wait 3");
+        }
+
+        Command("click PlayAgain");
+        Command("wait 8");
+
+        Assert.False(GameManager.instance.loadedAutoSave);
+        Assert.Equal(Stats.classSelected.startingDeck.Count, Stats.playerDeck.Count);
+        Assert.Same(MapData.startingHex, MapData.currentHex);
+    }
+
+    [Fact]
     public void TheCompendiumShowsTheCountsOfUnlockedCards()
     {
         ES3.Save("tutFinished", true, "playerData/gameManager.es3");

@@ -75,6 +75,27 @@ public class StartTests : World
     }
 
     [Fact]
+    public void ResetProgressIsStillResetAtTheNextStart()
+    {
+        Host host = Start();
+        host.Execute("click Settings");
+        host.Execute("call SettingsMenu.UnlockEverything");
+        Assert.Empty(GameManager.instance.classDatabase.LockedClasses);
+        host.Execute("quit");
+
+        host = Start();
+        host.Execute("click Settings");
+        host.Execute("click Reset");
+        host.Execute("click ResetYes");
+        host.Execute("quit");
+
+        Start();
+        Assert.Equal(3, GameManager.instance.classDatabase.UnlockedClasses.Count);
+        Assert.NotEmpty(GameManager.instance.classDatabase.LockedClasses);
+        Assert.NotEmpty(GameManager.instance.eventDatabase.LockedEventDatabase);
+    }
+
+    [Fact]
     public void PatchNotesShowAndHideAndQuitEndsTheProgram()
     {
         Host host = Start();
