@@ -12,7 +12,7 @@ using Object = UnityEngine.Object;
 
 /// <summary>
 /// The start: runs the engine stand-in on the boot scene and passes typed commands to the game as
-/// its scene's buttons and the mouse would: call, click, wait, show, quit.
+/// its scene's buttons, the mouse and the keys would: call, click, drag, press, wait, show, quit.
 /// </summary>
 public class Host
 {
@@ -54,10 +54,11 @@ public class Host
                 case "call": Call(rest); Engine.Frame(); break;
                 case "click": Click(rest); Engine.Frame(); break;
                 case "drag": Drag(rest); Engine.Frame(); break;
+                case "press": Press(rest); Engine.Frame(); break;
                 case "wait": Engine.Run(float.Parse(rest, CultureInfo.InvariantCulture)); break;
                 case "show": Show(rest); break;
                 case "quit": running = false; break;
-                default: output.WriteLine("Commands: call Type.Method [args], click Name, drag Name Target, wait Seconds, show [Name], quit"); break;
+                default: output.WriteLine("Commands: call Type.Method [args], click Name, drag Name Target, press Input, wait Seconds, show [Name], quit"); break;
             }
         }
         catch (Exception e)
@@ -150,7 +151,24 @@ public class Host
         }
     }
 
-    /// <summary>The active objects under a name, or under every root, with their texts, sprites and buttons.</summary>
+    /// <summary>
+    /// Holds an input for the next frame: a direction (Up, Down, Left, Right) as the "Vertical" or
+    /// "Horizontal" axis reports it, or a button the scripts read by name, such as Submit or Cancel.
+    /// </summary>
+    void Press(string name)
+    {
+        int way = name == "Up" || name == "Right" ? 1 : name == "Down" || name == "Left" ? -1 : 0;
+        if (way != 0)
+        {
+            Input.axes[name == "Up" || name == "Down" ? "Vertical" : "Horizontal"] = way;
+        }
+        else
+        {
+            Input.buttonsDown.Add(name);
+        }
+    }
+
+    /// <summary>The active objects under a name, or under every root, with their texts, sprites and buttons, and the selection.</summary>
     void Show(string name)
     {
         IEnumerable<GameObject> roots = name == ""
@@ -181,6 +199,10 @@ public class Host
                 case Slider s: parts.Add("[" + s.value.ToString(CultureInfo.InvariantCulture) + "]"); break;
                 case Dropdown d when d.options.Count > 0: parts.Add("[" + d.options[d.value].text + "]"); break;
             }
+        }
+        if (go == EventSystem.current?.currentSelectedGameObject)
+        {
+            parts.Add("(selected)");
         }
         output.WriteLine(new string(' ', depth * 2) + string.Join(" ", parts));
         foreach (Transform child in go.transform)

@@ -13,15 +13,18 @@ public static class StartMenuScene
         GameData data = GameData.current;
         Transform canvas = SceneKit.Obj("Canvas", null).transform;
         LevelLoader loader = SceneKit.Loader(canvas);
-        MainGameMenu gameMenu = SceneKit.Add<MainGameMenu>("GameMenu", canvas);
+        MainGameMenu gameMenu = SceneKit.Add<MainGameMenu>("GameMenu", canvas, m => m.hoverBackground = SceneKit.Obj("hoverBackground", m.transform).AddComponent<Image>().gameObject);
         StartScreen start = SceneKit.Obj("StartScreen", canvas).AddComponent<StartScreen>();
         Transform menu = SceneKit.Obj("MainMenu", canvas).transform;
 
+        // Each panel's buttons stand in a column (the difficulties and the save prompts to the right),
+        // so that the keys' navigation finds the nearest one.
         Button Fancy(string name, string text, UnityEngine.Events.UnityAction onClick, Transform parent = null)
         {
             Button b = SceneKit.Button(name, parent ?? menu, text, onClick);
             Blanks.Fill(GameData.current.Wire(b.gameObject.AddComponent<FancyButton>()));
             b.GetComponentInChildren<Text>().gameObject.AddComponent<LocalizedText>().key = name;
+            b.transform.localPosition = new Vector3(0f, -b.transform.parent.childCount, 0f);
             return b;
         }
         GameObject newGame = Fancy("NewGame", "New Game", start.StartGame).gameObject;
@@ -40,15 +43,18 @@ public static class StartMenuScene
         Fancy("Quit", "Quit", loader.Quit);
 
         Transform newMenu = SceneKit.Obj("NewMenu", canvas).transform;
+        newMenu.localPosition = new Vector3(10f, 0f, 0f);
         foreach ((string name, string text, float difficulty) in new[] { ("Story", "Story", 0.75f), ("Easy", "Easy", 1f), ("Normal", "Normal", 1.2f), ("Hard", "Hard", 1.5f), ("Legend", "Legend", 2f) })
         {
             Fancy(name, text, () => { start.SetMap(data.maps.map[0]); start.StartGameSelected(difficulty); }, newMenu);
         }
         Fancy("Back", "Back", start.BackToMain, newMenu);
         GameObject hasSaved = SceneKit.Obj("HasSavedGame", canvas);
+        hasSaved.transform.localPosition = new Vector3(20f, 0f, 0f);
         Fancy("Overwrite", "Start over", start.StartAndDelete, hasSaved.transform);
         Fancy("Keep", "Back", () => hasSaved.SetActive(false), hasSaved.transform);
         GameObject hasSavedSurvival = SceneKit.Obj("HasSavedSurvival", canvas);
+        hasSavedSurvival.transform.localPosition = new Vector3(20f, 0f, 0f);
         Fancy("OverwriteSurvival", "Start over", start.StartAndDeleteSurvival, hasSavedSurvival.transform);
         Fancy("KeepSurvival", "Back", () => hasSavedSurvival.SetActive(false), hasSavedSurvival.transform);
 
@@ -57,6 +63,11 @@ public static class StartMenuScene
         SceneKit.Button("Twitter", social.transform, "Twitter", social.Twitter);
         SceneKit.Button("Site", social.transform, "Site", social.Site);
         SceneKit.Button("Discord", social.transform, "Discord", social.Discord);
+        // A row above the menu; StartScreenInput gives every button it can select a FancyButton's hover look.
+        foreach (Transform icon in social.transform)
+        {
+            Blanks.Fill(GameData.current.Wire(icon.gameObject.AddComponent<FancyButton>())).transform.localPosition = new Vector3(icon.GetSiblingIndex(), 5f, 0f);
+        }
         SceneKit.Add<HiScoreModal>("HiScoreModal", canvas).gameObject.SetActive(false);
 
         start.firstSelected = newGame;

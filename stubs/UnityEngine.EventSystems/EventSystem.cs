@@ -1,7 +1,8 @@
-// Stand-in for UnityEngine.EventSystems: the selected object, pointer event data and the handler
-// interfaces that the host calls when it clicks or hovers an object.
+// Stand-in for UnityEngine.EventSystems: the selected object, its keyboard and gamepad navigation,
+// pointer event data and the handler interfaces that the host calls when it clicks or hovers an object.
 using System;
 using System.Collections.Generic;
+using UnityEngine.UI;
 
 namespace UnityEngine.EventSystems
 {
@@ -20,6 +21,31 @@ namespace UnityEngine.EventSystems
         public void SetSelectedGameObject(GameObject selected) => currentSelectedGameObject = selected;
         public void SetSelectedGameObject(GameObject selected, BaseEventData data) => currentSelectedGameObject = selected;
         public bool IsPointerOverGameObject() => false;
+
+        /// <summary>
+        /// As the engine's input module: a direction ("Horizontal"/"Vertical") moves the selection from a
+        /// Selectable to the nearest active, interactable Selectable that way (scored as the engine does: the
+        /// distance along that way over the squared distance); "Submit" clicks the selected Button.
+        /// </summary>
+        void Update()
+        {
+            Vector3 way = new Vector3(Input.GetAxis("Horizontal"), Input.GetAxis("Vertical"));
+            GameObject selected = currentSelectedGameObject;
+            if (way != Vector3.zero && selected != null && selected.GetComponent<Selectable>() != null)
+            {
+                float best = 0f;
+                foreach (Selectable s in FindObjectsOfType<Selectable>())
+                {
+                    Vector3 to = s.transform.position - selected.transform.position;
+                    float score = (way.x * to.x + way.y * to.y) / (to.magnitude * to.magnitude);
+                    if (s.interactable && s.enabled && score > best) { best = score; currentSelectedGameObject = s.gameObject; }
+                }
+            }
+            if (Input.GetButtonDown("Submit") && selected != null)
+            {
+                selected.GetComponent<Button>()?.OnPointerClick(new PointerEventData(this));
+            }
+        }
     }
 
     public class BaseEventData

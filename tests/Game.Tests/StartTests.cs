@@ -1,5 +1,6 @@
 using System.IO;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
 
@@ -86,5 +87,32 @@ public class StartTests : World
 
         host.Execute("click Quit");
         Assert.False(host.running);
+    }
+
+    [Fact]
+    public void KeysMoveTheSelectionWithItsHoverLookAndSubmitOpensIt()
+    {
+        Host host = Start();
+        host.Execute("press Down");
+        host.Execute("wait 0.2");
+        host.Execute("show MainMenu");
+
+        // The modes are locked before the tutorial, so Down passes over them.
+        Assert.Contains("Settings [button] (selected)", screen.ToString());
+        Assert.Equal(Vector3.one * 1.05f, GameObject.Find("Settings").transform.localScale);
+        Assert.Equal(Vector3.one, GameObject.Find("NewGame").transform.localScale);
+
+        host.Execute("press Cancel");
+        host.Execute("wait 0.2");
+        Assert.Equal("GameMenu", EventSystem.current.currentSelectedGameObject.name);
+        Assert.NotNull(GameObject.Find("infoBar"));
+        Assert.Equal(Vector3.one, GameObject.Find("Settings").transform.localScale);
+        host.Execute("press Cancel");
+        Assert.Equal("NewGame", EventSystem.current.currentSelectedGameObject.name);
+        Assert.Null(GameObject.Find("infoBar"));
+
+        host.Execute("press Down");
+        host.Execute("press Submit");
+        Assert.NotNull(GameObject.Find("SettingsPanel"));
     }
 }
