@@ -154,7 +154,6 @@ public class FightManager : MonoBehaviour
         showingDamage = false;
         hasLifeSaver = false;
         enemyLifeSaver = false;
-        playedCard = null;
         fakeCard = null;
         cardPlayedObj = null;
         selectedPotion = null;

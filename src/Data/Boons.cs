@@ -102,6 +102,20 @@ public partial class GameData
             SetData(scrying.boonObject, "item", amulet);
         }
 
+        // The boon the egg hatches into.
+        SetData(items.allItems.Find(i => i.name == "Mysterious Egg").equipmentObject, "boon", boons.allBoons.Find(b => b.name == "MysteriousEggboon"));
+
+        // The curses the card scripts put on the player: the game's own boons.
+        foreach ((string card, string field, string boon) in new[]
+        {
+            ("CorruptedBreath", "plagueBoon", "DeathPlague"), ("Haunted", "hauntboon", "HauntedBoon"),
+            ("LethalVenom", "lethalVenom", "LethalVenomBoon"), ("OmenOfDeath", "omenBoon", "OmenOfDeathBoon"),
+            ("PlagueBite", "plagueBoon", "PlagueBoon"), ("ViolentStrain", "plagueBoon", "PlagueBoon")
+        })
+        {
+            SetData(CardNamed(card).cardEffectObject, field, boons.allBoons.Find(b => b.name == boon));
+        }
+
         //One boon asset, named after its script; skipped while the script is not in the build.
         void Boon(List<BoonScriptableObject> list, string script, string boonName, string description, bool positive)
         {

@@ -171,17 +171,19 @@ public partial class GameData
         List<CardScriptableObject> deck = new List<CardScriptableObject>();
         for (int i = 0; i < nameCountPairs.Length; i += 2)
         {
-            string cardName = (string)nameCountPairs[i];
-            CardScriptableObject card = cards.allCards.Find(x => x.name == cardName) ?? potions.allCards.Find(x => x.name == cardName);
-            if (card == null)
-            {
-                throw new InvalidOperationException("No card asset named " + cardName);
-            }
+            CardScriptableObject card = CardNamed((string)nameCountPairs[i]);
             for (int n = 0; n < (int)nameCountPairs[i + 1]; n++)
             {
                 deck.Add(card);
             }
         }
         return deck;
+    }
+
+    /// <summary>The card or potion asset of that name, made before.</summary>
+    CardScriptableObject CardNamed(string cardName)
+    {
+        return cards.allCards.Find(x => x.name == cardName) ?? potions.allCards.Find(x => x.name == cardName)
+            ?? throw new InvalidOperationException("No card asset named " + cardName);
     }
 }

@@ -246,13 +246,13 @@ public partial class GameData
             { "oracleSight", "OracleSight" }, { "starBuff", "TouchedByTheStars" }, { "fortifyEffect", "Fortified" },
             { "sick", "SickenedCurse" }, { "potionLost", "Intolerant" },
         };
-        // The enemies the events fight by field name, from the working set.
+        // The enemies the events fight by field name: the enemy the field names where the data has it.
         Dictionary<string, string> eventEnemies = new Dictionary<string, string>
         {
-            { "goblin", "Goblin" }, { "thief", "Goblin" }, { "highwayMan", "FallenAdventurer" },
-            { "enemy", "OrcWarrior" }, { "crab", "StoneGolem" }, { "mimicCard", "CrystalGolem" },
-            { "cultist", "CultistLeader" }, { "wolf", "Werewolf" }, { "bandit", "OrcChieftan" },
-            { "leader", "GoblinChieftan" }, { "demon", "BoneDragon" }, { "dragon", "ElderDragon" },
+            { "goblin", "Goblin" }, { "thief", "Goblin" }, { "highwayMan", "Highwayman" },
+            { "enemy", "OrcWarrior" }, { "crab", "Crab" }, { "mimicCard", "Mimic" },
+            { "cultist", "LostCultist" }, { "wolf", "Wolf" }, { "bandit", "BanditLeader" },
+            { "leader", "BanditLeader" }, { "demon", "Marchosias" }, { "dragon", "ElderDragon" },
             { "champion", "Champion" },
         };
         // The cards the events give by field name: the card of the script named first when it is in

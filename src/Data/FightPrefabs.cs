@@ -27,7 +27,7 @@ public partial class GameData
     public GameObject cardFace;
 
     /// <summary>Prefab fields that are filled with the box prefab.</summary>
-    static readonly string[] effectBoxFields = { "effectBox", "fightBox", "poisoneffectBox", "frostEffectBox", "exposeEffectBox", "burnEffectBox" };
+    static readonly string[] effectBoxFields = { "effectBox", "fightBox", "poisoneffectBox", "frostEffectBox", "exposeEffectBox", "burnEffectBox", "boxForenemy" };
     /// <summary>A card's fields that are filled with the card face, and its rows of three faces.</summary>
     static readonly string[] cardFaceFields = { "cardPrefab", "cardBuilder", "enemyCardBuilder", "mosnterCardObj", "monsterInstantiateObj", "cardObj" };
     static readonly string[] cardFaceRows = { "cardPrefabs", "discardObjs", "toHandObjs" };

@@ -7,8 +7,9 @@ using Xunit;
 public class AllCardsTest : FightWorld
 {
     /// <summary>
-    /// Each card script on a card asset of its own, played by the player and then by the enemy in a
-    /// fight that is started again whenever a card ends it; the card that logs an exception is named.
+    /// Every card and potion of the game's data, played by the player and by the enemy as they hold
+    /// it, each in a fight of its own; the card that logs an exception is named. Every card script
+    /// has an asset there.
     /// </summary>
     [Fact]
     public void EveryCardPlaysAsThePlayerAndAsTheEnemyWithoutThrowing()
@@ -34,28 +35,21 @@ public class AllCardsTest : FightWorld
             new GameObject(area);
         }
         new GameObject("LostText").AddComponent<UnityEngine.UI.Text>();
-        // What a card asset would hold: the cards, boons and items the scripts hand out.
-        Dictionary<Type, object> stock = new Dictionary<Type, object>
-        {
-            { typeof(CardScriptableObject), CardAsset("Slash") },
-            { typeof(BoonScriptableObject), GameData.current.boons.allBoons[0] },
-            { typeof(EquipmentScriptableObject), GameData.current.items.allItems[0] },
-        };
-        List<string> failed = new List<string>();
+        CardDatabase cards = GameData.current.cards;
+        List<CardScriptableObject> all = cards.allCards.Concat(GameData.current.potions.allCards).ToList();
+        HashSet<CardScriptableObject> enemyDecks = new HashSet<CardScriptableObject>(GameData.current.enemies.allEnemies.SelectMany(e => e.enemyDeck));
+        HashSet<CardScriptableObject> pools = new HashSet<CardScriptableObject>(cards.commonCards.Concat(cards.uncommonCards)
+            .Concat(cards.rareCards).Concat(cards.ultraRarecards).Concat(cards.lockedCards).Concat(GameData.current.potions.allCards));
         IEnumerable<Type> scripts = typeof(FightManager).Assembly.GetTypes()
-            .Where(t => typeof(IplayableCard).IsAssignableFrom(t) && t.IsClass && !t.IsAbstract).OrderBy(t => t.Name);
-        foreach (Type script in scripts)
+            .Where(t => typeof(IplayableCard).IsAssignableFrom(t) && t.IsClass && !t.IsAbstract);
+        Assert.DoesNotContain(scripts, t => !all.Any(c => c.cardEffectObject.GetComponent(t) != null));
+        List<string> failed = new List<string>();
+        foreach (CardScriptableObject card in all)
         {
-            CardScriptableObject card = ScriptableObject.CreateInstance<CardScriptableObject>();
-            card.name = card.cardName = script.Name;
-            card.cardEffectObject = GameData.current.Prefab(script.Name, script);
-            GameData.current.AddEffectBox(card.cardEffectObject);
-            Component behaviour = card.cardEffectObject.GetComponent(script);
-            foreach (var field in script.GetFields().Where(f => stock.ContainsKey(f.FieldType) && f.GetValue(behaviour) == null))
-            {
-                field.SetValue(behaviour, stock[field.FieldType]);
-            }
-            foreach (bool player in new[] { true, false })
+            // The player plays what a player can hold, the enemy what is in an enemy's deck; a card
+            // that only a script hands out is played by both.
+            bool playerCard = pools.Contains(card), enemyCard = enemyDecks.Contains(card);
+            foreach (bool player in new[] { true, false }.Where(p => p ? playerCard || !enemyCard : enemyCard || !playerCard))
             {
                 Ready();
                 try
@@ -80,7 +74,7 @@ public class AllCardsTest : FightWorld
                 if (thrown.Contains("   at "))
                 {
                     string[] lines = thrown.Split('\n');
-                    failed.Add(script.Name + (player ? " as the player: " : " as the enemy: ") + lines[0].Trim() + " " + string.Join(" ", lines.Where(l => l.StartsWith("   at ")).Take(4)).Trim());
+                    failed.Add(card.name + (player ? " as the player: " : " as the enemy: ") + lines[0].Trim() + " " + string.Join(" ", lines.Where(l => l.StartsWith("   at ")).Take(4)).Trim());
                     log.GetStringBuilder().Clear();
                 }
             }
@@ -88,19 +82,26 @@ public class AllCardsTest : FightWorld
         Assert.True(failed.Count == 0, string.Join("\n", failed));
     }
 
-    /// <summary>A fight in the player's turn with health to spare, started again if the last card ended it.</summary>
+    /// <summary>
+    /// A fresh fight in the player's turn with health to spare and the class's deck, so that each
+    /// card plays on its own: the fight before is won, which clears what its cards left.
+    /// </summary>
     void Ready()
     {
-        if (!GameManager.instance.inFight)
+        if (GameManager.instance.inFight)
         {
-            rewardScreen.SetActive(false);
-            defeatScreen.SetActive(false);
-            fight.gameObject.SetActive(false);
-            Engine.Frame();
-            Stats.playerVitality = 12;
-            Stats.maxHealth = Stats.currentHealth = 100000;
-            StartFight("The Lost");
+            Enemy.enemyHealth = 0;
+            fight.DeathHappens();
         }
+        rewardScreen.SetActive(false);
+        defeatScreen.SetActive(false);
+        fight.gameObject.SetActive(false);
+        Engine.Frame();
+        Stats.playerVitality = 12;
+        Stats.maxHealth = Stats.currentHealth = 100000;
+        // Cards that destroy the player's cards leave the class's deck to the next fight.
+        Stats.playerDeck = new List<CardScriptableObject>(Stats.classSelected.startingDeck);
+        StartFight("The Lost");
         Stats.maxHealth = Stats.currentHealth = 100000;
         Enemy.maxEnemyHealth = Enemy.enemyHealth = 100000;
         Stats.currentEnergy = 10;

@@ -180,7 +180,7 @@ public class EventTests : World
         Command("call CursedChurchOne.FightCultist");
 
         Assert.True(fight.activeSelf);
-        Assert.Equal("CultistLeader", fight.GetComponent<FightManager>().eventMonster.name);
+        Assert.Equal("LostCultist", fight.GetComponent<FightManager>().eventMonster.name);
         Assert.False(fight.GetComponent<FightManager>().fakeCamp);
         Assert.True(eventScreen.activeSelf);
         Assert.True(GameManager.instance.inEvent);
@@ -208,7 +208,7 @@ public class EventTests : World
 
         FightManager manager = fight.GetComponent<FightManager>();
         Assert.True(fight.activeSelf);
-        Assert.Equal("OrcChieftan", manager.eventMonster.name);
+        Assert.Equal("BanditLeader", manager.eventMonster.name);
         Assert.True(manager.fakeCamp);
         Assert.False(eventScreen.activeSelf);
         Assert.Null(GameObject.Find("ASimpleWarning(Clone)"));

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using UnityEngine;
@@ -6,22 +7,33 @@ using Xunit;
 
 public class FightTests : FightWorld
 {
+    /// <summary>
+    /// A run begun from the menu, then a fight on a plain neighbouring hex of that level, whose list
+    /// holds only the enemy named, started by a click as the map starts it.
+    /// </summary>
+    Host MapFight(int level, string enemyName)
+    {
+        Host host = StartRun(new StringWriter());
+        HexInfo hex = Object.FindObjectOfType<MapUsage>().availableHexes.Select(c => c.GetComponent<HexInfo>()).First(h => h.gameObject != MapData.currentHex);
+        hex.hasCity = hex.hasEvent = hex.isCamp = false;
+        hex.hexLevel = level;
+        EnemeyDatabase enemies = GameManager.instance.EnemeyDatabase;
+        new[] { enemies.UnlockedLevel0Enemies, enemies.UnlockedLevel1Enemies }[level].RemoveAll(e => e.enemyName != enemyName);
+        Random.InitState(1);
+        host.Execute("click " + hex.name);
+        host.Execute("wait 2");
+        Assert.Equal(enemyName, Enemy.enemyName);
+        return host;
+    }
+
     [Fact]
     public void AFightOnTheMapIsWonByDoubleClickingCardsAndItsRewardLeadsBackToTheMap()
     {
-        Host host = StartRun(new StringWriter());
-        // A plain level-0 neighbour, fought against an enemy of the data that does not flee.
-        HexInfo hex = Object.FindObjectOfType<MapUsage>().availableHexes.Select(c => c.GetComponent<HexInfo>()).First(h => h.gameObject != MapData.currentHex);
-        hex.hasCity = hex.hasEvent = hex.isCamp = false;
-        hex.hexLevel = 0;
-        GameManager.instance.EnemeyDatabase.UnlockedLevel0Enemies.RemoveAll(e => e.enemyName == "Goblin");
+        // An enemy of the data that does not flee.
+        Host host = MapFight(0, "Plague Rat");
         int gold = Stats.playerGold;
-        Random.InitState(7);
-        host.Execute("click " + hex.name);
-        host.Execute("wait 2");
         FightManager fight = FightManager.instance;
         Assert.True(fight.gameObject.activeSelf);
-        Assert.Equal("Plague Rat", Enemy.enemyName);
 
         GameObject reward = GameManager.instance.rewardObj;
         bool attack = false;
@@ -51,6 +63,21 @@ public class FightTests : FightWorld
         Assert.NotNull(GameObject.Find("MapHolder"));
         Assert.Null(Enemy);
         Assert.False(GameManager.instance.inFight);
+    }
+
+    [Fact]
+    public void TheHighwaymanMetOnTheMapSteals100GoldForEachMoneyOrLifeNotPlayed()
+    {
+        Host host = MapFight(1, "Highwayman");
+        Stats.playerGold = 250;
+        Assert.Single(Stats.playerHand, c => c.name == "MoneyOrLife");
+        Stats.currentHealth = Stats.maxHealth = 1000;
+
+        host.Execute("click EndTurn");
+        host.Execute("wait 3");
+
+        Assert.Equal(150, Stats.playerGold);
+        Assert.DoesNotContain(Stats.playerDiscard, c => c.name == "MoneyOrLife");
     }
 
     [Fact]
@@ -130,6 +157,28 @@ public class FightTests : FightWorld
         Assert.Equal("Club", fight.playedCard.name);
         Assert.Equal("Club", defeatScreen.GetComponent<DefeatedScreen>().enemyCardObj.GetComponent<CardBuilder>().thisCard.name);
         Assert.Equal("Orc Warrior", defeatScreen.GetComponent<DefeatedScreen>().enemyText.text);
+    }
+
+    [Fact]
+    public void ALifeSaverFromTheItemDataKeepsThePlayerAliveAndEveryItemScriptHasAnAsset()
+    {
+        Run("Warrior");
+        List<EquipmentScriptableObject> items = GameData.current.items.allItems;
+        Assert.DoesNotContain(typeof(FightManager).Assembly.GetTypes(), t => typeof(IequipmentCard).IsAssignableFrom(t) && t.IsClass
+            && !items.Exists(i => i.equipmentObject.GetComponent(t) != null));
+        EquipmentManager.instance.equipmentArea = new GameObject("EquipmentArea");
+        EquipmentScriptableObject extraLife = items.Find(i => i.equipmentObject.GetComponent<Extralife>() != null);
+        EquipmentManager.instance.EquipItem(extraLife);
+        StartFight("Orc Warrior");
+        Stats.currentHealth = 1;
+        EnemyNext("Club");
+
+        EndTurn();
+
+        Assert.False(defeatScreen.activeSelf);
+        Assert.True(GameManager.instance.inFight);
+        Assert.Equal(Stats.maxHealth / 2, Stats.currentHealth);
+        Assert.DoesNotContain(extraLife, Stats.playerEquipment);
     }
 
     [Fact]
