@@ -81,6 +81,12 @@ public static class BootScene
             u.itemOne = SceneKit.ItemFace("itemOne", u.transform).gameObject;
             u.itemTwo = SceneKit.ItemFace("itemTwo", u.transform).gameObject;
         });
+        // Each view's close button, calling Leave.
+        foreach (GameObject view in new[] { unlockUI.cardUnlock, unlockUI.potionUnlock, unlockUI.itemUnlock, unlockUI.eventUnlock, unlockUI.mobUnlock,
+            unlockUI.campUnlock, unlockUI.classUnlocked, unlockUI.trialUnlock, unlockUI.victoryUnlock })
+        {
+            SceneKit.Button("CloseUnlock", view.transform, "Continue", unlockUI.Leave);
+        }
         unlockUI.gameObject.SetActive(false);
         // Hidden until an unlock shows it, so its DontDestroy never wakes: kept here instead.
         Object.DontDestroyOnLoad(unlockUI.gameObject);

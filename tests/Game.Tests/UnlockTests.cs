@@ -1,3 +1,5 @@
+using System.IO;
+using System.Linq;
 using HeathenEngineering.SteamTools;
 using UnityEngine;
 using Xunit;
@@ -50,6 +52,31 @@ public class UnlockTests : World
         Engine.Run(0.5f);
         Assert.True(GameManager.instance.gameInteractable);
         Assert.False(unlockUI.gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void TheUnlockPopUpsButtonClosesItAndTheRunTravelsOn()
+    {
+        // The boot scene's pop-up, in a run begun from the start command.
+        Engine.Reset();
+        StringWriter screen = new StringWriter();
+        Host host = StartRun(screen);
+        GameObject capital = MapData.currentHex;
+        string next = Object.FindObjectOfType<MapUsage>().availableHexes.Select(c => c.name).First(h => h != capital.name);
+        PlayerManager.instance.PlayerProgress.mobExp = 2;
+        UnlockManager.instance.MobCount();
+        Assert.True(UnlockManager.instance.unlockUI.mobUnlock.activeInHierarchy);
+        host.Execute("click " + next);
+        host.Execute("wait 1");
+        Assert.Same(capital, MapData.currentHex);
+
+        host.Execute("click CloseUnlock");
+        host.Execute("wait 0.5");
+        Assert.False(UnlockManager.instance.unlockUI.gameObject.activeSelf);
+        host.Execute("click " + next);
+        host.Execute("wait 1");
+        Assert.Equal(next, MapData.currentHex.name);
+        Assert.DoesNotContain("error", screen.ToString());
     }
 
     [Fact]
