@@ -4,7 +4,7 @@ using UnityEngine;
 /// <summary>
 /// The tutorial's own assets: the peasant it plays (a deck of "Slash" and "Shields Up", the two cards
 /// its steps unlock by name, dealt in deck order), the training target with the dialogue lines the
-/// steps show, and the armour it hands out.
+/// steps show and an enemy's attack (Bite) to play on the player, and the armour it hands out.
 /// </summary>
 public partial class GameData
 {
@@ -32,7 +32,7 @@ public partial class GameData
         trainingTarget = Object.Instantiate(enemies.UnlockedLevel0Enemies[0]);
         trainingTarget.name = "TrainingTarget";
         trainingTarget.enemyName = "Training Target";
-        trainingTarget.enemyDeck = new List<CardScriptableObject> { slash };
+        trainingTarget.enemyDeck = DeckOf("Bite", 1);
         trainingTarget.dialogue = new Dialogue { sentences = new string[20] };
         for (int i = 0; i < trainingTarget.dialogue.sentences.Length; i++)
         {

@@ -74,6 +74,7 @@ public static class CityScreenScene
         SceneKit.Button("CloseRemove", city.discardDeckObj.transform, "Back", city.InnDiscardCardLeaver);
         CardBuilder selectable = SceneKit.CardFace("SelectableCard", prefabs);
         selectable.gameObject.AddComponent<Button>();
+        selectable.gameObject.AddComponent<NamedAfterCard>();
         city.selectableCardObj = selectable.gameObject;
 
         // Card and potion shops: the list of rows and the card shown with its price.

@@ -136,7 +136,8 @@ public static class SceneKit
 
     /// <summary>
     /// A map hex: HexInfo and a SpriteRenderer dimmed as a hex out of reach is, with its hover state
-    /// as child 0 (hidden on a click).
+    /// as child 0 (hidden on a click). Its eventSprite stays empty: only the scripts set one (an event
+    /// or a lost hex), and a continued run draws it over the hex's own sprite.
     /// </summary>
     public static GameObject HexPrefab(string name)
     {
@@ -146,7 +147,7 @@ public static class SceneKit
         info.hoverState = GameObject.CreateAsset("hoverState");
         info.hoverState.transform.SetParent(hex.transform, false);
         info.hoverState.AddComponent<SpriteRenderer>();
-        Blanks.Fill(info);
+        Blanks.Fill(info).eventSprite = null;
         return hex;
     }
 

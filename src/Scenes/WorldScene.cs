@@ -17,7 +17,10 @@ public static class WorldScene
         GameObject main = SceneKit.Obj("Main", root, false);
         main.tag = "MainCamera";
         main.AddComponent<Camera>();
-        Blanks.Fill(main.AddComponent<CameraDrag>());
+        CameraDrag drag = Blanks.Fill(main.AddComponent<CameraDrag>());
+        // Edge scrolling: within 20 pixels of an edge, 10 units a second.
+        drag.offset = 20;
+        drag.speed = 10;
         GameObject secondary = SceneKit.Obj("Secondary", root, false);
         secondary.AddComponent<Camera>();
 
@@ -25,7 +28,8 @@ public static class WorldScene
         {
             SceneKit.Obj(area, root);
         }
-        SceneKit.Label("LostText", root, "");
+        Text lost = SceneKit.Label("LostText", root, "");
+        lost.gameObject.AddComponent<LostPowerNumber>().lostText = lost;
         GameObject power = SceneKit.Obj("PlayerPower", root);
         SceneKit.Add<GameSetup>("ScriptHolder", root, g =>
         {
