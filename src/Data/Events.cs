@@ -9,7 +9,8 @@ using UnityEngine;
 /// event (or a potion) puts into the event order, are in allEvents alone. Each panel prefab carries
 /// the card and item faces its script builds into, each on the page that shows it, its drop tables
 /// (the outcomes its script tests for, equally weighted) and its enemies, cards and gear, taken
-/// from the working sets; every other page is a blank placeholder.
+/// from the working sets; every other page is a blank placeholder. Each page has the buttons of
+/// its choices (EventChoices.cs).
 /// </summary>
 public partial class GameData
 {
@@ -352,7 +353,7 @@ public partial class GameData
             events.allEvents.Add(e);
         }
 
-        //The panel prefab: its script, wired, with the parts it needs, then blanks for the rest.
+        //The panel prefab: its script, wired, with the parts it needs, blanks for the rest, then its choices' buttons.
         GameObject Panel(string script, Type type)
         {
             GameObject panel = GameObject.CreateAsset(script);
@@ -361,7 +362,7 @@ public partial class GameData
             {
                 make(behaviour);
             }
-            Blanks.Fill(behaviour);
+            AddChoices(Blanks.Fill(behaviour));
             return panel;
         }
 

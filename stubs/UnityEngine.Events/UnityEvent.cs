@@ -10,18 +10,30 @@ namespace UnityEngine.Events
     public abstract class UnityEventBase
     {
         internal readonly List<Delegate> listeners = new List<Delegate>();
+        readonly List<(Delegate call, object argument)> withArgument = new List<(Delegate, object)>();
         public void RemoveAllListeners() => listeners.Clear();
         /// <summary>A call that takes none of the event's arguments, as the editor wires a method without parameters.</summary>
         public void AddVoidPersistentListener(UnityAction call) => listeners.Add(call);
-        public int GetListenerCount() => listeners.Count;
+        /// <summary>A call with its argument set in the scene data (a number, a word, an object), as the editor wires a method with one parameter.</summary>
+        public void AddPersistentListener(Delegate call, object argument) => withArgument.Add((call, argument));
+        public int GetListenerCount() => listeners.Count + withArgument.Count;
 
-        /// <summary>A copy for an instantiated object: a listener on a part of the original calls the copy's part.</summary>
+        /// <summary>The calls with their arguments, made before the listeners' calls.</summary>
+        protected void InvokeWithArguments()
+        {
+            foreach ((Delegate call, object argument) in withArgument.ToArray()) call.DynamicInvoke(argument);
+        }
+
+        /// <summary>A copy for an instantiated object: a listener on a part of the original, or an argument that is one, is the copy's part.</summary>
         internal UnityEventBase CopyFor(Dictionary<object, object> map)
         {
             var copy = (UnityEventBase)Activator.CreateInstance(GetType());
+            Delegate Copied(Delegate d) => d.Target != null && map.TryGetValue(d.Target, out object target)
+                ? Delegate.CreateDelegate(d.GetType(), target, d.Method) : d;
             foreach (Delegate d in listeners)
-                copy.listeners.Add(d.Target != null && map.TryGetValue(d.Target, out object target)
-                    ? Delegate.CreateDelegate(d.GetType(), target, d.Method) : d);
+                copy.listeners.Add(Copied(d));
+            foreach ((Delegate call, object argument) in withArgument)
+                copy.withArgument.Add((Copied(call), argument != null && map.TryGetValue(argument, out object part) ? part : argument));
             return copy;
         }
     }
@@ -31,7 +43,11 @@ namespace UnityEngine.Events
     {
         public void AddListener(UnityAction call) => listeners.Add(call);
         public void RemoveListener(UnityAction call) => listeners.Remove(call);
-        public void Invoke() { foreach (UnityAction a in listeners.ToArray()) a(); }
+        public void Invoke()
+        {
+            InvokeWithArguments();
+            foreach (UnityAction a in listeners.ToArray()) a();
+        }
     }
 
     [Serializable]
@@ -41,6 +57,7 @@ namespace UnityEngine.Events
         public void RemoveListener(UnityAction<T0> call) => listeners.Remove(call);
         public void Invoke(T0 arg0)
         {
+            InvokeWithArguments();
             foreach (Delegate d in listeners.ToArray())
                 if (d is UnityAction<T0> a) a(arg0); else ((UnityAction)d)();
         }

@@ -154,6 +154,34 @@ public class EventTests : World
     }
 
     [Fact]
+    public void AnEventIsPlayedByClickingItsButtons()
+    {
+        StartRun("Gambler");
+        PlayerStats player = PlayerManager.instance.playerStats;
+        player.playerGold = 250;
+        OpenEventHex();
+
+        Command("click ApproachTable");
+        Command("show EventArea");
+        Assert.Contains("twoHundred [button]", screen.ToString());
+        Assert.Contains("threeHunded [button, locked]", screen.ToString());
+        Command("click threeHunded");
+        Assert.True(Page("initialAreaTwo").activeSelf);
+
+        // The bet's button bets 200; a card face picks that card, and the choose button plays it.
+        Command("click twoHundred");
+        Assert.True(Page("GameArea").activeSelf);
+        Command("click cards1");
+        Assert.Equal(Page("GameArea/cards1").GetComponent<CardBuilder>().thisCard, EventManager.instance.currentEventObj.GetComponent<Gambler>().touchedCard);
+        Command("click chooseButton");
+        Assert.Equal(Page("wonArea").activeSelf ? 450 : 50, player.playerGold);
+
+        Command("click Leave");
+        Assert.True(GameManager.instance.onMap);
+        Assert.False(eventScreen.activeSelf);
+    }
+
+    [Fact]
     public void LeavingReturnsToTheMapAndTheEventIsGoneFromTheHex()
     {
         StartRun("Monk", "Oracle");
