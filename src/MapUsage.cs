@@ -123,7 +123,7 @@ public class MapUsage : MonoBehaviour
     {
         SoundManager.instance.MapCrossFade();
         //----RESET UI-----
-        Destroy(GameObject.Find("PlayerBanner(Clone)"));
+        Destroy(GameObject.Find("PlayerBanner02(Clone)"));
         // Old banners and the path line are found by their instance names, so renaming those
         // prefabs stops this cleanup.
         Destroy(GameObject.Find("oldBanner"));
@@ -205,7 +205,7 @@ public class MapUsage : MonoBehaviour
         }
 
         #region destroyUI
-        Destroy(GameObject.Find("PlayerBanner(Clone)"));
+        Destroy(GameObject.Find("PlayerBanner02(Clone)"));
         Destroy(GameObject.Find("oldBanner"));
         Destroy(GameObject.Find("LineManager(Clone)"));
         scrollIndicators.SetActive(false);

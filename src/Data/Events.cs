@@ -26,8 +26,10 @@ public partial class GameData
         Transform templates = GameObject.CreateAsset("EventTemplates").transform;
         GameObject cardButton = SceneKit.CardFace("CardPrefab", templates).gameObject;
         cardButton.AddComponent<UnityEngine.UI.Button>();
+        cardButton.AddComponent<NamedAfterCard>();
         GameObject itemButton = SceneKit.ItemFace("EquipmentPrefab", templates).gameObject;
         itemButton.AddComponent<UnityEngine.UI.Button>();
+        itemButton.AddComponent<NamedAfterCard>();
         GameObject equipDialogue = SceneKit.Obj("EquipDialogue", templates);
         Type dialogueType = typeof(GameData).Assembly.GetType("EquipDialogue");
         if (dialogueType != null)

@@ -182,6 +182,7 @@ public static class CityScreenScene
         GameObject row = SceneKit.Obj(name, parent);
         CardShopItem item = row.AddComponent<CardShopItem>();
         row.AddComponent<Button>();
+        row.AddComponent<NamedAfterCard>();
         row.AddComponent<CanvasGroup>();
         item.cardName = SceneKit.Label("Name", row.transform, "");
         item.cardPrice = SceneKit.Label("Price", row.transform, "");
@@ -200,6 +201,7 @@ public static class CityScreenScene
         GameObject row = SceneKit.Obj(name, parent);
         ItemShopItem item = row.AddComponent<ItemShopItem>();
         row.AddComponent<Button>();
+        row.AddComponent<NamedAfterCard>();
         row.AddComponent<CanvasGroup>();
         item.cardName = SceneKit.Label("Name", row.transform, "");
         item.cardPrice = SceneKit.Label("Price", row.transform, "");

@@ -15,7 +15,7 @@ public static class DungeonScene
         dungeon.dungeonToUse = GameData.current.dungeon;
 
         dungeon.hexPrefab = SceneKit.HexPrefab("DungeonHex");
-        dungeon.playerBanner = SceneKit.BannerPrefab();
+        dungeon.playerBanner = SceneKit.BannerPrefab("PlayerBanner");
         dungeon.lineManager = SceneKit.LinePrefab();
         Blanks.Fill(GameData.current.Wire(dungeon));
         return screen;

@@ -1,8 +1,10 @@
 using UnityEngine;
+using UnityEngine.UI;
 
 /// <summary>
-/// On a card face that is copied into a picker (a card's, the inn's list of cards to remove): each
-/// copy takes the name of the card built on it, as a hand card does, so a player can click one entry
+/// On a card or item face, or a shop row, that is copied into a list (a card's picker, the inn's
+/// cards to remove, an event's cards or gear, a shop's rows): each copy takes the name of the card or
+/// item built on it, as a hand card does, so a player can click one entry
 /// (`click scrollContent/Slash`). The copy is built in the frame it is made, so its name is set at
 /// its Start.
 /// </summary>
@@ -11,9 +13,19 @@ public class NamedAfterCard : MonoBehaviour
     void Start()
     {
         CardBuilder face = GetComponent<CardBuilder>();
+        ItemCardBuilder item = GetComponent<ItemCardBuilder>();
+        Text row = transform.Find("Name")?.GetComponent<Text>();
         if (face != null && face.thisCard != null)
         {
             name = face.thisCard.name;
+        }
+        else if (item != null && item.thisCard != null)
+        {
+            name = item.thisCard.name;
+        }
+        else if (row != null && row.text != "")
+        {
+            name = row.text;
         }
     }
 }

@@ -151,10 +151,13 @@ public static class SceneKit
         return hex;
     }
 
-    /// <summary>The player's banner on a hex, showing the portrait.</summary>
-    public static GameObject BannerPrefab()
+    /// <summary>
+    /// The player's banner on a hex, showing the portrait, under the name its scene's script finds
+    /// its copies by.
+    /// </summary>
+    public static GameObject BannerPrefab(string name)
     {
-        GameObject banner = GameObject.CreateAsset("PlayerBanner");
+        GameObject banner = GameObject.CreateAsset(name);
         Blanks.Fill(banner.AddComponent<PlayerBanner>()).playerport.AddComponent<SpriteRenderer>();
         return banner;
     }

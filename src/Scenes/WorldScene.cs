@@ -70,7 +70,7 @@ public static class WorldScene
         map.LostCapital = lostCapital;
         map.mainCamObject = main;
         map.hexButtons = new GameObject[0];
-        map.playerBanner = SceneKit.BannerPrefab();
+        map.playerBanner = SceneKit.BannerPrefab("PlayerBanner02");
         map.lineManager = SceneKit.LinePrefab();
         map.animator = SceneKit.Loading(root).GetComponent<Animator>();
         Blanks.Fill(data.Wire(map));

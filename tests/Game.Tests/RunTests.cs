@@ -55,7 +55,7 @@ public class RunTests : World
         Assert.All(hexes.Where(h => h.yInt >= map.lostAreaStart), h => Assert.True(h.hexLost));
         Assert.True(MapData.bossHex.GetComponent<HexInfo>().isBoss);
         Assert.Same(MapData.startingHex, MapData.currentHex);
-        Assert.NotNull(MapData.currentHex.transform.Find("PlayerBanner(Clone)"));
+        Assert.NotNull(MapData.currentHex.transform.Find("PlayerBanner02(Clone)"));
         Assert.Equal(GameManager.instance.eventDatabase.UnlockedEventDatabase.Count, GameManager.instance.eventOrder.Count);
         Assert.True(File.Exists(Path.Combine(saveFolder, "autoSave/autoSave.sav3")));
     }
