@@ -9,7 +9,7 @@ using UnityEngine;
 /// event (or a potion) puts into the event order, are in allEvents alone. Each panel prefab carries
 /// the card and item faces its script builds into, each on the page that shows it, its drop tables
 /// (the outcomes its script tests for, equally weighted) and its enemies, cards and gear, taken
-/// from the working sets; every other page is a blank placeholder. Each page has the buttons of
+/// from the game's data; every other page is a blank placeholder. Each page has the buttons of
 /// its choices (EventChoices.cs).
 /// </summary>
 public partial class GameData
@@ -90,15 +90,15 @@ public partial class GameData
                 Faces(p, "cardObjs", "cardRewardCardScreen", 3, false);
                 Rates(p, "dropRates", "common", "uncommon", "rare");
             },
-            // The blacksmith's and the pantheon's legendary gear is not in the working set, so
-            // they offer the set's best pieces.
+            // The blacksmith's legendary gear is the items its fields name; nothing names its
+            // helmet, so it offers the best head piece. The pantheon's gods give the best gear.
             ["LegendaryBlacksmith"] = p =>
             {
                 Face(p, "equipObj", "rewardArea", true);
-                Set(p, "aegis", items.offHandDatabase[items.offHandDatabase.Count - 1]);
-                Set(p, "ares", items.mainHandDatabase[items.mainHandDatabase.Count - 1]);
-                Set(p, "cratos", items.mainHandDatabase[items.mainHandDatabase.Count - 2]);
-                Set(p, "helmet", items.headDatabase[items.headDatabase.Count - 1]);
+                Set(p, "aegis", items.allItems.Find(i => i.name == "Aegis"));
+                Set(p, "ares", items.allItems.Find(i => i.name == "Ares"));
+                Set(p, "cratos", items.allItems.Find(i => i.name == "Axe Of Cratos"));
+                Set(p, "helmet", items.headDatabase.Find(i => i.equipmentRarity == CardRarity.UltraRare));
             },
             ["LostLettersTwo"] = p => Face(p, "itemObj", "finalArea", true),
             ["LostOutpost"] = p => Set(p, "enemies", new List<EnemyScriptableObject>(enemies.UnlockedLostEnemies)),
@@ -258,18 +258,17 @@ public partial class GameData
             { "leader", "BanditLeader" }, { "demon", "Marchosias" }, { "dragon", "ElderDragon" },
             { "champion", "Champion" },
         };
-        // The cards the events give by field name: the card of the script named first when it is in
-        // the card data, else the working set's card named second.
+        // The cards the events give by field name.
         Dictionary<string, CardScriptableObject> eventCards = new Dictionary<string, CardScriptableObject>
         {
-            { "vialOfFire", Named(potions, "FireFlask", "FireWardElixir") },
-            { "futureForeseen", Named(potions, "FutureForeseen", "EnergyPotion") },
-            { "potionCard", Named(potions, "HealingPotion", "Antidote") },
-            { "yellowRune", Named(cards, "BrandOfLightning", "ArrowOfLight") },
-            { "purpleRune", Named(cards, "BrandOfDarkness", "DarkBargain") },
-            { "greenRune", Named(cards, "BrandOfRegrowth", "Cleanse") },
-            { "redRune", Named(cards, "BrandOfFire", "FireMastery") },
-            { "blueRune", Named(cards, "BrandOfIce", "PhantomShuriken") },
+            { "vialOfFire", CardNamed("FireFlask") },
+            { "futureForeseen", CardNamed("FutureForeseen") },
+            { "potionCard", CardNamed("HealingPotion") },
+            { "yellowRune", CardNamed("BrandOfLightning") },
+            { "purpleRune", CardNamed("BrandOfDarkness") },
+            { "greenRune", CardNamed("BrandOfRegrowth") },
+            { "redRune", CardNamed("BrandOfFire") },
+            { "blueRune", CardNamed("BrandOfIce") },
         };
         string[] dialogueFields = { "equipmentOverride", "equipmentOveride", "equipOverride", "equipOveride", "overideItem", "itemOveride", "itemModal", "equipModal", "equipmentModal" };
         foreach (EventScriptableObject e in events.allEvents)
@@ -404,11 +403,6 @@ public partial class GameData
         void Rates(Component panel, string field, params string[] outcomes)
         {
             Set(panel, field, outcomes.Select(o => new DropRates(o, 1)).ToList());
-        }
-
-        static CardScriptableObject Named(CardDatabase db, string script, string workingSet)
-        {
-            return db.allCards.Find(x => x.name == script) ?? db.allCards.Find(x => x.name == workingSet);
         }
 
         static object Get(Component c, string field) => c.GetType().GetField(field).GetValue(c);
