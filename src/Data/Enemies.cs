@@ -36,8 +36,8 @@ public partial class GameData
         GameObject dragon = Prefab("ElderdragonPower", typeof(ElderdragonPower));
         GameObject werewolf = Prefab("WerewolfPower", typeof(WerewolfPower));
         WerewolfPower moon = werewolf.GetComponent<WerewolfPower>();
-        moon.fullMoonOne = cards.allCards.Find(x => x.name == "FullMoon");
-        moon.fullMoontwo = cards.allCards.Find(x => x.name == "fullMoonTwo");
+        moon.fullMoonOne = CardNamed("FullMoon");
+        moon.fullMoontwo = CardNamed("fullMoonTwo");
 
         // Level enemies: stats level+1, vitality and gold growing with the level.
         enemies.UnlockedLevel0Enemies.Add(Enemy("Plague Rat", 0, Deck(low, "CorruptedBreath", "PlagueBite", "RatBite",
@@ -46,7 +46,7 @@ public partial class GameData
         // The Goblin's retreat card goes on top of its draw pile.
         GameObject goblin = Prefab("GoblinPower", typeof(GoblinPower));
         GameObject goblinTwo = Prefab("goblinPowerTwo", typeof(goblinPowerTwo));
-        CardScriptableObject retreat = cards.allCards.Find(x => x.name == "CowardsRetreat");
+        CardScriptableObject retreat = CardNamed("CowardsRetreat");
         SetData(goblin, "retreat", retreat);
         SetData(goblinTwo, "retreat", retreat);
         enemies.UnlockedLevel0Enemies.Add(Enemy("Goblin", 0, Deck(low, "DaggerToss", "GangUp", "GlitterDust",
@@ -102,7 +102,7 @@ public partial class GameData
         {
             GameObject part = Prefab(buff.Name, buff);
             AddEffectBox(part);
-            SetData(part, "cardToUse", cards.allCards.Find(x => x.name == buff.Name));
+            SetData(part, "cardToUse", CardNamed(buff.Name));
             lostPower.GetComponent<LostPower>().buffsToUse.Add(part);
         }
         enemies.UnlockedLostEnemies.Add(Enemy("The Lost", 2, Deck(lost, "ArmorOfSouls", "CullTheDead",
