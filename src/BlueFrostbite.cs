@@ -25,7 +25,8 @@ public class BlueFrostbite : MonoBehaviour, IplayableCard
         frostApplied = false;
         transform.SetParent(FightManager.instance.playerStatusEffectArea);
         gameObject.GetComponent<EffectBox>().effectDescription.text = "Any remaining defense at the start of enemy turn is applied as <b>Frost</b> to the player";
-        // Lasts one round; SetFrost consumes it at the next enemy turn start.
+        // Lasts one round; SetFrost consumes it when the player's turn ends, before the enemy's
+        // defense decays.
         gameObject.GetComponent<EffectBox>().rounds = 1;
         gameObject.GetComponent<EffectBox>().UpdateEffect();
         gameObject.GetComponent<EffectBox>().AlwaysActive();

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Grants defense now and stays as an effect that applies frost at the start of the enemy turn when
-/// the played card is an attack.
+/// Grants defense now and stays as an effect that applies frost to the enemy whenever an enemy
+/// attack is played.
 /// </summary>
 public class GlacialSkin : MonoBehaviour, IplayableCard
 {
@@ -45,7 +45,7 @@ public class GlacialSkin : MonoBehaviour, IplayableCard
 
     public void StartOfEnemyTurn()
     {
-        // Checks the last played card, not the enemy's action.
+        // Answers the enemy's played card.
         if (FightManager.instance.playedCard.isAttack)
         {
             base.gameObject.GetComponent<EffectBox>().TriggerEffectAnimation();

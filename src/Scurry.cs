@@ -17,8 +17,8 @@ public class Scurry : MonoBehaviour, IplayableCard
 
     public void UseCard(bool player)
     {
-        // canAttack stays false until RemoveEffect runs; EndScurry destroys the object without
-        // restoring it.
+        // canAttack stays false until RemoveEffect runs, at the end of the player's next turn;
+        // EndScurry destroys the object without restoring it.
         PlayerManager.instance.playerStats.canAttack = false;
         thisCard = FightManager.instance.playedCard;
         transform.SetParent(FightManager.instance.enemyStatusEffectArea);

@@ -22,7 +22,7 @@ public class SkinningKnife : MonoBehaviour, IequipmentCard
     /// </summary>
     public void StartOfPlayerTurn()
     {
-        if(FightManager.instance.playedCard.isAttack)
+        if(FightManager.instance.playedCard != null && FightManager.instance.playedCard.isAttack)
         {
             EffectManager.instance.SetEffect("bleed", true, 1);
         }

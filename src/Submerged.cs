@@ -4,7 +4,7 @@ using DG.Tweening;
 
 /// <summary>
 /// Enemy card that grants defense, then stays in the enemy status area for one round as a watcher
-/// on the player's next card.
+/// on the Crab's next card.
 /// </summary>
 public class Submerged : MonoBehaviour, IplayableCard
 {

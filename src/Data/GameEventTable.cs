@@ -29,12 +29,12 @@ public static class GameEventTable
             {
                 "AddArmor", "TicPlayerBleed", "PlayerTurnStart", "StartOfPlayerTurn", "StartOfTurn",
                 "CheckFortify", "StartplayerTurn", "StartPlayerTurn", "StarTofPlayerUtrn", "StartOfPlayerturn",
-                "PlayerTurnSTart", "Playerturn", "PlayerTurn", "StartTurn", "PlayerStartOfTurn", "triggerPlague",
+                "PlayerTurnSTart", "PlayerTurn", "StartTurn", "PlayerStartOfTurn", "triggerPlague",
                 "CheckBite", "PlayerPoisonTic", "CheckRestoration", "Meditate.CheckEffect", "StartOfRound"
             }
         },
-        // The hand has been dealt.
-        { "handDealt", new[] { "HandDealt", "GainCard", "AddCardtoPlayer" } },
+        // The hand has been dealt: the hooks that take from the hand.
+        { "handDealt", new[] { "HandDealt", "GainCard", "AddCardtoPlayer", "Playerturn" } },
         // A player card is played, before its effect; listeners may cancel it. The enemy-side scripts
         // named here answer the player's attacks.
         {
@@ -43,31 +43,38 @@ public static class GameEventTable
                 "PlayerPlayedCard", "CheckAttack", "CheckCard", "CheckCardPlayed", "PlayedCard", "AttackEnemy",
                 "PlayerPlayedcard", "PlayeadCard", "Playedcard", "CardPlayed", "Cardplayed", "PlayerPlayed",
                 "PlayedAttack", "CheckPlayerCard", "CheckPlayedCard", "PlayerAttack", "PlayerAttacked",
-                "CheckCritical", "GainRage", "AttackModifier", "WhenAttacking", "CheckStun", "CheckDeath",
+                "CheckCritical", "GainRage", "WhenAttacking", "CheckStun", "CheckDeath",
                 "BloodFrenzy.Heal", "RemoveFromDiscard", "PlayerPlayedCardTurn", "TicFrost", "TicEnemyBleed",
                 "FindPoison", "HawkHelmet.CheckDamage", "ArmorOfSouls.Attacked", "BrambleGrowth.Attacked",
                 "Entomb.Attacked", "SpikedCarapace.Attacked", "TakeFlight.Attacked", "Target.Attacked",
                 "UndeadGuardPower.Attacked", "Voodoo.Attacked"
             }
         },
-        // A player card's effect has been used.
-        { "playerUsedCard", new[] { "PlayerUsedCard", "CardUsed" } },
+        // A player card's effect has been used; whether it landed is settled.
+        {
+            "playerUsedCard", new[]
+            {
+                "PlayerUsedCard", "CardUsed", "AfterImageSword.CheckAttack", "SwordMasterPower.CheckAttack"
+            }
+        },
         // After a player card.
         {
             "playerEndCard", new[]
             {
                 "EndCardPlayed", "PlayerPlayedCardEnd", "LateCardPlay", "PlayerEndCard", "AfterCardPlayed",
                 "EndOfPlayerPlayedCard", "LastCardPlayed", "LateCall", "Cleansed", "KeepPoison", "CheckHealth",
-                "SetFrost", "UnfetteredAssault.CheckDamage"
+                "UnfetteredAssault.CheckDamage"
             }
         },
-        // Player turn end, after the hand is discarded.
+        // Player turn end, after the hand is discarded, while the enemy keeps the armour left from the
+        // turn. The enemy cards that block the player's next turn end here.
         {
             "endOfPlayerTurn", new[]
             {
                 "EndOfPlayerTurn", "PlayerTurnEnd", "EndOfPlayerturn", "EndPlayerTurn", "Colar.EndTurn",
                 "Energizer.EndTurn", "EnergyCreator.EndTurn", "KeepFortify", "CheckStolen", "RemoveClarity",
-                "EndOfTurn", "Explode", "GraspFromBeyond.Done", "EndTakeAim"
+                "EndOfTurn", "Explode", "GraspFromBeyond.Done", "EndTakeAim", "SetFrost", "StartOfChieftanTurn",
+                "Scurry.RemoveEffect", "PhaseOut.RemoveEffect", "WyrmGlare.RemoveEffect", "OrcTaunt.RemoveEffect"
             }
         },
         // Enemy turn start, after its armour decays.
@@ -75,35 +82,40 @@ public static class GameEventTable
             "startOfEnemyTurn", new[]
             {
                 "RunAway", "StartOfEnemyTurn", "EnemyTurnStart", "EnemyturnStart", "StartOfEnemyturn",
-                "StartofEnemyTurn", "StartEnemyTurn", "StartOfChieftanTurn", "HealEnemy", "GainDefense",
+                "StartofEnemyTurn", "StartEnemyTurn", "HealEnemy", "GainDefense",
                 "HealSelf", "Medic.Heal", "DarkRegeneration.GainHealth", "UpdateEffects"
             }
         },
         // An enemy card is played, before its effect; listeners may cancel it. The player-side scripts
-        // named here answer the enemy's attacks.
+        // named here answer the enemy's attacks; Submerged and FireImp watch the enemy's next card.
         {
             "enemyPlayedCard", new[]
             {
                 "EnemyPlayedCard", "Attacked", "enemyPlayedCard", "EnemyAttacked", "EnemeyAttacked",
                 "CheckEnemyCard", "CheckEnemyAttack", "EnemyAttackPlayed", "CheckTotal", "TrapSetOff",
                 "CheckShackles", "MaskOfTheCoward.CheckEffect", "HelmOfDarkness.EndAttacked",
-                "HeavyHelmet.CheckDamage", "BerserkingHelmet.CheckDamage", "LostCrit.CheckCard"
+                "HeavyHelmet.CheckDamage", "BerserkingHelmet.CheckDamage", "LostCrit.CheckCard",
+                "Submerged.CheckCard", "FireImp.CardPlayed", "GlacialSkin.StartOfEnemyTurn"
             }
         },
-        // An enemy card's effect has been used.
+        // An enemy card's effect has been used: the health it took, and the extra damage of the
+        // enemy's attacks.
         {
             "enemyUsedCard", new[]
             {
                 "EnemyUseCard", "NotWeakened", "EnemyPlayed", "EnemyPlayedcard", "Removepoison",
-                "Aegis.EndAttacked", "HelmOftheConqueror.Check", "RingOfPunishment.CheckDamage"
+                "Aegis.EndAttacked", "HelmOftheConqueror.Check", "RingOfPunishment.CheckDamage",
+                "BAtPower.EnemyPlayedCard", "AttackModifier", "CallForBackup.CheckAttack", "Rally.CheckAttack",
+                "FightOfTheDamned.TicEnemyBleed"
             }
         },
-        // Enemy turn end.
+        // Enemy turn end. Submerged watches one more enemy turn.
         {
             "endOfEnemyTurn", new[]
             {
                 "EnemyTurnEnd", "EndOfEnemyTurn", "EndOfEnemyturn", "EnfOfEnemyturn", "EndofMonsterTurn",
-                "CheckIfWorked", "CheckClarity", "CheckTurn", "IncreaseCritChance", "EndShackles", "EndScurry"
+                "CheckIfWorked", "CheckClarity", "CheckTurn", "IncreaseCritChance", "EndShackles",
+                "Submerged.RemoveEffect"
             }
         },
         // The enemy's draw pile ran out and was reshuffled.

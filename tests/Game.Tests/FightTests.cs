@@ -81,6 +81,36 @@ public class FightTests : FightWorld
     }
 
     [Fact]
+    public void TheBatHealsByTheHealthItsCardTook()
+    {
+        Run("Warrior");
+        StartFight("Bat");
+        Enemy.enemyHealth = 10;
+        int health = Stats.currentHealth;
+        EnemyNext("BatBite");
+
+        EndTurn();
+
+        Assert.Contains("Bat plays BatBite", fight.fightLog);
+        Assert.True(Stats.currentHealth < health);
+        Assert.Equal(10 + health - Stats.currentHealth, Enemy.enemyHealth);
+    }
+
+    [Fact]
+    public void TheFirstFightWithTheSkinningKnifeWornDealsTheHand()
+    {
+        Run("Warrior");
+        EquipmentManager.instance.equipmentArea = new GameObject("EquipmentArea");
+        EquipmentManager.instance.EquipItem(GameData.current.items.allItems.Find(i => i.equipmentObject.GetComponent<SkinningKnife>() != null));
+
+        StartFight("Orc Warrior");
+
+        Assert.Equal(Stats.handSize, fight.playArea.childCount);
+        Assert.True(fight.endTurnBtn.interactable);
+        Assert.Equal(15, Enemy.bleedAmount);
+    }
+
+    [Fact]
     public void PoisonFromACardTicksAtTheEnemysNextTurnStart()
     {
         Run("Thief");
