@@ -39,8 +39,10 @@ public partial class GameData
         moon.fullMoonOne = CardNamed("FullMoon");
         moon.fullMoontwo = CardNamed("fullMoonTwo");
 
-        // Level enemies: stats level+1, vitality and gold growing with the level.
-        enemies.UnlockedLevel0Enemies.Add(Enemy("Plague Rat", 0, Deck(low, "CorruptedBreath", "PlagueBite", "RatBite",
+        // Level enemies: stats level+1, vitality and gold growing with the level. An enemy whose hardest
+        // card on Normal is 1.75 times the middle one of its level's enemies or more (level 0: 33, 1: 52,
+        // 2: 62, 3: 78, 4: 90 damage) is far beyond that level: it takes the lowest level where it is not, or 4.
+        enemies.UnlockedLevel1Enemies.Add(Enemy("Plague Rat", 1, Deck(low, "CorruptedBreath", "PlagueBite", "RatBite",
             "Scurry", "SpreadingPlague", "Swarm", "ViolentStrain"), Prefab("PlagueRatPower", typeof(PlagueRatPower)),
             "Carries the plague", "Carries the plague"));
         // The Goblin's retreat card goes on top of its draw pile.
@@ -53,7 +55,7 @@ public partial class GameData
             "QuickSlash", "SerratedHatchet", "Swarm"), goblin,
             "At 15 health or less, may put a retreat on top of its draw pile", "At 20 health or less, puts a retreat on top of its draw pile",
             goblinTwo));
-        enemies.UnlockedLevel1Enemies.Add(Enemy("Orc Warrior", 1, Deck(low, "Charge", "FrenziedStrikes", "Menace",
+        enemies.UnlockedLevel2Enemies.Add(Enemy("Orc Warrior", 2, Deck(low, "Charge", "FrenziedStrikes", "Menace",
             "OrcRage", "OrcTaunt", "QuickSlash"), Prefab("OrcWarriorPower", typeof(OrcWarriorPower)),
             "Gains 2 power for each of its turns that hurts the player", "Gains 2 power for each of its turns that hurts the player"));
         enemies.UnlockedLevel1Enemies.Add(Enemy("Stone Golem", 1, Deck(low, "Earthsaker", "GrandFissure",
@@ -63,7 +65,7 @@ public partial class GameData
             "MagicWeapon", "Onguard", "Piercing Strike", "TakeCover"),
             Prefab("FallenAdventurerPower", typeof(FallenAdventurerPower)),
             "Copies the player's stats", "Copies the player's stats, plus 3 each"));
-        enemies.UnlockedLevel2Enemies.Add(Enemy("Crystal Golem", 2, Deck(mid, "CrystalShards", "CrystallineShield",
+        enemies.UnlockedLevel4Enemies.Add(Enemy("Crystal Golem", 4, Deck(mid, "CrystalShards", "CrystallineShield",
             "DiffractionBarrier", "DrawPower", "EnergyArc", "ReflectiveBarrier"),
             Prefab("CrystalGolemPower", typeof(CrystalGolemPower)),
             "Removes one of the player's positive effects each turn", "Removes two of the player's positive effects each turn"));
@@ -119,7 +121,8 @@ public partial class GameData
             "Drains a tenth of the player's vitality each turn", "Drains a tenth of the player's vitality each turn"));
 
         // Every other power script's enemy, its deck the enemy cards that belong to it. No script gives
-        // the level of these level enemies: each takes the level its kind and its cards' numbers suggest.
+        // the level of these level enemies: each takes the level its kind suggests, checked against its
+        // cards' numbers as above.
         // The three dragons that FireDragonPower names share it. Behemoth's Fury has the name of the
         // player's Fury card, which BehemothPower looks for, so it is found by its script.
         GameObject bat = Prefab("BAtPower", typeof(BAtPower));
@@ -190,7 +193,7 @@ public partial class GameData
         enemies.UnlockedLevel0Enemies.Add(Enemy("Spiderling", 0, Deck(null, "CompoundingPoison", "FangedStrike",
             "Swarm", "VenomSpit", "VenomousBite", "WebSpit"), Prefab("SpiderlingPower", typeof(SpiderlingPower)),
             "Each player attack poisons the player 1", "Each player attack poisons the player 2"));
-        enemies.UnlockedLevel0Enemies.Add(Enemy("Wolf", 0, Deck(null, "CorneredFerocity", "FeastWolf", "HuntingHowl",
+        enemies.UnlockedLevel1Enemies.Add(Enemy("Wolf", 1, Deck(null, "CorneredFerocity", "FeastWolf", "HuntingHowl",
             "PackHunt", "Rake", "Swipe", "ViciousBite", "WolfSwipe"), Prefab("WolfPower", typeof(WolfPower)),
             "Each non-attack card the player plays exposes the player 1",
             "Each card the player plays exposes the player 1"));
@@ -219,7 +222,7 @@ public partial class GameData
             Prefab("PossedDollPower", typeof(PossedDollPower)),
             "Each card the player plays has a 30% chance to send a random hand card (never the first) to the discard",
             "Each card the player plays has a 30% chance to consume a random hand card (never the first) for the fight"));
-        enemies.UnlockedLevel1Enemies.Add(Enemy("Renegade Mage", 1, Deck(null, "Beffuddlement", "ChargedBolt",
+        enemies.UnlockedLevel4Enemies.Add(Enemy("Renegade Mage", 4, Deck(null, "Beffuddlement", "ChargedBolt",
             "DiffractionBarrier", "DrawEnergy", "EnergyShield", "ForceBlast", "IceMissile", "MagicWeapon"),
             Prefab("RenegadeMagePower", typeof(RenegadeMagePower)), "Every fourth card the player plays is cancelled",
             "Every fourth card the player plays is cancelled and gives it 20 armor"));
@@ -237,7 +240,7 @@ public partial class GameData
             Prefab("BansheePower", typeof(BansheePower)),
             "When its draw pile runs out, gains 2 power and 1 arcana and weakens the player 1",
             "When its draw pile runs out, gains 4 power and 2 arcana and weakens the player 1"));
-        enemies.UnlockedLevel2Enemies.Add(Enemy("Cursed Mummy", 2, Deck(null, "CrushingGrasp", "DarkEssence",
+        enemies.UnlockedLevel3Enemies.Add(Enemy("Cursed Mummy", 3, Deck(null, "CrushingGrasp", "DarkEssence",
             "Entomb", "MummyBrand", "OmenOfDeath", "ReturnToDust", "WitheringCurse"),
             Prefab("CursedMummyPower", typeof(CursedMummyPower)), "Its attack cards bleed the player 8",
             "Its attack cards bleed the player 8"));
@@ -268,11 +271,11 @@ public partial class GameData
             "MagicWeapon", "Preperation", "SmokeAndMirrors", "TheFinale"), trickster,
             "Shuffles Transportation, Restoration and Production into the player's draw; each in the discard at turn end once puts The Finale on its draw, heals it fully or gives fortify 99",
             "Shuffles Transportation, Restoration and Production into the player's draw; each in the discard at turn end puts The Finale on its draw, heals it fully or gives fortify 99, every turn"));
-        enemies.UnlockedLevel2Enemies.Add(Enemy("Troll", 2, Deck(null, "CrushingGrasp", "FeralRegeneration",
+        enemies.UnlockedLevel3Enemies.Add(Enemy("Troll", 3, Deck(null, "CrushingGrasp", "FeralRegeneration",
             "GrandFissure", "Rend", "TrollMight", "combatFrenzy"), troll,
             "Heals 30 at its turn start unless it is burning",
             "Heals 50 at its turn start unless it is burning; adds Troll Toll to the player's draw each hand"));
-        enemies.UnlockedLevel3Enemies.Add(Enemy("Cyclops", 3, Deck(null, "CyclopsStomp", "IronHideCyclops",
+        enemies.UnlockedLevel4Enemies.Add(Enemy("Cyclops", 4, Deck(null, "CyclopsStomp", "IronHideCyclops",
             "Ironhide", "OpticBlast", "ShatteringStrike", "ThrowBoulder"),
             Prefab("CyclopsPower", typeof(CyclopsPower)),
             "At its turn start clears the player's evasion and its own stun and attack/defend locks",

@@ -30,7 +30,7 @@ public class FightTests : FightWorld
     public void AFightOnTheMapIsWonByDoubleClickingCardsAndItsRewardLeadsBackToTheMap()
     {
         // An enemy of the data that does not flee.
-        Host host = MapFight(0, "Plague Rat");
+        Host host = MapFight(0, "Spiderling");
         int gold = Stats.playerGold;
         FightManager fight = FightManager.instance;
         Assert.True(fight.gameObject.activeSelf);
@@ -53,7 +53,7 @@ public class FightTests : FightWorld
 
         Assert.Contains(fight.fightLog, l => Stats.playerDeck.Exists(c => c.isAttack && l == "You play " + c.cardName));
         Assert.Contains(fight.fightLog, l => Stats.playerDeck.Exists(c => c.isDefend && l == "You play " + c.cardName));
-        Assert.Contains("Plague Rat is defeated", fight.fightLog);
+        Assert.Contains("Spiderling is defeated", fight.fightLog);
         Assert.True(reward.activeSelf);
         Assert.False(fight.gameObject.activeSelf);
         Assert.Equal((Stats.playerGold - gold).ToString(), reward.GetComponent<RewardScreen>().goldText.text);
