@@ -30,7 +30,7 @@ public class FightTests : FightWorld
     public void AFightOnTheMapIsWonByDoubleClickingCardsAndItsRewardLeadsBackToTheMap()
     {
         // An enemy of the data that does not flee.
-        Host host = MapFight(0, "Plague Rat");
+        Host host = MapFight(0, "Spiderling");
         int gold = Stats.playerGold;
         FightManager fight = FightManager.instance;
         Assert.True(fight.gameObject.activeSelf);
@@ -53,7 +53,7 @@ public class FightTests : FightWorld
 
         Assert.Contains(fight.fightLog, l => Stats.playerDeck.Exists(c => c.isAttack && l == "You play " + c.cardName));
         Assert.Contains(fight.fightLog, l => Stats.playerDeck.Exists(c => c.isDefend && l == "You play " + c.cardName));
-        Assert.Contains("Plague Rat is defeated", fight.fightLog);
+        Assert.Contains("Spiderling is defeated", fight.fightLog);
         Assert.True(reward.activeSelf);
         Assert.False(fight.gameObject.activeSelf);
         Assert.Equal((Stats.playerGold - gold).ToString(), reward.GetComponent<RewardScreen>().goldText.text);
@@ -78,6 +78,36 @@ public class FightTests : FightWorld
 
         Assert.Equal(150, Stats.playerGold);
         Assert.DoesNotContain(Stats.playerDiscard, c => c.name == "MoneyOrLife");
+    }
+
+    [Fact]
+    public void TheBatHealsByTheHealthItsCardTook()
+    {
+        Run("Warrior");
+        StartFight("Bat");
+        Enemy.enemyHealth = 10;
+        int health = Stats.currentHealth;
+        EnemyNext("BatBite");
+
+        EndTurn();
+
+        Assert.Contains("Bat plays BatBite", fight.fightLog);
+        Assert.True(Stats.currentHealth < health);
+        Assert.Equal(10 + health - Stats.currentHealth, Enemy.enemyHealth);
+    }
+
+    [Fact]
+    public void TheFirstFightWithTheSkinningKnifeWornDealsTheHand()
+    {
+        Run("Warrior");
+        EquipmentManager.instance.equipmentArea = new GameObject("EquipmentArea");
+        EquipmentManager.instance.EquipItem(GameData.current.items.allItems.Find(i => i.equipmentObject.GetComponent<SkinningKnife>() != null));
+
+        StartFight("Orc Warrior");
+
+        Assert.Equal(Stats.handSize, fight.playArea.childCount);
+        Assert.True(fight.endTurnBtn.interactable);
+        Assert.Equal(15, Enemy.bleedAmount);
     }
 
     [Fact]
