@@ -734,6 +734,14 @@ public class FightManager : MonoBehaviour
 
         if (mapFight && hex.isBoss)
         {
+            // bestTime 0 is no record yet; a survival run, whose timer is off, has no time to set.
+            float time = Timer.instance.timeSpent;
+            PlayerProgress progress = PlayerManager.instance.PlayerProgress;
+            if (time > 0 && (progress.bestTime == 0 || time < progress.bestTime))
+            {
+                progress.bestTime = time;
+            }
+            MapUsage.EndRun();
             victoryObject.SetActive(true);
         }
         else if (campRewards || camp)
@@ -757,6 +765,9 @@ public class FightManager : MonoBehaviour
     {
         EndFight();
         fightLog.Add("You are defeated");
+        MyAnalytics.KilledBy(GameManager.instance.currentEnemy.enemyName);
+        PlayerManager.instance.PlayerProgress.lostFights++;
+        MapUsage.EndRun();
         defeatObject.SetActive(true);
     }
 

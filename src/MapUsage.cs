@@ -454,6 +454,16 @@ public class MapUsage : MonoBehaviour
         yield return new WaitForSeconds(1f);
         MyAnalytics.KilledBy("Map");
         yield return new WaitForSeconds(0.3f);
+        EndRun();
+        LostCapital.SetActive(true);
+    }
+
+    /// <summary>
+    /// Records the run's time and progress, then deletes this mode's save file, so the run that
+    /// ended (capital taken, player killed or final boss beaten) can't be continued.
+    /// </summary>
+    public static void EndRun()
+    {
         GameManager.instance.timeOfLastRun = Timer.instance.timeSpent;
         PlayerManager.instance.PlayerProgress.overallTime += Timer.instance.timeSpent;
         SaveLoad.instance.SavePlayerProgression();
@@ -462,11 +472,11 @@ public class MapUsage : MonoBehaviour
         // The save path depends on the mode. Trial saves use the trial name with spaces removed.
         if (GameManager.instance.isNormalGame) { dataPath = Path.Combine(Application.persistentDataPath, "autoSave/autoSave.sav3"); }
         else if (GameManager.instance.survivalGame) { dataPath = Path.Combine(Application.persistentDataPath, "autoSave/autoSaveSurvival.sav3"); }
+        else if (GameManager.instance.odysseyGame) { dataPath = Path.Combine(Application.persistentDataPath, "autoSave/odyssey.sav3"); }
         else { dataPath = Path.Combine(Application.persistentDataPath, "trials/" + GameManager.instance.thisTrial.trialName.Replace(" ", string.Empty) + ".sav3"); }
         if (File.Exists(dataPath))
         {
             File.Delete(dataPath);
         }
-        LostCapital.SetActive(true);
     }
 }

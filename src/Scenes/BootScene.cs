@@ -41,7 +41,6 @@ public static class BootScene
             s.footsteps = new[] { GameData.Art<AudioClip>("Footstep1"), GameData.Art<AudioClip>("Footstep2") };
         });
         Keep<ScoreManager>();
-        Keep<Timer>();
         EventSystem events = Keep<EventSystem>();
         Keep<InputManager>(i => i.eventSystem = events);
         Keep<PlayerManager>(p =>

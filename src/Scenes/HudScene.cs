@@ -5,8 +5,8 @@ using UnityEngine.UI;
 /// <summary>
 /// The world scene's HUD: MainGameMenu's buttons and the panels they open (the deck with its cards,
 /// potions and inventory, the equipment and stats, the fight's battle log), the pause menu, the
-/// compendium and the how-to-play screen; the portrait, the score (a click shows HiScoreModal), the
-/// timer and the equipment banner, whose slots show the item worn there.
+/// compendium and the how-to-play screen; the portrait, the score (a click shows HiScoreModal) and
+/// the equipment banner, whose slots show the item worn there. The run's timer is built with the map.
 /// </summary>
 public static class HudScene
 {
@@ -23,7 +23,6 @@ public static class HudScene
             m.hoverBackground.AddComponent<Image>();
         });
         SceneKit.Add<PlayerImage>("PlayerImage", hud, p => p.playerStats = stats);
-        Timer.instance.timerText = SceneKit.Label("Timer", hud, "");
 
         // The score; a click shows it against the goal of the run's difficulty.
         Score score = SceneKit.Add<Score>("Score", hud);

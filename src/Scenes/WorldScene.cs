@@ -3,9 +3,9 @@ using UnityEngine.UI;
 
 /// <summary>
 /// "WorldOverlay", the game scene: the map with its builder, the cameras, the fight, event, city,
-/// reward, dungeon and end screens, the areas items, powers and boons are placed under, and the HUD.
-/// The cameras start off, so GameManager turns the map on at the first frame, as it does whenever no
-/// camera is on.
+/// reward, dungeon and end screens, the run's timer, the areas items, powers and boons are placed
+/// under, and the HUD. The cameras start off, so GameManager turns the map on at the first frame, as
+/// it does whenever no camera is on.
 /// </summary>
 public static class WorldScene
 {
@@ -30,6 +30,9 @@ public static class WorldScene
         }
         Text lost = SceneKit.Label("LostText", root, "");
         lost.gameObject.AddComponent<LostPowerNumber>().lostText = lost;
+        // Each run has its own timer, at 0:00:00. It wakes before the map, whose continue sets the
+        // saved time on it.
+        SceneKit.Add<Timer>("Timer", root, t => t.timerText = t.gameObject.AddComponent<Text>());
         GameObject power = SceneKit.Obj("PlayerPower", root);
         SceneKit.Add<GameSetup>("ScriptHolder", root, g =>
         {

@@ -2,8 +2,9 @@ using System.IO;
 using UnityEngine;
 
 /// <summary>
-/// A run in progress on the game's data: the booted managers, a character of a class, a level-0
-/// hex, the fight screen with small reward and defeat screens, and the fight camera.
+/// A normal run in progress on the game's data: the booted managers, a character of a class, the
+/// run's events and timer, a level-0 hex, the fight screen with small reward and defeat screens, and
+/// the fight camera.
 /// </summary>
 public abstract class FightWorld : World
 {
@@ -18,6 +19,9 @@ public abstract class FightWorld : World
         host = new Host(new StringWriter());
         GameManager.instance.finishedTutorial = true;
         GameManager.instance.inGame = true;
+        GameManager.instance.isNormalGame = true;
+        GameManager.instance.eventOrder.AddRange(GameData.current.events.UnlockedEventDatabase);
+        Wake<Timer>(t => t.timerText = t.gameObject.AddComponent<UnityEngine.UI.Text>());
         Stats.classSelected = GameData.current.classes.allClasses.Find(c => c.className == className);
         PlayerManager.instance.SetUpCharacter();
         Stats.playerEquipment.AddRange(new EquipmentScriptableObject[7]);

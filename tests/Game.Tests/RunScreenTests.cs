@@ -142,7 +142,7 @@ public class RunScreenTests : World
     }
 
     [Fact]
-    public void TheBossWinShowsVictoryAndCountsTheClasssWin()
+    public void TheBossWinShowsVictoryCountsTheClasssWinAndEndsTheRunWithItsTime()
     {
         host = StartRun(screen);
         Assert.Equal("Wizard", Stats.classSelected.name);
@@ -156,10 +156,17 @@ public class RunScreenTests : World
         Assert.Matches(@"^0:00:\d\d$", victory.GetComponent<VictoryScene>().timer.text);
         Assert.NotEqual("0:00:00", victory.GetComponent<VictoryScene>().timer.text);
         Assert.Single(Directory.GetFiles(Path.Combine(saveFolder, "runs")));
+        float time = GameManager.instance.timeOfLastRun;
+
+        Command("click MainMenu");
+        Command("wait 1");
+        Assert.Null(GameObject.Find("Continue"));
+        Assert.Equal(time, PlayerManager.instance.PlayerProgress.overallTime);
+        Assert.Equal(time, PlayerManager.instance.PlayerProgress.bestTime);
     }
 
     [Fact]
-    public void ADefeatWritesTheRunAndTheRunHistoryListsIt()
+    public void ADefeatEndsTheRunCountsALostFightAndTheRunHistoryListsIt()
     {
         host = StartRun(screen);
         string hero = Stats.classSelected.className;
@@ -175,6 +182,8 @@ public class RunScreenTests : World
 
         Command("click MainMenu");
         Command("wait 1");
+        Assert.Null(GameObject.Find("Continue"));
+        Assert.Equal(1, PlayerManager.instance.PlayerProgress.lostFights);
         Command("click RunHistory");
         Command("wait 0.1");
         Command("click Run(Clone)");
@@ -183,9 +192,12 @@ public class RunScreenTests : World
     }
 
     [Fact]
-    public void PlayAgainAfterAContinuedRunStartsAFreshRun()
+    public void PlayAgainAfterAContinuedRunStartsAFreshRunAndItsTimerAtZero()
     {
-        StartRun(screen);
+        host = StartRun(screen);
+        // The city's shops save the run with its time.
+        Command("wait 10");
+        Travel(h => h.hasCity = true);
         Engine.Reset();
         host = new Host(screen);
         Command("click Continue");
@@ -204,6 +216,7 @@ public class RunScreenTests : World
         Assert.False(GameManager.instance.loadedAutoSave);
         Assert.Equal(Stats.classSelected.startingDeck.Count, Stats.playerDeck.Count);
         Assert.Same(MapData.startingHex, MapData.currentHex);
+        Assert.Matches(@"^0:00:0\d$", Timer.instance.timerText.text);
     }
 
     [Fact]
