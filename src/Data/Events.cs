@@ -22,7 +22,7 @@ public partial class GameData
         events.allEvents = new List<EventScriptableObject>();
 
         // Shared prefabs the panels instantiate: a card and an item face that can be clicked, and the
-        // dialogue that asks which piece of gear to keep when the slot is taken.
+        // city's dialogue that asks which piece of gear to keep when the slot is taken.
         Transform templates = GameObject.CreateAsset("EventTemplates").transform;
         GameObject cardButton = SceneKit.CardFace("CardPrefab", templates).gameObject;
         cardButton.AddComponent<UnityEngine.UI.Button>();
@@ -30,15 +30,7 @@ public partial class GameData
         GameObject itemButton = SceneKit.ItemFace("EquipmentPrefab", templates).gameObject;
         itemButton.AddComponent<UnityEngine.UI.Button>();
         itemButton.AddComponent<NamedAfterCard>();
-        GameObject equipDialogue = SceneKit.Obj("EquipDialogue", templates);
-        Type dialogueType = typeof(GameData).Assembly.GetType("EquipDialogue");
-        if (dialogueType != null)
-        {
-            Component dialogue = Wire(equipDialogue.AddComponent(dialogueType));
-            Set(dialogue, "newEquipment", SceneKit.ItemFace("newEquipment", equipDialogue.transform).gameObject);
-            Set(dialogue, "oldEquipment", SceneKit.ItemFace("oldEquipment", equipDialogue.transform).gameObject);
-            Blanks.Fill(dialogue);
-        }
+        GameObject equipDialogue = EquipDialogueScene.Prefab();
 
         // What each panel needs beyond blank pages, by script.
         Dictionary<string, Action<Component>> parts = new Dictionary<string, Action<Component>>

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// The prefab the city and the camp rewards instantiate when the slot of the chosen gear is
-/// already filled: EquipDialogue with the new and the worn item and its three buttons.
+/// The prefab the city, the camp rewards and the events instantiate when the slot of the chosen
+/// gear is already filled: EquipDialogue with the new and the worn item and its three buttons.
 /// </summary>
 public static class EquipDialogueScene
 {

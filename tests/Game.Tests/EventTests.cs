@@ -250,6 +250,31 @@ public class EventTests : World
         Assert.True(GameManager.instance.onMap);
     }
 
+    /// <summary>
+    /// The merchant's item, its slot taken as every class starts, is bought through the equip
+    /// dialogue: the price shown is charged, the item is worn and the event is left.
+    /// </summary>
+    [Fact]
+    public void GearForATakenSlotIsBoughtThroughTheDialogueAndTheEventLeft()
+    {
+        StartRun("WanderingMerchant");
+        PlayerStats player = PlayerManager.instance.playerStats;
+        player.classSelected.startingEquipment.ForEach(EquipmentManager.instance.EquipItem);
+        player.playerDiscount = 0;
+        OpenEventHex();
+        Command("click ViewItem");
+        int price = int.Parse(EventManager.instance.currentEventObj.GetComponent<WanderingMerchant>().priceText.text);
+        EquipmentScriptableObject item = Page("equipmentArea/equipmentHolder").GetComponent<ItemCardBuilder>().thisCard;
+
+        Command("click purchaseButton");
+        Command("click EquipThisItem");
+
+        Assert.Equal(1000 - price, player.playerGold);
+        Assert.Equal(item, player.playerEquipment[(int)item.equipmentSlot]);
+        Assert.Null(GameObject.Find("EquipDialogue(Clone)"));
+        Assert.True(GameManager.instance.onMap);
+    }
+
     /// <summary>The button each event's first page offers to go on (the choice that leaves its first page).</summary>
     static readonly Dictionary<string, string> firstButtons = new Dictionary<string, string>
     {
