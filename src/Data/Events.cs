@@ -134,12 +134,14 @@ public partial class GameData
             ["WanderingCardMerchant"] = p => Face(p, "cardHolder", "cardArea", false),
             ["WanderingMerchant"] = p => Face(p, "equipmentHolder", "equipmentArea", true),
             ["WanderingTrader"] = p => Faces(p, "cardObjs", "cardRewardCardScreen", 3, false),
-            // The well's first page is the only one its script never shows, so it starts shown.
+            // The well's first page is the only one its script never shows, so it starts shown. Its
+            // "dupe" and "3stat" outcomes call DupeCard and TempStats, which are empty and show no
+            // page, so they have no share of the drop rates.
             ["WishingWell"] = p =>
             {
                 Page(p, "initialArea").gameObject.SetActive(true);
                 Faces(p, "cardObjs", "newCardsObj", 1, false);
-                Rates(p, "dropRates", "1stat", "1energy", "heal", "health", "newcard", "dupe", "shields", "3stat", "nothing");
+                Rates(p, "dropRates", "1stat", "1energy", "heal", "health", "newcard", "shields", "nothing");
             },
             ["XMarksTheSpot"] = p => { Face(p, "cardObj", "cardAra", false); Face(p, "equipmentObj", "equipmentArea", true); },
         };
