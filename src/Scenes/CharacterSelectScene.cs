@@ -51,7 +51,6 @@ public static class CharacterSelectScene
         SceneKit.Button("Previous", menu.transform, "Previous", screen.PreviousClass);
         SceneKit.Button("Icons", menu.transform, "Classes", screen.ViewIcons);
         SceneKit.Button("Random", menu.transform, "Random", () => { screen.SelectRandom(); loader.LoadLevel("InfoScreen"); });
-        SceneKit.Button("Select", menu.transform, "Select", screen.SelectClass);
 
         CharacterImageSelection portraits = SceneKit.Obj("Portraits", canvas).AddComponent<CharacterImageSelection>();
         portraits.characterIcons = data.icons;
@@ -62,7 +61,16 @@ public static class CharacterSelectScene
         }
         Blanks.Fill(portraits);
         portraits.gameObject.SetActive(false);
-        SceneKit.Button("ChoosePortrait", canvas, "Portrait", () => portraits.gameObject.SetActive(true));
-        SceneKit.Button("Begin", canvas, "Begin", () => loader.LoadLevel("InfoScreen"));
+        // Begin and the portrait show once a class is chosen, when SelectClass turns the menu off.
+        GameObject choose = SceneKit.Button("ChoosePortrait", canvas, "Portrait", () => portraits.gameObject.SetActive(true)).gameObject;
+        GameObject begin = SceneKit.Button("Begin", canvas, "Begin", () => loader.LoadLevel("InfoScreen")).gameObject;
+        choose.SetActive(false);
+        begin.SetActive(false);
+        SceneKit.Button("Select", menu.transform, "Select", () =>
+        {
+            screen.SelectClass();
+            choose.SetActive(!menu.activeSelf);
+            begin.SetActive(!menu.activeSelf);
+        });
     }
 }
