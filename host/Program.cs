@@ -104,10 +104,10 @@ public class Host
         IPointerClickHandler[] handlers = go.GetComponents<IPointerClickHandler>();
         if (handlers.Length == 0 && go.GetComponent<Collider2D>() != null)
         {
-            Input.mousePosition = go.transform.position;
+            Input.mousePosition = OnScreen(go);
             Input.mouseDown.Add(0);
             Engine.Frame();
-            Input.mousePosition = go.transform.position;
+            Input.mousePosition = OnScreen(go);
             Input.mouseUp.Add(0);
             return;
         }
@@ -129,6 +129,13 @@ public class Host
         }
     }
 
+    /// <summary>Where the object is on the screen of the camera shown: the map's, else the one on.</summary>
+    static Vector3 OnScreen(GameObject go)
+    {
+        Camera camera = Camera.main ?? Object.FindObjectOfType<Camera>();
+        return camera != null ? camera.WorldToScreenPoint(go.transform.position) : go.transform.position;
+    }
+
     /// <summary>
     /// Drags an object onto another, as the mouse would: the object's drag events with the pointer
     /// over the target, for scripts such as a hand card's DraggableHelper.
@@ -144,7 +151,7 @@ public class Host
             throw new ArgumentException(names[0] + " can't be dragged now");
         }
         var data = new PointerEventData(EventSystem.current);
-        Input.mousePosition = target.transform.position;
+        Input.mousePosition = OnScreen(target);
         foreach (EventTriggerType step in new[] { EventTriggerType.BeginDrag, EventTriggerType.Drag, EventTriggerType.PointerUp, EventTriggerType.EndDrag })
         {
             trigger.Raise(step, data);

@@ -14,8 +14,9 @@ public class MapGenerator : MonoBehaviour
     public HexTypesDatabase hexTypesDatabase;
     public float noiseScale = 3f;
 
-    // Hex centres: rows 1.5 apart along the road, 1.7 apart across it, every other row half a hex
-    // up, so each hex's neighbours lie within the 1.9 that MapUsage searches.
+    // Hex centres: rows 1.5 apart along the road, 1.7 apart across it down from y 0 into the main
+    // camera's view (its y is -4.5), every other row half a hex down, so each hex's neighbours lie
+    // within the 1.9 that MapUsage searches.
     private const float rowStep = 1.5f;
     private const float hexStep = 1.7f;
 
@@ -156,7 +157,7 @@ public class MapGenerator : MonoBehaviour
         HexTypes type = terrain.types[Random.Range(0, terrain.types.Count)];
         GameObject hex = Instantiate(hexPrefab, transform);
         hex.name = x + "," + y;
-        hex.transform.position = new Vector3(y * rowStep, x * hexStep + (y % 2) * hexStep / 2f, 0f);
+        hex.transform.position = new Vector3(y * rowStep, -(x * hexStep + (y % 2) * hexStep / 2f), 0f);
         HexInfo info = hex.GetComponent<HexInfo>();
         info.SetHex(type.hexType.ToString(), type.hexImage, type.hexBg.ToString(), terrain.area, level, type.specificType, x, y);
         if (terrain.types == hexTypesDatabase.lostOcean || terrain.types == hexTypesDatabase.lostWastes || terrain.types == hexTypesDatabase.lostFlat

@@ -59,7 +59,10 @@ namespace UnityEngine
         public Color startColor, endColor;
     }
 
-    /// <summary>Screen and world share one coordinate space here, so a click at an object's position finds that object.</summary>
+    /// <summary>
+    /// An orthographic view centred on the camera's position, orthographicSize world units from the
+    /// centre to the top of the screen; a screen point's z is the distance in front of the camera.
+    /// </summary>
     public class Camera : Behaviour
     {
         public float orthographicSize = 5f;
@@ -75,8 +78,14 @@ namespace UnityEngine
                 return null;
             }
         }
-        public Vector3 ScreenToWorldPoint(Vector3 p) => p;
-        public Vector3 WorldToScreenPoint(Vector3 p) => p;
+        float UnitsPerPixel => orthographicSize * 2f / Screen.height;
+        public Vector3 ScreenToWorldPoint(Vector3 p) => transform.position
+            + new Vector3((p.x - Screen.width / 2f) * UnitsPerPixel, (p.y - Screen.height / 2f) * UnitsPerPixel, p.z);
+        public Vector3 WorldToScreenPoint(Vector3 p)
+        {
+            Vector3 d = p - transform.position;
+            return new Vector3(Screen.width / 2f + d.x / UnitsPerPixel, Screen.height / 2f + d.y / UnitsPerPixel, d.z);
+        }
     }
 
     /// <summary>Keeps the parameters the scripts set; there are no animation clips to play.</summary>
