@@ -22,7 +22,7 @@ public partial class GameData
         events.allEvents = new List<EventScriptableObject>();
 
         // Shared prefabs the panels instantiate: a card and an item face that can be clicked, and the
-        // dialogue that asks which piece of gear to keep when the slot is taken.
+        // city's dialogue that asks which piece of gear to keep when the slot is taken.
         Transform templates = GameObject.CreateAsset("EventTemplates").transform;
         GameObject cardButton = SceneKit.CardFace("CardPrefab", templates).gameObject;
         cardButton.AddComponent<UnityEngine.UI.Button>();
@@ -30,15 +30,7 @@ public partial class GameData
         GameObject itemButton = SceneKit.ItemFace("EquipmentPrefab", templates).gameObject;
         itemButton.AddComponent<UnityEngine.UI.Button>();
         itemButton.AddComponent<NamedAfterCard>();
-        GameObject equipDialogue = SceneKit.Obj("EquipDialogue", templates);
-        Type dialogueType = typeof(GameData).Assembly.GetType("EquipDialogue");
-        if (dialogueType != null)
-        {
-            Component dialogue = Wire(equipDialogue.AddComponent(dialogueType));
-            Set(dialogue, "newEquipment", SceneKit.ItemFace("newEquipment", equipDialogue.transform).gameObject);
-            Set(dialogue, "oldEquipment", SceneKit.ItemFace("oldEquipment", equipDialogue.transform).gameObject);
-            Blanks.Fill(dialogue);
-        }
+        GameObject equipDialogue = EquipDialogueScene.Prefab();
 
         // What each panel needs beyond blank pages, by script.
         Dictionary<string, Action<Component>> parts = new Dictionary<string, Action<Component>>
@@ -142,12 +134,14 @@ public partial class GameData
             ["WanderingCardMerchant"] = p => Face(p, "cardHolder", "cardArea", false),
             ["WanderingMerchant"] = p => Face(p, "equipmentHolder", "equipmentArea", true),
             ["WanderingTrader"] = p => Faces(p, "cardObjs", "cardRewardCardScreen", 3, false),
-            // The well's first page is the only one its script never shows, so it starts shown.
+            // The well's first page is the only one its script never shows, so it starts shown. Its
+            // "dupe" and "3stat" outcomes call DupeCard and TempStats, which are empty and show no
+            // page, so they have no share of the drop rates.
             ["WishingWell"] = p =>
             {
                 Page(p, "initialArea").gameObject.SetActive(true);
                 Faces(p, "cardObjs", "newCardsObj", 1, false);
-                Rates(p, "dropRates", "1stat", "1energy", "heal", "health", "newcard", "dupe", "shields", "3stat", "nothing");
+                Rates(p, "dropRates", "1stat", "1energy", "heal", "health", "newcard", "shields", "nothing");
             },
             ["XMarksTheSpot"] = p => { Face(p, "cardObj", "cardAra", false); Face(p, "equipmentObj", "equipmentArea", true); },
         };
