@@ -35,7 +35,9 @@ public class BehemothPower : MonoBehaviour, Ipower
 
     public void GainRage()
     {
-        if (FightManager.instance.playedCard.isAttack == true)
+        // It answers the enemy's cards too, for its Fury; only the player's attacks, which are not in
+        // the enemy's deck, build rage.
+        if (FightManager.instance.playedCard.isAttack == true && !GameManager.instance.currentEnemy.enemyDeck.Contains(FightManager.instance.playedCard))
         {
             rage += 15;
             fightBoxBox.GetComponent<EffectBox>().rounds += 15;

@@ -7,6 +7,8 @@ public class ChieftanSap : MonoBehaviour, IplayableCard
 {
     int totalValue;
     public CardScriptableObject thisCard { get; set; }
+    // True while the change UseCard made is in force, so that it is undone once.
+    bool applied;
 
     public string GetCardDescription(bool player)
     {
@@ -24,6 +26,7 @@ public class ChieftanSap : MonoBehaviour, IplayableCard
         // The energy is returned in RemoveEffect, so the object is kept alive as a status effect
         // rather than destroyed.
         PlayerManager.instance.playerStats.maxEnergy -= 1;
+        applied = true;
 
         gameObject.transform.SetParent(FightManager.instance.playerStatusEffectArea);
         gameObject.GetComponent<EffectBox>().effectDescription.text = "<b>Loses</b> 1 energy next turn";
@@ -46,7 +49,11 @@ public class ChieftanSap : MonoBehaviour, IplayableCard
 
     public void RemoveEffect()
     {
-        PlayerManager.instance.playerStats.maxEnergy += 1;
+        if (applied)
+        {
+            applied = false;
+            PlayerManager.instance.playerStats.maxEnergy += 1;
+        }
         Destroy(gameObject);
     }
 }

@@ -50,13 +50,14 @@ public class Clarity : MonoBehaviour, IplayableCard
     }
 
     /// <summary>
-    /// Removes the energy only after CheckClarity has run. Before that, turns is still 1, so the +1
-    /// and -1 stay paired.
+    /// Removes the energy only after CheckClarity has run, and only once. Before that, turns is
+    /// still 1, and after it -1, so the +1 and -1 stay paired.
     /// </summary>
     public void RemoveClarity()
     {
-        if(turns <=0)
+        if(turns == 0)
         {
+            turns--;
             PlayerManager.instance.playerStats.maxEnergy--;
             Destroy(gameObject);
         }

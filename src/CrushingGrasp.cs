@@ -11,6 +11,8 @@ public class CrushingGrasp : MonoBehaviour, IplayableCard
     private int totalValue = 0;
 
     public CardScriptableObject thisCard { get; set; }
+    // True while the change UseCard made is in force, so that it is undone once.
+    bool applied;
 
     public string GetCardDescription(bool player)
     {
@@ -27,6 +29,7 @@ public class CrushingGrasp : MonoBehaviour, IplayableCard
         Damager.PlayerDamage(totalValue);
         // The energy loss lasts only while this effect exists; RemoveEffect gives the point back.
         PlayerManager.instance.playerStats.maxEnergy -= 1;
+        applied = true;
         thisCard = FightManager.instance.playedCard;
         transform.SetParent(FightManager.instance.playerStatusEffectArea);
         gameObject.GetComponent<EffectBox>().effectDescription.text = "Player <b>loses</b> 1 energy next turn";
@@ -52,7 +55,11 @@ public class CrushingGrasp : MonoBehaviour, IplayableCard
     public void RemoveEffect()
     {
         // Restores the point taken in UseCard, so removal must happen once for each use.
-        PlayerManager.instance.playerStats.maxEnergy += 1;
+        if (applied)
+        {
+            applied = false;
+            PlayerManager.instance.playerStats.maxEnergy += 1;
+        }
         Destroy(gameObject);
     }
 }

@@ -8,6 +8,8 @@ using TMPro;
 public class DivineNEctar : MonoBehaviour, IplayableCard
 {
     public CardScriptableObject thisCard { get; set; }
+    // True while the change UseCard made is in force, so that it is undone once.
+    bool applied;
     public string GetCardDescription(bool player)
     {
         string temp1 = LocalMan.instance.ToTranslate("DivineNectarDesc", false, 0);
@@ -24,6 +26,7 @@ public class DivineNEctar : MonoBehaviour, IplayableCard
         // Adds 0.15 as a fraction, so 0.10 mitigation becomes 0.25; RemoveEffect subtracts the
         // same amount and must stay in step.
         PlayerManager.instance.playerStats.damageMitigation += 0.15f;
+        applied = true;
         gameObject.GetComponent<EffectBox>().AlwaysActive();
         thisCard = FightManager.instance.playedCard;
     }
@@ -43,6 +46,10 @@ public class DivineNEctar : MonoBehaviour, IplayableCard
     /// </summary>
     public void RemoveEffect()
     {
-        PlayerManager.instance.playerStats.damageMitigation -= 0.15f;
+        if (applied)
+        {
+            applied = false;
+            PlayerManager.instance.playerStats.damageMitigation -= 0.15f;
+        }
     }
 }

@@ -8,6 +8,8 @@ public class Earthsaker : MonoBehaviour, IplayableCard
     int totalValue;
     int secondaryValue;
     public CardScriptableObject thisCard { get; set; }
+    // True while the change UseCard made is in force, so that it is undone once.
+    bool applied;
 
     public string GetCardDescription(bool player)
     {
@@ -26,6 +28,7 @@ public class Earthsaker : MonoBehaviour, IplayableCard
         // The energy is returned in RemoveEffect, so the object stays alive as a status effect
         // instead of being destroyed.
         PlayerManager.instance.playerStats.maxEnergy -= 2;
+        applied = true;
 
         // Kept in the player status area with a round counter of 1 so it expires after one turn.
         gameObject.transform.SetParent(FightManager.instance.playerStatusEffectArea);
@@ -50,7 +53,11 @@ public class Earthsaker : MonoBehaviour, IplayableCard
 
     public void RemoveEffect()
     {
-        PlayerManager.instance.playerStats.maxEnergy += 2;
+        if (applied)
+        {
+            applied = false;
+            PlayerManager.instance.playerStats.maxEnergy += 2;
+        }
         Destroy(gameObject);
     }
 }

@@ -24,8 +24,7 @@ public class Energizer : MonoBehaviour, IequipmentCard
 
     public void CheckTurn()
     {
-        // Clearing the flag before the roll means a turn whose EndTurn was skipped does not remove
-        // a bonus later, though that bonus then stays.
+        // EndTurn, at the turn's end or the fight's, has already taken back the last bonus.
         used = false;
         int r = Random.Range(0, 10);
         if (r >= 5)

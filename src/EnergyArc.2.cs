@@ -7,6 +7,8 @@ using UnityEngine;
 public class EnergyArc : MonoBehaviour, IplayableCard
 {
     public CardScriptableObject thisCard { get; set; }
+    // True while the change UseCard made is in force, so that it is undone once.
+    bool applied;
     private int totalValue;
 
     public string GetCardDescription(bool player)
@@ -23,6 +25,7 @@ public class EnergyArc : MonoBehaviour, IplayableCard
         // The energy is restored only by RemoveEffect, so each play must be matched by exactly one
         // removal.
         PlayerManager.instance.playerStats.maxEnergy -= 2;
+        applied = true;
         thisCard = FightManager.instance.playedCard;
         this.transform.SetParent(FightManager.instance.playerStatusEffectArea);
         this.gameObject.GetComponent<EffectBox>().effectDescription.text = "<b>Loses</b> 2 energy next turn";
@@ -48,7 +51,11 @@ public class EnergyArc : MonoBehaviour, IplayableCard
     public void RemoveEffect()
     {
         // Undoes the -2 from UseCard before the object is destroyed.
-        PlayerManager.instance.playerStats.maxEnergy += 2;        
+        if (applied)
+        {
+            applied = false;
+            PlayerManager.instance.playerStats.maxEnergy += 2;
+        }
         Destroy(this.gameObject);
     }
 

@@ -7,6 +7,8 @@ public class EnergyBank : MonoBehaviour, IplayableCard
 {
     public int totalValue;
     int turn;
+    // True while the banked energy is in max energy, so that it is taken back once.
+    bool applied;
 
     public CardScriptableObject thisCard { get; set; }
     public string GetCardDescription(bool player) /*Player or Monster description*/
@@ -33,8 +35,10 @@ public class EnergyBank : MonoBehaviour, IplayableCard
 
     public void StartOfPlayerTurn()
     {
-        // Raises max energy, rather than current energy, by the banked amount at turn start.
+        // Raises max energy, rather than current energy, by the banked amount as the enemy's turn
+        // ends, so the next turn's energy holds it.
         PlayerManager.instance.playerStats.maxEnergy += totalValue;
+        applied = true;
     }
 
     /// <summary>
@@ -62,7 +66,11 @@ public class EnergyBank : MonoBehaviour, IplayableCard
 
     public void RemoveEffect()
     {
-        PlayerManager.instance.playerStats.maxEnergy -= totalValue;
+        if (applied)
+        {
+            applied = false;
+            PlayerManager.instance.playerStats.maxEnergy -= totalValue;
+        }
         Destroy(gameObject);
     }
 }

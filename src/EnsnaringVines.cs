@@ -3,6 +3,8 @@ using UnityEngine;
 public class EnsnaringVines : MonoBehaviour, IplayableCard
 {
     public CardScriptableObject thisCard { get; set; }
+    // True while the change UseCard made is in force, so that it is undone once.
+    bool applied;
 
     int totalValue = 0;
 
@@ -22,6 +24,7 @@ public class EnsnaringVines : MonoBehaviour, IplayableCard
         // Energy is lowered at once, and RemoveEffect gives back exactly 2, so the effect must be
         // removed only once to stay balanced.
         PlayerManager.instance.playerStats.maxEnergy -= 2;
+        applied = true;
         // The object stays in the player's status area with one round left, so it can be removed
         // later.
         transform.SetParent(FightManager.instance.playerStatusEffectArea);
@@ -46,7 +49,11 @@ public class EnsnaringVines : MonoBehaviour, IplayableCard
     public void RemoveEffect()
     {
         // Returns the 2 energy taken in UseCard before the object is destroyed.
-        PlayerManager.instance.playerStats.maxEnergy += 2;
+        if (applied)
+        {
+            applied = false;
+            PlayerManager.instance.playerStats.maxEnergy += 2;
+        }
         Destroy(gameObject);
     }
 }

@@ -10,6 +10,8 @@ public class Entomb : MonoBehaviour, IplayableCard
     int secondaryValue;
     int Attacks = 3;
     public CardScriptableObject thisCard { get; set; }
+    // True while the change UseCard made is in force, so that it is undone once.
+    bool applied;
 
     public string GetCardDescription(bool player)
     {
@@ -23,6 +25,7 @@ public class Entomb : MonoBehaviour, IplayableCard
         MonsterTotal();
         // Energy is returned only in RemoveEffect, so the object is kept alive as a status effect.
         PlayerManager.instance.playerStats.maxEnergy--;
+        applied = true;
         Damager.PlayerDamage(totalValue);
         thisCard = FightManager.instance.playedCard;
 
@@ -76,7 +79,11 @@ public class Entomb : MonoBehaviour, IplayableCard
 
     public void RemoveEffect()
     {
-        PlayerManager.instance.playerStats.maxEnergy++;
+        if (applied)
+        {
+            applied = false;
+            PlayerManager.instance.playerStats.maxEnergy++;
+        }
         Destroy(gameObject);
     }
 }

@@ -257,18 +257,21 @@ public class FightManager : MonoBehaviour
     IEnumerator FirstTurn()
     {
         yield return new WaitForSeconds(0.5f);
-        StartPlayerTurn();
+        StartPlayerTurn(true);
     }
 
     #endregion
 
     #region Player turn
 
-    void StartPlayerTurn()
+    /// <summary>
+    /// The first turn keeps the armour that the fight's start gave; later turns lose what is left
+    /// unless fortified.
+    /// </summary>
+    void StartPlayerTurn(bool firstTurn = false)
     {
         PlayerStats ps = PlayerManager.instance.playerStats;
-        // Fortify keeps the defence from decaying.
-        if (!ps.saveShields && !ps.permFortify)
+        if (!firstTurn && !ps.saveShields && !ps.permFortify)
         {
             ps.playerArmor = 0;
         }
@@ -391,10 +394,7 @@ public class FightManager : MonoBehaviour
 
         cardPlayedObj = Instantiate(card.cardEffectObject, cardEffectArea);
         playerPlayedCard.Raise();
-        if (cardActuallyPlayed && cardPlayedObj != null)
-        {
-            cardPlayedObj.GetComponent<IplayableCard>().UseCard(true);
-        }
+        UsePlayedCard(true);
         playerUsedCard.Raise();
         playerEndCard.Raise();
         playerC.UpdateEnergy();
@@ -403,6 +403,22 @@ public class FightManager : MonoBehaviour
         {
             CheckAndDisableCards();
             StartCoroutine(CardSpacing());
+        }
+    }
+
+    /// <summary>
+    /// Uses the played card's effect unless a listener cancelled the play. A cancelled play's effect
+    /// object goes, so that its hooks answer no later phase.
+    /// </summary>
+    void UsePlayedCard(bool player)
+    {
+        if (cardActuallyPlayed && cardPlayedObj != null)
+        {
+            cardPlayedObj.GetComponent<IplayableCard>().UseCard(player);
+        }
+        else if (cardPlayedObj != null)
+        {
+            Destroy(cardPlayedObj);
         }
     }
 
@@ -590,10 +606,7 @@ public class FightManager : MonoBehaviour
             cardActuallyPlayed = true;
             cardPlayedObj = Instantiate(card.cardEffectObject, cardEffectArea);
             enemyPlayedCard.Raise();
-            if (cardActuallyPlayed && cardPlayedObj != null)
-            {
-                cardPlayedObj.GetComponent<IplayableCard>().UseCard(false);
-            }
+            UsePlayedCard(false);
             enemyUsedCard.Raise();
             DeathHappens();
             if (!GameManager.instance.inFight)
@@ -763,12 +776,21 @@ public class FightManager : MonoBehaviour
     /// </summary>
     void Defeat()
     {
+        EndRunLost();
+        defeatObject.SetActive(true);
+    }
+
+    /// <summary>
+    /// Ends the fight and with it the run; HighwayManPower calls it for the death that it sends to
+    /// DiedScene in place of the defeat screen.
+    /// </summary>
+    public void EndRunLost()
+    {
         EndFight();
         fightLog.Add("You are defeated");
         MyAnalytics.KilledBy(GameManager.instance.currentEnemy.enemyName);
         PlayerManager.instance.PlayerProgress.lostFights++;
         MapUsage.EndRun();
-        defeatObject.SetActive(true);
     }
 
     /// <summary>

@@ -6,6 +6,8 @@ using UnityEngine;
     /// flash powder for highwayman
     /// </summary>
     public CardScriptableObject thisCard { get; set; }
+    // True while the change UseCard made is in force, so that it is undone once.
+    bool applied;
     private int totalValue;
 
     public string GetCardDescription(bool player)
@@ -25,6 +27,7 @@ using UnityEngine;
         EffectManager.instance.SetEffect("evasion", false, 8);
         // Max energy drops now and RemoveEffect adds it back, so the two must stay paired.
         PlayerManager.instance.playerStats.maxEnergy -= 1;
+        applied = true;
 
         thisCard = FightManager.instance.playedCard;
 
@@ -53,7 +56,11 @@ using UnityEngine;
     public void RemoveEffect()
     {
         // Restores the energy taken in UseCard.
-        PlayerManager.instance.playerStats.maxEnergy += 1;
+        if (applied)
+        {
+            applied = false;
+            PlayerManager.instance.playerStats.maxEnergy += 1;
+        }
 
         Destroy(gameObject);
     }

@@ -10,6 +10,8 @@ public class GraspFromBeyond : MonoBehaviour, IplayableCard
     private int totalValue;
 
     public CardScriptableObject thisCard { get; set; }
+    // True while the change UseCard made is in force, so that it is undone once.
+    bool applied;
 
 
     public string GetCardDescription(bool player)
@@ -28,6 +30,7 @@ public class GraspFromBeyond : MonoBehaviour, IplayableCard
         Damager.EnemyArmor(totalValue);
        // Max energy is changed, not current energy, and only Done gives it back.
        PlayerManager.instance.playerStats.maxEnergy -= 1; ;
+       applied = true;
 
         thisCard = FightManager.instance.playedCard;
 
@@ -66,7 +69,11 @@ public class GraspFromBeyond : MonoBehaviour, IplayableCard
     /// </summary>
     public void Done()
     {
-        PlayerManager.instance.playerStats.maxEnergy += 1;
+        if (applied)
+        {
+            applied = false;
+            PlayerManager.instance.playerStats.maxEnergy += 1;
+        }
         Destroy(gameObject);
     }
 

@@ -68,9 +68,11 @@ using UnityEngine.UI;
             ranAway = true;
             
 
-            // If the player is already dead, go to the death scene instead of ending the fight.
+            // If the player is already dead, the run ends lost and the death scene shows in place of
+            // the no-reward ending.
             if (PlayerManager.instance.playerStats.currentHealth <= 0)
             {
+                FightManager.instance.EndRunLost();
                 SceneManager.LoadScene("DiedScene", LoadSceneMode.Single);
                
             }

@@ -194,8 +194,7 @@ public class TheFleshIsWeak : MonoBehaviour, IplayableCard
 
     public void CheckAttack()
     {
-        // Health is lost on a played attack here, not at turn start, though the effect text speaks
-        // of turn start.
+        // Answers the start of the player's turn, as the effect text says.
         PlayerManager.instance.playerStats.currentHealth -= 5;
     }
 

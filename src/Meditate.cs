@@ -6,6 +6,8 @@ public class Meditate : MonoBehaviour, IplayableCard
     private int turn;
     #region Class interface
     public CardScriptableObject thisCard { get; set; }
+    // True while the change UseCard made is in force, so that it is undone once.
+    bool applied;
     public string GetCardDescription(bool player)
     {
         string undoomTxt = LocalMan.instance.ToTranslate("MeditateDesc").ToString();
@@ -26,6 +28,7 @@ public class Meditate : MonoBehaviour, IplayableCard
         // These +2 changes are undone only in RemoveEffect, so the two places must stay paired.
         PlayerManager.instance.playerStats.maxEnergy += 2;
         PlayerManager.instance.playerStats.handSize += 2;
+        applied = true;
         turn = 1;
         thisCard = FightManager.instance.playedCard;
     }
@@ -62,8 +65,12 @@ public class Meditate : MonoBehaviour, IplayableCard
     /// </summary>
     public void RemoveEffect()
     {
-        PlayerManager.instance.playerStats.maxEnergy -= 2;
-        PlayerManager.instance.playerStats.handSize -= 2;
+        if (applied)
+        {
+            applied = false;
+            PlayerManager.instance.playerStats.maxEnergy -= 2;
+            PlayerManager.instance.playerStats.handSize -= 2;
+        }
         Destroy(this.gameObject);
     }
 }

@@ -5,6 +5,8 @@ public class MesmerizeCount : MonoBehaviour, IplayableCard
     private int totalValue;
 
     public CardScriptableObject thisCard { get; set; }
+    // True while the change UseCard made is in force, so that it is undone once.
+    bool applied;
 
     public string GetCardDescription(bool player)
     {
@@ -28,6 +30,7 @@ public class MesmerizeCount : MonoBehaviour, IplayableCard
         // Max energy drops by 2 while this box lives; RemoveEffect adds the same 2 back, so the
         // two must stay paired.
         PlayerManager.instance.playerStats.maxEnergy -= 2;
+        applied = true;
         gameObject.GetComponent<EffectBox>().AlwaysActive();
 
         
@@ -61,7 +64,11 @@ public class MesmerizeCount : MonoBehaviour, IplayableCard
     /// </summary>
     public void RemoveEffect()
     {
-        PlayerManager.instance.playerStats.maxEnergy += 2;
+        if (applied)
+        {
+            applied = false;
+            PlayerManager.instance.playerStats.maxEnergy += 2;
+        }
         Destroy(gameObject);
     }
 

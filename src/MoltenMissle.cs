@@ -4,6 +4,8 @@ public class MoltenMissle : MonoBehaviour, IplayableCard
 {
     private int totalValue;
     public CardScriptableObject thisCard { get; set; }
+    // True while the change UseCard made is in force, so that it is undone once.
+    bool applied;
 
     public string GetCardDescription(bool player)
     {
@@ -21,6 +23,7 @@ public class MoltenMissle : MonoBehaviour, IplayableCard
         // Max energy is lowered now and given back in RemoveEffect, so the two must stay paired or
         // energy drifts.
         PlayerManager.instance.playerStats.maxEnergy--;
+        applied = true;
 
         transform.SetParent(FightManager.instance.playerStatusEffectArea);
 
@@ -50,7 +53,11 @@ public class MoltenMissle : MonoBehaviour, IplayableCard
 
     public void RemoveEffect()
     {
-        PlayerManager.instance.playerStats.maxEnergy++;
+        if (applied)
+        {
+            applied = false;
+            PlayerManager.instance.playerStats.maxEnergy++;
+        }
         Destroy(gameObject);
     }
 }

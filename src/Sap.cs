@@ -7,6 +7,8 @@ using UnityEngine.UI;
 public class Sap : MonoBehaviour, IplayableCard
 {
     public CardScriptableObject thisCard { get; set; }
+    // True while the change UseCard made is in force, so that it is undone once.
+    bool applied;
     int totalValue;
 
     public string GetCardDescription(bool player)
@@ -24,6 +26,7 @@ public class Sap : MonoBehaviour, IplayableCard
         // RemoveEffect adds this point back, so the box must be removed through RemoveEffect and
         // not destroyed directly.
         PlayerManager.instance.playerStats.maxEnergy--;
+        applied = true;
         thisCard = FightManager.instance.playedCard;
         
         transform.SetParent(FightManager.instance.playerStatusEffectArea);
@@ -54,7 +57,11 @@ public class Sap : MonoBehaviour, IplayableCard
     public void RemoveEffect()
     {
         // Brings back the energy taken away in UseCard before the box is destroyed.
-        PlayerManager.instance.playerStats.maxEnergy++;
+        if (applied)
+        {
+            applied = false;
+            PlayerManager.instance.playerStats.maxEnergy++;
+        }
         Destroy(gameObject);
     }
 

@@ -75,7 +75,6 @@ public class SetTrap : MonoBehaviour, IplayableCard
             Destroy(FightManager.instance.cardPlayedObj);
             FightManager.instance.cardPlayedObj = null;
             FightManager.instance.cardActuallyPlayed = false;
-            GameManager.instance.currentEnemy.canAttack = true;
             // Recomputed here so stat changes since the trap was set are reflected.
             GetTotal();
             Damager.EnemyDamage(totalValue);
@@ -85,6 +84,7 @@ public class SetTrap : MonoBehaviour, IplayableCard
                 AchievmentManager.instance.MyTrapCard();
             }
         }
+        GameManager.instance.currentEnemy.canAttack = true;
         RemoveEffect();
     }
 

@@ -9,6 +9,8 @@ public class SlowTime : MonoBehaviour, IplayableCard
     int totalValue;
     int Attacks = 3;
     public CardScriptableObject thisCard { get; set; }
+    // True while the change UseCard made is in force, so that it is undone once.
+    bool applied;
 
     public string GetCardDescription(bool player)
     {
@@ -24,6 +26,7 @@ public class SlowTime : MonoBehaviour, IplayableCard
         // The energy is handed back in RemoveEffect, so the card object must survive as a status
         // effect rather than being destroyed here.
         PlayerManager.instance.playerStats.maxEnergy -= 2;
+        applied = true;
 
         thisCard = FightManager.instance.playedCard;
 
@@ -66,7 +69,11 @@ public class SlowTime : MonoBehaviour, IplayableCard
 
     public void RemoveEffect()
     {
-        PlayerManager.instance.playerStats.maxEnergy += 2;
+        if (applied)
+        {
+            applied = false;
+            PlayerManager.instance.playerStats.maxEnergy += 2;
+        }
         Destroy(gameObject);
     }
 }

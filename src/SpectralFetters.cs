@@ -9,6 +9,8 @@ using TMPro;
 public class SpectralFetters : MonoBehaviour, IplayableCard
 {
 	public CardScriptableObject thisCard { get; set; }
+	// True while the change UseCard made is in force, so that it is undone once.
+	bool applied;
 
 	int totalValue = 0;
 
@@ -26,6 +28,7 @@ public class SpectralFetters : MonoBehaviour, IplayableCard
 		// Max energy is lowered right away. RemoveEffect gives it back, so the pair must stay
 		// matched.
 		PlayerManager.instance.playerStats.maxEnergy -= 1;
+		applied = true;
 
 		thisCard = FightManager.instance.playedCard;
 		transform.SetParent(FightManager.instance.playerStatusEffectArea);
@@ -52,7 +55,11 @@ public class SpectralFetters : MonoBehaviour, IplayableCard
 
 	public void RemoveEffect()
 	{
-		PlayerManager.instance.playerStats.maxEnergy += 1;
+		if (applied)
+		{
+			applied = false;
+			PlayerManager.instance.playerStats.maxEnergy += 1;
+		}
 		Destroy(this.gameObject);
 	}
 }

@@ -8,6 +8,8 @@ public class SpiritGun : MonoBehaviour, IplayableCard
     int totalValue;
     int turns;
     public CardScriptableObject thisCard { get; set; }
+    // True while the change UseCard made is in force, so that it is undone once.
+    bool applied;
 
     public string GetCardDescription(bool player)
     {
@@ -39,6 +41,7 @@ public class SpiritGun : MonoBehaviour, IplayableCard
         // Paired with the +1 in RemoveEffect. Every removal path must go through it, or the energy
         // is never restored.
         PlayerManager.instance.playerStats.maxEnergy = PlayerManager.instance.playerStats.maxEnergy - 1;
+        applied = true;
     }
 
     public int GetTotal()
@@ -68,7 +71,11 @@ public class SpiritGun : MonoBehaviour, IplayableCard
     public void RemoveEffect()
     {
         // Restores the energy taken on use, before the object is destroyed.
-        PlayerManager.instance.playerStats.maxEnergy = PlayerManager.instance.playerStats.maxEnergy + 1;
+        if (applied)
+        {
+            applied = false;
+            PlayerManager.instance.playerStats.maxEnergy = PlayerManager.instance.playerStats.maxEnergy + 1;
+        }
         Destroy(this.gameObject);
     }
 }

@@ -7,6 +7,8 @@ using UnityEngine.UI;
 public class TailWhip : MonoBehaviour, IplayableCard
 {
     public CardScriptableObject thisCard { get; set; }
+    // True while the 2 cards UseCard took are missing, so that they are given back once.
+    bool applied;
     int totalValue;
 
     public string GetCardDescription(bool player)
@@ -26,8 +28,9 @@ public class TailWhip : MonoBehaviour, IplayableCard
 
         Damager.PlayerDamage(totalValue);
 
-        // EndOfPlayerTurn gives these 2 cards back; both changes must stay the same size.
+        // RemoveEffect gives these 2 cards back; both changes must stay the same size.
         PlayerManager.instance.playerStats.handSize -= 2;
+        applied = true;
 
         // Kept in the player's status area so the penalty shows until it is removed.
         transform.SetParent(FightManager.instance.playerStatusEffectArea);
@@ -55,12 +58,16 @@ public class TailWhip : MonoBehaviour, IplayableCard
 
     public void EndOfPlayerTurn()
     {
-        PlayerManager.instance.playerStats.handSize += 2;
         RemoveEffect();
     }
 
     public void RemoveEffect()
     {
+        if (applied)
+        {
+            applied = false;
+            PlayerManager.instance.playerStats.handSize += 2;
+        }
         Destroy(gameObject);
     }
 }

@@ -30,7 +30,8 @@ public static class GameEventTable
                 "AddArmor", "TicPlayerBleed", "PlayerTurnStart", "StartOfPlayerTurn", "StartOfTurn",
                 "CheckFortify", "StartplayerTurn", "StartPlayerTurn", "StarTofPlayerUtrn", "StartOfPlayerturn",
                 "PlayerTurnSTart", "PlayerTurn", "StartTurn", "PlayerStartOfTurn", "triggerPlague",
-                "CheckBite", "PlayerPoisonTic", "CheckRestoration", "Meditate.CheckEffect", "StartOfRound"
+                "CheckBite", "PlayerPoisonTic", "CheckRestoration", "StartOfRound", "TheFleshIsWeak.CheckAttack",
+                "CorruptedLands.ProcEffect"
             }
         },
         // The hand has been dealt: the hooks that take from the hand.
@@ -47,7 +48,7 @@ public static class GameEventTable
                 "BloodFrenzy.Heal", "RemoveFromDiscard", "PlayerPlayedCardTurn", "TicFrost", "TicEnemyBleed",
                 "FindPoison", "HawkHelmet.CheckDamage", "ArmorOfSouls.Attacked", "BrambleGrowth.Attacked",
                 "Entomb.Attacked", "SpikedCarapace.Attacked", "TakeFlight.Attacked", "Target.Attacked",
-                "UndeadGuardPower.Attacked", "Voodoo.Attacked"
+                "UndeadGuardPower.Attacked", "Voodoo.Attacked", "BehemothPower.GainRage"
             }
         },
         // A player card's effect has been used; whether it landed is settled.
@@ -67,14 +68,25 @@ public static class GameEventTable
             }
         },
         // Player turn end, after the hand is discarded, while the enemy keeps the armour left from the
-        // turn. The enemy cards that block the player's next turn end here.
+        // turn. The enemy cards that take from the player's next turn end here, and so do the
+        // player's cards for this turn.
         {
             "endOfPlayerTurn", new[]
             {
                 "EndOfPlayerTurn", "PlayerTurnEnd", "EndOfPlayerturn", "EndPlayerTurn", "Colar.EndTurn",
-                "Energizer.EndTurn", "EnergyCreator.EndTurn", "KeepFortify", "CheckStolen", "RemoveClarity",
+                "Energizer.EndTurn", "EnergyCreator.EndTurn", "KeepFortify", "CheckStolen", "Clarity.RemoveClarity",
                 "EndOfTurn", "Explode", "GraspFromBeyond.Done", "EndTakeAim", "SetFrost", "StartOfChieftanTurn",
-                "Scurry.RemoveEffect", "PhaseOut.RemoveEffect", "WyrmGlare.RemoveEffect", "OrcTaunt.RemoveEffect"
+                "Scurry.RemoveEffect", "PhaseOut.RemoveEffect", "WyrmGlare.RemoveEffect", "OrcTaunt.RemoveEffect",
+                "EnsnaringVines.RemoveEffect", "Earthsaker.RemoveEffect", "EnergyArc.RemoveEffect",
+                "MesmerizeCount.RemoveEffect", "ChieftanSap.RemoveEffect", "CrushingGrasp.RemoveEffect",
+                "FlashPowder.RemoveEffect", "MoltenMissle.RemoveEffect", "Sap.RemoveEffect",
+                "SpectralFetters.RemoveEffect", "Beffuddlement.RemoveEffect", "MarchOfTheFallen.RemoveEffect",
+                "CurlUp.RemoveEffect", "DarkAffliction.EndDarkAffliction", "ArmorOfSouls.RemoveEffect",
+                "BrambleGrowth.RemoveEffect", "Voodoo.RemoveEffect", "BlazingBarrier.RemoveEffect",
+                "WallOfFlameGolem.RemoveEffect", "Pestilence.RemoveEffect", "CoursingBlight.RemoveEffect",
+                "HemophiliaCount.RemoveEffect", "commandTheLegion.RemoveEffect", "PlannedTakedown.RemoveEffect",
+                "TimeLoop.RemoveEffect", "Alchemize.RemoveEffect", "DarkBlueIoun.RemoveEffect",
+                "Meditate.CheckEffect", "Haunted.EndOfPlayerTurn", "HauntedBoon.EndOfPlayerTurn"
             }
         },
         // Enemy turn start, after its armour decays.
@@ -83,11 +95,13 @@ public static class GameEventTable
             {
                 "RunAway", "StartOfEnemyTurn", "EnemyTurnStart", "EnemyturnStart", "StartOfEnemyturn",
                 "StartofEnemyTurn", "StartEnemyTurn", "HealEnemy", "GainDefense",
-                "HealSelf", "Medic.Heal", "DarkRegeneration.GainHealth", "UpdateEffects"
+                "HealSelf", "Medic.Heal", "DarkRegeneration.GainHealth", "UpdateEffects",
+                "MoltenMissileCard.AttackEnemy", "SummonInfernal.AttackEnemy", "SummonTreants.AttackEnemy"
             }
         },
         // An enemy card is played, before its effect; listeners may cancel it. The player-side scripts
-        // named here answer the enemy's attacks; Submerged and FireImp watch the enemy's next card.
+        // named here answer the enemy's attacks; Submerged, FireImp and PiercingStrike watch the enemy's
+        // next card, and the Behemoth's Fury is the enemy's.
         {
             "enemyPlayedCard", new[]
             {
@@ -95,27 +109,30 @@ public static class GameEventTable
                 "CheckEnemyCard", "CheckEnemyAttack", "EnemyAttackPlayed", "CheckTotal", "TrapSetOff",
                 "CheckShackles", "MaskOfTheCoward.CheckEffect", "HelmOfDarkness.EndAttacked",
                 "HeavyHelmet.CheckDamage", "BerserkingHelmet.CheckDamage", "LostCrit.CheckCard",
-                "Submerged.CheckCard", "FireImp.CardPlayed", "GlacialSkin.StartOfEnemyTurn"
+                "Submerged.CheckCard", "FireImp.CardPlayed", "GlacialSkin.StartOfEnemyTurn",
+                "BehemothPower.GainRage", "Riposte.CheckCardPlayed", "PiercingStrike.PlayedAttack"
             }
         },
-        // An enemy card's effect has been used: the health it took, and the extra damage of the
-        // enemy's attacks.
+        // An enemy card's effect has been used: the health it took, the extra damage of the enemy's
+        // attacks, and DrawEnergy's replay of a card that has been played.
         {
             "enemyUsedCard", new[]
             {
                 "EnemyUseCard", "NotWeakened", "EnemyPlayed", "EnemyPlayedcard", "Removepoison",
                 "Aegis.EndAttacked", "HelmOftheConqueror.Check", "RingOfPunishment.CheckDamage",
                 "BAtPower.EnemyPlayedCard", "AttackModifier", "CallForBackup.CheckAttack", "Rally.CheckAttack",
-                "FightOfTheDamned.TicEnemyBleed"
+                "FightOfTheDamned.TicEnemyBleed", "DrawEnergy.EnemyPlayedCard"
             }
         },
-        // Enemy turn end. Submerged watches one more enemy turn.
+        // Enemy turn end, before the next turn's energy is set: what the player gains next turn lands
+        // here. Submerged watches one more enemy turn; the player's cards for this round end here.
         {
             "endOfEnemyTurn", new[]
             {
                 "EnemyTurnEnd", "EndOfEnemyTurn", "EndOfEnemyturn", "EnfOfEnemyturn", "EndofMonsterTurn",
                 "CheckIfWorked", "CheckClarity", "CheckTurn", "IncreaseCritChance", "EndShackles",
-                "Submerged.RemoveEffect"
+                "Submerged.RemoveEffect", "EnergyBank.StartOfPlayerTurn", "Lethality.RemoveEffect",
+                "WallOfFire.RemoveEffect"
             }
         },
         // The enemy's draw pile ran out and was reshuffled.
@@ -126,14 +143,22 @@ public static class GameEventTable
         { "playerKilled", new[] { "PlayerKilled", "Extralife.Triggered", "ShieldOfConviction.Triggered" } },
         // The enemy died with a life saver armed.
         { "enemyKilled", new[] { "MarkOfTheKing.Triggered" } },
-        // A fight won or left, while the fight screen still shows.
+        // A fight won or left, while the fight screen still shows. The effects that change energy, hand
+        // size or damage taken give back what is still in force, as a killing blow skips their turn's end.
         {
             "endOfFight", new[]
             {
                 "EndOfFight", "EndFight", "EndOfFIght", "RemovePotion", "GainHealth", "HealPlayer",
                 "VictorsRing.Done", "StrategistHat.Done", "HeadbandOfIntellect.Done", "RemoveStacks",
-                "RemoveExpertise", "HealAtEnd", "EndBite", "DestroyTouch", "EndDarkAffliction", "GainMoreGold",
-                "ShadowTunic.AddDamage"
+                "RemoveExpertise", "HealAtEnd", "EndBite", "DestroyTouch", "GainMoreGold", "ShadowTunic.AddDamage",
+                "EnsnaringVines.RemoveEffect", "Earthsaker.RemoveEffect", "EnergyArc.RemoveEffect",
+                "MesmerizeCount.RemoveEffect", "ChieftanSap.RemoveEffect", "CrushingGrasp.RemoveEffect",
+                "FlashPowder.RemoveEffect", "MoltenMissle.RemoveEffect", "Sap.RemoveEffect",
+                "SpectralFetters.RemoveEffect", "SlowTime.RemoveEffect", "SpiritGun.RemoveEffect",
+                "GraspFromBeyond.Done", "Entomb.RemoveEffect", "TailWhip.RemoveEffect", "Clarity.RemoveClarity",
+                "EnergyBank.RemoveEffect", "Meditate.RemoveEffect", "Energizer.EndTurn", "EnergyCreator.EndTurn",
+                "Haunted.EndOfPlayerTurn", "HauntedBoon.EndOfPlayerTurn", "DarkBlueIoun.RemoveEffect",
+                "DivineNEctar.RemoveEffect"
             }
         },
         // Multi-hit player cards raise these per hit.

@@ -100,8 +100,7 @@ public class FightTests : FightWorld
     public void TheFirstFightWithTheSkinningKnifeWornDealsTheHand()
     {
         Run("Warrior");
-        EquipmentManager.instance.equipmentArea = new GameObject("EquipmentArea");
-        EquipmentManager.instance.EquipItem(GameData.current.items.allItems.Find(i => i.equipmentObject.GetComponent<SkinningKnife>() != null));
+        Equip<SkinningKnife>();
 
         StartFight("Orc Warrior");
 
@@ -196,9 +195,7 @@ public class FightTests : FightWorld
         List<EquipmentScriptableObject> items = GameData.current.items.allItems;
         Assert.DoesNotContain(typeof(FightManager).Assembly.GetTypes(), t => typeof(IequipmentCard).IsAssignableFrom(t) && t.IsClass
             && !items.Exists(i => i.equipmentObject.GetComponent(t) != null));
-        EquipmentManager.instance.equipmentArea = new GameObject("EquipmentArea");
-        EquipmentScriptableObject extraLife = items.Find(i => i.equipmentObject.GetComponent<Extralife>() != null);
-        EquipmentManager.instance.EquipItem(extraLife);
+        EquipmentScriptableObject extraLife = Equip<Extralife>();
         StartFight("Orc Warrior");
         Stats.currentHealth = 1;
         EnemyNext("Club");
@@ -272,5 +269,118 @@ public class FightTests : FightWorld
         Assert.Same(pick, Stats.playerDraw[0]);
         Assert.Equal(offered, Stats.playerDraw.Count);
         Assert.Null(Object.FindObjectOfType<RealForeshadow>());
+    }
+
+    [Fact]
+    public void TheEnergyAnEnemysCardTakesForTheNextTurnIsBackTheTurnAfter()
+    {
+        Run("Warrior");
+        StartFight("Iron Bark");
+        int energy = Stats.maxEnergy;
+        Stats.currentHealth = Stats.maxHealth = 1000;
+
+        EnemyNext("EnsnaringVines");
+        EndTurn();
+        Assert.Equal(energy - 2, Stats.currentEnergy);
+
+        EnemyNext("Regrowth");
+        EndTurn();
+        Assert.Equal(energy, Stats.currentEnergy);
+        Assert.Equal(energy, Stats.maxEnergy);
+    }
+
+    [Fact]
+    public void AFightWonWhileEnergyIsTakenGivesItBackOnce()
+    {
+        Run("Warrior");
+        StartFight("Orc Warrior");
+        int energy = Stats.maxEnergy;
+        Stats.currentHealth = Stats.maxHealth = 1000;
+        EnemyNext("SlowTime");
+        EndTurn();
+        EnemyNext("Entomb");
+        EndTurn();
+        Assert.Equal(energy - 3, Stats.currentEnergy);
+
+        // Entomb's third attack gives its energy back, and the same attack wins the fight.
+        Stats.currentEnergy = 3;
+        Deal("Slash", "Slash", "Slash");
+        Play("Slash");
+        Play("Slash");
+        Enemy.enemyHealth = 1;
+        Enemy.enemyArmor = 0;
+        Play("Slash");
+
+        Assert.True(rewardScreen.activeSelf);
+        Assert.Equal(energy, Stats.maxEnergy);
+    }
+
+    [Fact]
+    public void MoltenMissileHitsAtEachEnemyTurnStartAndNotOnThePlayersCards()
+    {
+        Run("Wizard");
+        StartFight("Orc Warrior");
+        Enemy.enemyHealth = Enemy.maxEnemyHealth = 10000;
+        Deal("MoltenMissileCard", "MageArmor");
+        Play("MoltenMissileCard");
+        Play("MageArmor");
+        Assert.Equal(10000, Enemy.enemyHealth);
+        Assert.Equal(0, Enemy.burnAmount);
+
+        EnemyNext("Club");
+        EndTurn();
+
+        // The burn it gives ticks at the enemy turn's end.
+        int damage = CardAsset("MoltenMissileCard").cardEffectObject.GetComponent<IplayableCard>().GetTotal();
+        int burn = Stats.playerArcana + 12;
+        Assert.Contains(Enemy.enemyName + " gains " + burn + " burn", fight.fightLog);
+        Assert.Equal(10000 - damage - burn, Enemy.enemyHealth);
+    }
+
+    [Fact]
+    public void TheBehemothsFuryDealsFourTimesTheRageOfThePlayersAttacksAnd15()
+    {
+        Run("Warrior");
+        StartFight("Behemoth");
+        Stats.currentHealth = Stats.maxHealth = 1000;
+        Deal("Slash", "Slash");
+        Play("Slash");
+        Play("Slash");
+        Assert.Equal(30, Object.FindObjectOfType<BehemothPower>().rage);
+
+        Enemy.enemyDraw.Insert(0, GameData.current.cards.allCards.Find(c => c.cardEffectObject.GetComponent<FuryBehemoth>() != null));
+        EndTurn();
+
+        Assert.Equal(1000 - (30 * 4 + 15), Stats.currentHealth);
+        Assert.Equal(0, Object.FindObjectOfType<BehemothPower>().rage);
+    }
+
+    [Fact]
+    public void NatureCloaksFightStartArmourIsOnThePlayerInTheFirstTurn()
+    {
+        Run("Warrior");
+        Equip<NatureCloak>();
+
+        StartFight("Orc Warrior");
+
+        Assert.True(fight.endTurnBtn.interactable);
+        Assert.Equal(45, Stats.playerArmor);
+    }
+
+    [Fact]
+    public void ADeathTheFleeingHighwaymanSendsToDiedSceneEndsTheRun()
+    {
+        Run("Warrior");
+        Equip<Extralife>();
+        StartFight("Highwayman");
+        int lost = PlayerManager.instance.PlayerProgress.lostFights;
+        Object.FindObjectOfType<HighwayManPower>().moneyStolen = 400;
+        Stats.currentHealth = 0;
+
+        EndTurn();
+
+        Assert.NotNull(Object.FindObjectOfType<DefeatScreen>());
+        Assert.False(GameManager.instance.inGame);
+        Assert.Equal(lost + 1, PlayerManager.instance.PlayerProgress.lostFights);
     }
 }

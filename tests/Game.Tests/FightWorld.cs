@@ -67,7 +67,26 @@ public abstract class FightWorld : World
         Engine.Run(1f);
     }
 
+    /// <summary>Wears the item whose script is T, as the equipment screen does.</summary>
+    protected static EquipmentScriptableObject Equip<T>() where T : Component
+    {
+        EquipmentManager.instance.equipmentArea = new GameObject("EquipmentArea");
+        EquipmentScriptableObject item = GameData.current.items.allItems.Find(i => i.equipmentObject.GetComponent<T>() != null);
+        EquipmentManager.instance.EquipItem(item);
+        return item;
+    }
+
     protected static CardScriptableObject CardAsset(string name) => GameData.current.cards.allCards.Find(c => c.name == name);
+
+    /// <summary>Puts the cards into the hand, as a card that draws them does.</summary>
+    protected void Deal(params string[] names)
+    {
+        foreach (string name in names)
+        {
+            fight.CardtoDraw(CardAsset(name));
+        }
+        host.Execute("wait 0.1");
+    }
 
     /// <summary>The enemy's next card.</summary>
     protected static void EnemyNext(string name) => Enemy.enemyDraw.Insert(0, CardAsset(name));
