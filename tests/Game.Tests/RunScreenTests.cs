@@ -33,13 +33,14 @@ public class RunScreenTests : World
         return hex;
     }
 
-    /// <summary>Plays the hand each turn against an enemy left with 1 health, until the fight is over.</summary>
+    /// <summary>Plays the hand each turn against an enemy left with 1 health and no armour, until the fight is over.</summary>
     void WinFight()
     {
         FightManager fight = FightManager.instance;
         for (int turn = 0; turn < 10 && GameManager.instance.inFight; turn++)
         {
             GameManager.instance.currentEnemy.enemyHealth = 1;
+            GameManager.instance.currentEnemy.enemyArmor = 0;
             Transform card;
             for (int played = 0; played < 10 && GameManager.instance.inFight
                 && (card = fight.playArea.Cast<Transform>().FirstOrDefault(c => c.GetComponent<DraggableHelper>().enabled)) != null; played++)
