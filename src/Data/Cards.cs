@@ -424,7 +424,7 @@ public partial class GameData
         cards.allCards.Add(Card(typeof(EnchantWeapons), R.Common, cardName: "Enchant Weapons"));
         cards.allCards.Add(Card(typeof(HomeFieldAdvantage), R.Common));
         cards.allCards.Add(Card(typeof(IceShot), R.Common, attack: true, consumable: true, stats: St(S.Arcana, S.Expertise), effects: Fx(E.attack, E.consume)));
-        cards.allCards.Add(Card(typeof(MoneyOrLife), R.Common, keywords: Kw("negative")));
+        cards.allCards.Add(Card(typeof(MoneyOrLife), R.Common, consumable: true, effects: Fx(E.consume), keywords: Kw("negative")));
         cards.allCards.Add(Card(typeof(MultiSlashConsume), R.Common, attack: true, stats: St(S.Power), effects: Fx(E.attack)));
         cards.allCards.Add(Card(typeof(Oozed), R.Common, keywords: Kw("negative")));
         cards.allCards.Add(Card(typeof(OuroborosCard), R.Common, attack: true, oneShot: true, effects: Fx(E.attack), cardName: "Ouroboros"));
