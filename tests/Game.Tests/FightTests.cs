@@ -83,15 +83,14 @@ public class FightTests : FightWorld
     [Fact]
     public void APlayedMoneyOrLifeCostsTwentyHealthAndNoGold()
     {
-        Host host = MapFight(1, "Highwayman");
+        host = MapFight(1, "Highwayman");
         Stats.playerGold = 250;
         Stats.currentHealth = Stats.maxHealth = 1000;
 
-        host.Execute("click MoneyOrLife");
+        Play("MoneyOrLife");
         host.Execute("wait 1");
         Assert.Equal(980, Stats.currentHealth);
-        host.Execute("click EndTurn");
-        host.Execute("wait 3");
+        EndTurn();
 
         Assert.Equal(250, Stats.playerGold);
     }
