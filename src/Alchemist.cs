@@ -142,10 +142,10 @@ public class Alchemist : MonoBehaviour
             leftBtn.interactable = false;
             rightBtn.interactable = false;
             purchaseBtn.interactable = false;
-            // With no stock left, the card and the price label are destroyed, so NextPotion and
-            // LastPotion must not run again. Their buttons are disabled for that reason.
-            Destroy(potionCard);
-            Destroy(potionPrice.gameObject);
+            // With no stock left, the card and the price label are hidden; NextPotion and
+            // LastPotion would index the empty list, so their buttons are disabled.
+            potionCard.SetActive(false);
+            potionPrice.gameObject.SetActive(false);
 
         }
         else
