@@ -44,8 +44,8 @@ public class ArmorOfSouls : MonoBehaviour, IplayableCard
     {
         totalValue = PlayerManager.instance.playerStats.gameStatHexLost;
         // totalValue / 4 is integer division before rounding. Example: 50 gives 12 - 10 = 2;
-        // values below 40 make this negative.
-        secondaryValue = Mathf.RoundToInt(totalValue / 4) - 10;
+        // values below 40 are clamped to 0.
+        secondaryValue = Mathf.Max(0, Mathf.RoundToInt(totalValue / 4) - 10);
 
         return totalValue;
     }
