@@ -13,6 +13,10 @@ public class Beffuddlement : MonoBehaviour, IplayableCard
     private int arcana;
     private int expertise;
 
+    private int powerShift;
+    private int arcanaShift;
+    private int expertiseShift;
+
     public CardScriptableObject thisCard { get; set; }
 
     public string GetCardDescription(bool player)
@@ -27,8 +31,11 @@ public class Beffuddlement : MonoBehaviour, IplayableCard
         MonsterTotal();
         Damager.PlayerDamage(totalValue);
 
-        // The base stats are saved in fields so RemoveEffect can write them back into the
-        // modifiers when the effect ends.
+        // The base stats are saved in fields for the swap, and the prior modifiers are saved so
+        // the change the swap makes can be worked out below.
+        powerShift = PlayerManager.instance.playerStats.playerPowerModifier;
+        arcanaShift = PlayerManager.instance.playerStats.playerArcanaModifier;
+        expertiseShift = PlayerManager.instance.playerStats.playerExpertiseModifier;
         power = PlayerManager.instance.playerStats.playerPower;
         arcana = PlayerManager.instance.playerStats.playerArcana;
         expertise = PlayerManager.instance.playerStats.playerExpertise;
@@ -89,6 +96,11 @@ public class Beffuddlement : MonoBehaviour, IplayableCard
         }
 
 
+        // What the swap changed, so RemoveEffect takes back only that.
+        powerShift = PlayerManager.instance.playerStats.playerPowerModifier - powerShift;
+        arcanaShift = PlayerManager.instance.playerStats.playerArcanaModifier - arcanaShift;
+        expertiseShift = PlayerManager.instance.playerStats.playerExpertiseModifier - expertiseShift;
+
         // The card object stays alive as a player status box for one round instead of being
         // destroyed, so RemoveEffect can undo the swap.
         thisCard = FightManager.instance.playedCard;
@@ -114,11 +126,10 @@ public class Beffuddlement : MonoBehaviour, IplayableCard
 
     public void RemoveEffect()
     {
-        // Restores every modifier to the saved base value, including the stat that was not
-        // swapped.
-        PlayerManager.instance.playerStats.playerPowerModifier = power;
-        PlayerManager.instance.playerStats.playerArcanaModifier = arcana;
-        PlayerManager.instance.playerStats.playerExpertiseModifier = expertise;
+        // Takes back only the swap; other changes made meanwhile stay.
+        PlayerManager.instance.playerStats.playerPowerModifier -= powerShift;
+        PlayerManager.instance.playerStats.playerArcanaModifier -= arcanaShift;
+        PlayerManager.instance.playerStats.playerExpertiseModifier -= expertiseShift;
         Destroy(gameObject);
     }
 }
