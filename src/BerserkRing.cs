@@ -68,13 +68,14 @@ public class BerserkRing : MonoBehaviour, IequipmentCard
     }
 
     /// <summary>
-    /// Takes back the stat modifiers if the bonus is active, but the max energy and hand size
-    /// points are not taken back here.
+    /// Takes back the max energy, hand size and stat modifiers if the bonus is active.
     /// </summary>
     public void EndOfFight()
     {
         if (isUnder)
         {
+            PlayerManager.instance.playerStats.maxEnergy--;
+            PlayerManager.instance.playerStats.handSize--;
             PlayerManager.instance.playerStats.playerPowerModifier --;
             PlayerManager.instance.playerStats.playerExpertiseModifier --;
             PlayerManager.instance.playerStats.playerArcanaModifier --;
