@@ -24,8 +24,8 @@ public class BrandOfFire : MonoBehaviour, IplayableCard
     {
 
 
-        // Heals to full max health rather than by the burn removed, as the description says.
-        Damager.PlayerHeal(PlayerManager.instance.playerStats.maxHealth);
+        // Heals by the burn removed, as the description says.
+        Damager.PlayerHeal(PlayerManager.instance.playerStats.burnAmount);
         PlayerManager.instance.playerStats.burnAmount = 0;
         // Raised after burn is cleared so the effect displays refresh with the new value.
         updateEvent.Raise();
