@@ -24,7 +24,7 @@ public class BrandOfIce : MonoBehaviour, IplayableCard
     {
 
 
-        Damager.PlayerHeal(PlayerManager.instance.playerStats.maxHealth);
+        Damager.PlayerHeal(PlayerManager.instance.playerStats.frostAmount);
         PlayerManager.instance.playerStats.frostAmount = 0;
         // Raised after frost is cleared so the effect displays refresh.
         updateEvent.Raise();
