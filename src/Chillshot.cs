@@ -24,9 +24,10 @@ public class Chillshot : MonoBehaviour, IplayableCard
     {
         MonsterTotal();
 
-        // The card object is not destroyed after use.
+        // The card object is destroyed after use.
         Damager.PlayerDamage(totalValue);
         EffectManager.instance.SetEffect("frost", false, secondaryValue);
+        Destroy(gameObject);
     }
 
     public int GetTotal()
