@@ -591,6 +591,7 @@ public class CityScreen : MonoBehaviour
         discardDeckObj.SetActive(false);
         removeBtn.interactable = false;
         MapData.currentHex.GetComponent<HexInfo>().removeUsed = true;
+        EnterInn();
     }
 
     /// <summary>
@@ -1753,9 +1754,15 @@ public class CityScreen : MonoBehaviour
             }
 
         }
-        // Re-entering refreshes prices and buttons, and shows the entrance again. The result text
-        // set above remains in templeCurseText.
+        // Re-entering refreshes prices and buttons, and the result set above is then shown on the
+        // interior in templeText.
+        bool removed = templeInterior.activeSelf;
+        var outcome = templeCurseText.text;
         EnterTemple();
+        if (removed)
+        {
+            ShowTempleOutcome(outcome);
+        }
     }
 
     public void Smalldonation()
@@ -1779,7 +1786,9 @@ public class CityScreen : MonoBehaviour
             templeEntrance.SetActive(false);
             templeInterior.SetActive(true);
         }
+        var outcome = templeCurseText.text;
         EnterTemple();
+        ShowTempleOutcome(outcome);
     }
 
     public void LargeDonation()
@@ -1791,7 +1800,16 @@ public class CityScreen : MonoBehaviour
         templeCurseText.text = "You feel " + thisBoon.boonName;
         templeEntrance.SetActive(false);
         templeInterior.SetActive(true);
+        var outcome = templeCurseText.text;
         EnterTemple();
+        ShowTempleOutcome(outcome);
+    }
+
+    private void ShowTempleOutcome(string outcome)
+    {
+        templeText.text = outcome;
+        templeEntrance.SetActive(false);
+        templeInterior.SetActive(true);
     }
     #endregion
 

@@ -118,6 +118,36 @@ public class RunScreenTests : World
     }
 
     [Fact]
+    public void RemovingACardAtTheInnLocksRestWhenTheGoldLeftDoesNotCoverIt()
+    {
+        host = StartRun(screen);
+        Travel(h => h.hasCity = true);
+        int cost = 50 - Mathf.RoundToInt(50 * Stats.playerDiscount);
+        Stats.playerGold = cost + 50 + cost - 1;
+        Command("click Inn");
+        Command("click RemoveCard");
+        Command("wait 0.1");
+        Command("click RemoveCards/" + Stats.playerDeck[0].name);
+        Command("click RemoveSelected");
+
+        Assert.Equal(cost - 1, Stats.playerGold);
+        Assert.False(GameObject.Find("Rest").GetComponent<Button>().interactable);
+    }
+
+    [Fact]
+    public void ADonationAtTheTempleShowsTheBlessingItGave()
+    {
+        host = StartRun(screen);
+        Travel(h => h.hasCity = h.hasTemple = true);
+        Stats.playerGold = 3000;
+        Command("click Temple");
+        Command("click LargeDonation");
+
+        BoonScriptableObject boon = Stats.boons.Last();
+        Assert.Equal("You feel " + boon.boonName, Shown("TempleText"));
+    }
+
+    [Fact]
     public void ACampWinGivesVitalityAndGear()
     {
         host = StartRun(screen);
