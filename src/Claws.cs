@@ -18,7 +18,7 @@ public class Claws : MonoBehaviour, IplayableCard
             MonsterTotal();
         }
 
-        string description = "Deal " + totalValue.ToString() + " damage;\n<b>Bleed</b> 25";
+        string description = "Deal " + totalValue.ToString() + " damage;" + (player ? "" : "\n<b>Bleed</b> 25");
         return description;
     }
 
