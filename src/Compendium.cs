@@ -346,10 +346,9 @@ public class Compendium : MonoBehaviour
         goldEarned.text = progress.goldEarned.ToString();
         goldSpent.text = progress.goldSpent.ToString();
         float f = progress.overallTime;
-        // Hours are taken after reducing by 216000 seconds, so the hour count wraps every 60
-        // hours; 216000 s is 60 h. Example: 219600 s gives 219600 % 216000 = 3600, shown as
-        // 1:00:00 rather than 61:00:00.
-        string hours = Mathf.Floor((f % 216000) / 3600).ToString();
+        // Hours are the whole elapsed hours, so the hour count grows without limit. Example:
+        // 219600 s gives 219600 / 3600 = 61, shown as 61:00:00.
+        string hours = Mathf.Floor(f / 3600).ToString();
         // Minutes are the remainder within the current hour, padded to two digits. Example: 3725 %
         // 3600 = 125, and 125 / 60 floors to 2, shown as "02".
         string minutes = Mathf.Floor((f % 3600) / 60).ToString("00");
@@ -359,7 +358,7 @@ public class Compendium : MonoBehaviour
         overallTime.text = hours + ":" + minutes + ":" + seconds;
 
         float f2 = progress.bestTime;
-        // Unlike the overall time, best time is not wrapped, so hours grow without limit. Example:
+        // Like the overall time, best time is not wrapped, so hours grow without limit. Example:
         // 3725 s gives 1 hour, 2 minutes and 5 seconds, shown as 1:02:05.
         string hours2 = Mathf.Floor((f2) / 3600).ToString();
         // Minutes are padded to two digits so that, for example, 1:02:05 reads consistently.
