@@ -29,10 +29,9 @@ public class CursedChurchOne : MonoBehaviour
     public void Resend()
     {
         // Reinserts this event near the end of the queue: with 10 events, the index is 6, 7 or 8,
-        // since the upper bound is exclusive. A queue under 4 events gives a negative index and
-        // Insert throws.
+        // since the upper bound is exclusive. A queue under 4 events has its bounds held at 0 or above.
         int numOfEvents = GameManager.instance.eventOrder.Count;
-        numOfEvents = Random.Range(numOfEvents-4, numOfEvents-1);
+        numOfEvents = Random.Range(Mathf.Max(0, numOfEvents-4), Mathf.Max(0, numOfEvents-1));
         GameManager.instance.eventOrder.Insert(numOfEvents, EventManager.instance.currentEvent);
     }
 

@@ -182,6 +182,18 @@ public class EventTests : World
     }
 
     [Fact]
+    public void AnEventSentBackWithNoOtherEventQueuedIsQueuedAgainAndLeft()
+    {
+        StartRun("CursedChurchOne");
+        OpenEventHex();
+
+        Command("click Resend");
+
+        Assert.Equal(new[] { "CursedChurchOne" }, GameManager.instance.eventOrder.Select(e => e.name));
+        Assert.True(GameManager.instance.onMap);
+    }
+
+    [Fact]
     public void LeavingReturnsToTheMapAndTheEventIsGoneFromTheHex()
     {
         StartRun("Monk", "Oracle");
