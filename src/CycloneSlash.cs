@@ -37,9 +37,9 @@ public class CycloneSlash : MonoBehaviour, IplayableCard
     public int GetTotal() /*Get Card total*/
     {
         totalValue = (PlayerManager.instance.playerStats.playerPower + 5) * 3;
-        // Expertise / 3 is integer division, so it already rounds down and Ceil changes nothing:
-        // expertise 8 gives 2 hits. Values below 3 become 1 hit on the next line.
-        secondaryValue = Mathf.FloorToInt(Mathf.Ceil(PlayerManager.instance.playerStats.playerExpertise / 3));
+        // Expertise / 3 is rounded up: expertise 8 gives 3 hits. Only expertise 0 gives 0, which
+        // the next line raises to 1 hit.
+        secondaryValue = Mathf.FloorToInt(Mathf.Ceil(PlayerManager.instance.playerStats.playerExpertise / 3f));
         if (secondaryValue == 0) secondaryValue = 1;
 
         return totalValue;
