@@ -31,8 +31,8 @@ public class DarkRitual : MonoBehaviour, IplayableCard
         MonsterTotal();
        
         Damager.PlayerDamage(totalValue);
-        // The immediate heal uses the turn count, not the damage value.
-        GameManager.instance.currentEnemy.enemyHealth += secondaryValue;
+        // The immediate heal uses the damage value, matching the per-turn heal.
+        GameManager.instance.currentEnemy.enemyHealth += totalValue;
         // The countdown is held here; the box's rounds only mirror it for display.
         turns = secondaryValue;
 
