@@ -27,7 +27,8 @@ using UnityEngine;
         Damager.PlayerDamage(totalValue);
 
         // Charm is reduced after the damage, so this hit still counts the full charm.
-        PlayerManager.instance.playerStats.charmedEffect -= 1;
+        if (PlayerManager.instance.playerStats.charmedEffect > 0)
+            PlayerManager.instance.playerStats.charmedEffect -= 1;
 
         // Raised so the charm display updates.
         updateEffect.Raise();
