@@ -27,7 +27,7 @@ public class DungeonController : MonoBehaviour
             RaycastHit2D hit = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
             // Only hexes found next to the current tile can be picked, and clicking the current
             // hex does nothing.
-            if (hit.collider != null && System.Array.IndexOf(availableHexes, hit.collider) != -1 && hit.transform.gameObject != MapData.currentHex)
+            if (hit.collider != null && System.Array.IndexOf(availableHexes, hit.collider) != -1 && hit.transform.gameObject != MapData.dungeonHex)
             {
                 SelectedHex(hit.transform.gameObject);
             }
@@ -119,10 +119,10 @@ public class DungeonController : MonoBehaviour
 
 
         HexInfo selectedHex = hex.GetComponent<HexInfo>();
-        // The previous tile is taken from MapData.currentHex, while SelectTravelHexes draws from
-        // MapData.dungeonHex.
-        MapData.previousDungeonHex = MapData.currentHex;
-        MapData.currentHex = hex;
+        // The previous tile is taken from MapData.dungeonHex, which SelectTravelHexes also draws
+        // from.
+        MapData.previousDungeonHex = MapData.dungeonHex;
+        MapData.dungeonHex = hex;
         PlayerManager.instance.playerStats.gameStatHexTraveled++;
         movedToHex.Raise();
         selectedHex.hasVisited = true;

@@ -290,7 +290,7 @@ public class RunScreenTests : World
     }
 
     [Fact]
-    public void TheDungeonHexLaysOutItsTilesAndEnteringOneOnlyLogsIt()
+    public void TheDungeonHexLaysOutItsTilesAndClickingTheTileStoodOnDoesNothing()
     {
         host = StartRun(screen);
         Travel(h => h.isDungeonBoss = true);
@@ -298,7 +298,9 @@ public class RunScreenTests : World
         DungeonController dungeon = GameObject.Find("DungeonScreen").GetComponent<DungeonController>();
         Assert.Equal(GameData.current.dungeon.dungeonTileLength, dungeon.dungeonMap.transform.childCount);
         Assert.NotNull(GameObject.Find("tile-0/PlayerBanner(Clone)"));
+        int traveled = PlayerManager.instance.playerStats.gameStatHexTraveled, logged = log.ToString().Length;
         Command("click tile-0");
-        Assert.Contains("fight", log.ToString());
+        Assert.DoesNotContain("fight", log.ToString().Substring(logged));
+        Assert.Equal(traveled, PlayerManager.instance.playerStats.gameStatHexTraveled);
     }
 }
