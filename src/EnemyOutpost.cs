@@ -22,9 +22,9 @@ public class EnemyOutpost : MonoBehaviour
     public void Resend()
     {
         int numOfEvents = GameManager.instance.eventOrder.Count;
-        // Same reinsertion as the church: between 4 and 2 places from the end, and it throws with
-        // fewer than 4 events queued.
-        numOfEvents = Random.Range(numOfEvents - 4, numOfEvents - 1);
+        // Same reinsertion as the church: between 4 and 2 places from the end, kept at or after
+        // the start of the queue when fewer than 4 events are queued.
+        numOfEvents = Random.Range(Mathf.Max(0, numOfEvents - 4), Mathf.Max(0, numOfEvents - 1));
         GameManager.instance.eventOrder.Insert(numOfEvents, EventManager.instance.currentEvent);
     }
 
