@@ -10,9 +10,9 @@ public class FallingStar : MonoBehaviour
     //Return this event to the event list, 1 - 3 events from now
     public void GoAfterIt()
     {
-        // Range is max-exclusive, so loc is 1, 2 or 3; with fewer than loc entries in eventOrder,
-        // Insert throws.
-        int loc = UnityEngine.Random.Range(1, 4);
+        // Range is max-exclusive, so loc is 1, 2 or 3; it is capped at the number of entries in eventOrder,
+        // so Insert stays in range.
+        int loc = Mathf.Min(UnityEngine.Random.Range(1, 4), GameManager.instance.eventOrder.Count);
         GameManager.instance.eventOrder.Insert(loc, theFallenStar);
         Leave();
     }
