@@ -78,10 +78,10 @@ using UnityEngine.UI;
             }
             else
             {
-                if (GameManager.instance.useLevelTwo)
+                if (GameManager.instance.useLevelTwo && PlayerManager.instance.playerStats.playerDeck.Count > 0)
                 {
-                    // Level two also removes one random card from the deck; an empty deck makes
-                    // this index fail.
+                    // Level two also removes one random card from the deck, when the deck
+                    // has any cards.
                     int ran = Random.Range(0, PlayerManager.instance.playerStats.playerDeck.Count);
 
                     PlayerManager.instance.playerStats.playerDeck.Remove(PlayerManager.instance.playerStats.playerDeck[ran]);
