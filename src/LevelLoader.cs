@@ -62,9 +62,10 @@ public class LevelLoader : MonoBehaviour
         {
             GameManager.instance.finishedTutorial = false;
         }
-        // Unlike LoadAsynchronously, this does not check loadingObj for null, so a loader without
-        // one throws here.
-        animator.SetBool("Loading", true);
+        // Like LoadAsynchronously, the animation only plays when a loadingObj is assigned.
+        if(loadingObj != null) {
+            animator.SetBool("Loading", true);
+        }
         yield return new WaitForSeconds(.3f);
         if(GameManager.instance.finishedTutorial)
         SceneManager.LoadScene("CharacterSelect", LoadSceneMode.Single);
@@ -76,10 +77,12 @@ public class LevelLoader : MonoBehaviour
         StartCoroutine(LoadAsynchronouslyImage(name));
     }
     IEnumerator LoadAsynchronouslyImage(string name) {
-        // The colour is set to white so the sprite shows without a tint.
-        loadingObj.GetComponent<Image>().color = Color.white;
-        loadingObj.GetComponent<Image>().sprite = imageToUse;
-        animator.SetBool("Loading", true);
+        if(loadingObj != null) {
+            // The colour is set to white so the sprite shows without a tint.
+            loadingObj.GetComponent<Image>().color = Color.white;
+            loadingObj.GetComponent<Image>().sprite = imageToUse;
+            animator.SetBool("Loading", true);
+        }
         yield return new WaitForSeconds(.3f);
         
         AsyncOperation operation = SceneManager.LoadSceneAsync(name);
