@@ -34,10 +34,10 @@ public class LifeSeeker : MonoBehaviour, IplayableCard
         {
             bossScale = FightManager.instance.bossLevel;
         }
-        // Compares 80% of current health with max health. Example: current 100, max 100 gives
-        // 80<100, so the bonus applies.
-        int hpCheck = Mathf.RoundToInt(PlayerManager.instance.playerStats.currentHealth * 0.8f);
-        if (hpCheck < PlayerManager.instance.playerStats.maxHealth)
+        // Compares current health with 80% of max health. Example: current 70, max 100 gives
+        // 70<80, so the bonus applies.
+        int hpCheck = Mathf.RoundToInt(PlayerManager.instance.playerStats.maxHealth * 0.8f);
+        if (PlayerManager.instance.playerStats.currentHealth < hpCheck)
         {
             int total = Mathf.RoundToInt(((12 * GameManager.instance.currentEnemy.enemyPower) + 10) * bossScale);
             // Rounds the base first, then adds half. Example: base 34 gives 17+34=51.
