@@ -114,11 +114,10 @@ public class LoadedDeck : MonoBehaviour, Ipower
             {
                 if (FightManager.instance.playedCard.cardName == "Loaded Deck II")
                 {
-                    // This branch removes loadeddeck even though level 1 handed out
-                    // loadeddeckThree.
-                    PlayerManager.instance.playerStats.playerHand.Remove(loadeddeck);
-                    PlayerManager.instance.playerStats.playerDiscard.Remove(loadeddeck);
-                    PlayerManager.instance.playerStats.playerDraw.Remove(loadeddeck);
+                    // This branch removes loadeddeckThree, the card level 1 handed out.
+                    PlayerManager.instance.playerStats.playerHand.Remove(loadeddeckThree);
+                    PlayerManager.instance.playerStats.playerDiscard.Remove(loadeddeckThree);
+                    PlayerManager.instance.playerStats.playerDraw.Remove(loadeddeckThree);
                     // At level 1 the offer stays open until the free card is played or the turn
                     // ends.
                     used = true;
