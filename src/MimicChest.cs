@@ -53,7 +53,7 @@ public class MimicChest : MonoBehaviour {
         }
         else if(rarity == "cards")
         {
-           GoldEvent();
+           CardsEvent();
         }
         else if (rarity == "equipment")
         {
