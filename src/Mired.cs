@@ -82,13 +82,25 @@ public class Mired : MonoBehaviour
 
     /// <summary>
     /// Keeps drawing a slot from 0 to 5 until it finds one holding an item, then unequips that item
-    /// and shows its card.
+    /// and shows its card. With no item in the first six slots, nothing is taken.
     /// </summary>
     public void RemoveEquipment()
     {
         EventManager.instance.SwitchPages(failedFirst, failedEquipment);
         bool checkLoop = false;
         int itemNumber;
+        bool hasItem = false;
+        for (int i = 0; i < 6; i++)
+        {
+            if (PlayerManager.instance.playerStats.playerEquipment[i] != null)
+            {
+                hasItem = true;
+            }
+        }
+        if (!hasItem)
+        {
+            return;
+        }
         do
         {
             itemNumber = Random.Range(0, 6);
