@@ -23,6 +23,7 @@ public class OpticBlast : MonoBehaviour, IplayableCard
         Damager.PlayerDamage(totalValue);
         EffectManager.instance.SetEffect("frost", false, secondaryValue);
         EffectManager.instance.SetEffect("shock", false, thirdValue);
+        Destroy(this.gameObject);
     }
 
     public int GetTotal()
