@@ -42,7 +42,7 @@ public class Patrol : MonoBehaviour
     {
         EventManager.instance.PageTurned();
         int event1 = Random.Range(0, 3);
-        if (event1 <= 2)
+        if (event1 < 2)
         {
             LiePassed();
         }
