@@ -54,7 +54,7 @@ public class PhoenixRising : MonoBehaviour, IplayableCard
         int healAmount = Mathf.RoundToInt(PlayerManager.instance.playerStats.maxHealth / 2);
         Damager.PlayerHeal(healAmount);
         PlayerManager.instance.playerStats.playerDeck.Remove(thisCard);
-        EffectManager.instance.SetEffect("strengthen", true, 15);
+        EffectManager.instance.SetEffect("strengthen", true, 25);
 
         // Cleared before DeathHappens so the revive cannot trigger a second time.
         FightManager.instance.hasLifeSaver = false;
