@@ -39,8 +39,8 @@ using UnityEngine;
             // Random index into the current hand; an empty hand gives 0.
             int to = Random.Range(0, PlayerManager.instance.playerStats.playerHand.Count);
 
-            // An index of 0 is skipped, so the first card in hand is never taken.
-            if(to != 0)
+            // An empty hand is skipped, so no card is taken from it.
+            if(PlayerManager.instance.playerStats.playerHand.Count > 0)
             {
                 CardScriptableObject cardToReturn = PlayerManager.instance.playerStats.playerHand[to];
 

@@ -220,8 +220,8 @@ public partial class GameData
         enemies.UnlockedLevel1Enemies.Add(Enemy("Possed Doll", 1, Deck(null, "AggressiveHaunting", "Beffuddlement",
             "Haunted", "Mesmerize", "SacrificialStab", "ShroudOfDarkness"),
             Prefab("PossedDollPower", typeof(PossedDollPower)),
-            "Each card the player plays has a 30% chance to send a random hand card (never the first) to the discard",
-            "Each card the player plays has a 30% chance to consume a random hand card (never the first) for the fight"));
+            "Each card the player plays has a 30% chance to send a random hand card to the discard",
+            "Each card the player plays has a 30% chance to consume a random hand card for the fight"));
         enemies.UnlockedLevel4Enemies.Add(Enemy("Renegade Mage", 4, Deck(null, "Beffuddlement", "ChargedBolt",
             "DiffractionBarrier", "DrawEnergy", "EnergyShield", "ForceBlast", "IceMissile", "MagicWeapon"),
             Prefab("RenegadeMagePower", typeof(RenegadeMagePower)), "Every fourth card the player plays is cancelled",
