@@ -44,7 +44,7 @@ public class Raid : MonoBehaviour
     public void Resend()
     {
         int eventCount = GameManager.instance.eventOrder.Count;
-        eventCount = Random.Range(eventCount - 4, eventCount - 1);
+        eventCount = Random.Range(Mathf.Max(0, eventCount - 4), Mathf.Max(0, eventCount - 1));
 
         GameManager.instance.eventOrder.Insert(eventCount, EventManager.instance.currentEvent);
     }
