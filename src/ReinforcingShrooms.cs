@@ -3,6 +3,7 @@ using UnityEngine;
 public class ReinforcingShrooms : MonoBehaviour, IequipmentCard
 {
     public EquipmentScriptableObject thisItem;
+    private int raisedStat = -1;
 
     /// <summary>
     /// Random.Range with ints excludes the upper bound, so statBonus is 0, 1 or 2, each picking one
@@ -11,6 +12,7 @@ public class ReinforcingShrooms : MonoBehaviour, IequipmentCard
     public void EquipEquipment()
     {
         int statBonus = Random.Range(0,3);
+        raisedStat = statBonus;
         if(statBonus == 0)
         {
             PlayerManager.instance.playerStats.playerArcana += 3;
@@ -25,17 +27,18 @@ public class ReinforcingShrooms : MonoBehaviour, IequipmentCard
     }
 
     /// <summary>
-    /// Removal does not know which stat was raised, so it takes 2 from every stat and clamps each
+    /// Removal takes 3 back from the stat that was raised on equip and clamps each
     /// at zero.
     /// </summary>
     public void RemoveEquipment()
     {
-        PlayerManager.instance.playerStats.playerArcana-=2;
+        PlayerManager.instance.playerStats.playerArcana-= raisedStat == 0 ? 3 : 0;
             if(PlayerManager.instance.playerStats.playerArcana<0) PlayerManager.instance.playerStats.playerArcana = 0;
-        PlayerManager.instance.playerStats.playerPower-=2;
+        PlayerManager.instance.playerStats.playerPower-= raisedStat == 1 ? 3 : 0;
             if(PlayerManager.instance.playerStats.playerPower<0) PlayerManager.instance.playerStats.playerPower = 0;
-        PlayerManager.instance.playerStats.playerExpertise-=2;
+        PlayerManager.instance.playerStats.playerExpertise-= raisedStat == 2 ? 3 : 0;
             if(PlayerManager.instance.playerStats.playerExpertise<0) PlayerManager.instance.playerStats.playerExpertise = 0;
+        raisedStat = -1;
     }
 
 }
