@@ -21,15 +21,18 @@ public class Rewind : MonoBehaviour, IplayableCard
         }
         PlayerManager.instance.playerStats.playerDiscard.Clear();
         PlayerManager.instance.playerStats.playerDraw.Shuffle();
-        GameObject dragObject = Instantiate(FightManager.instance.cardBuilder, FightManager.instance.cardHolder.transform);
-        FightManager.instance.cardsQ.Enqueue(dragObject);
-        // Takes the top card after the shuffle. This needs a non-empty pile, or indexing at 0
-        // throws.
-        dragObject.GetComponent<CardBuilder>().BuildCard(true, PlayerManager.instance.playerStats.playerDraw[0]);
-        PlayerManager.instance.playerStats.playerHand.Add(PlayerManager.instance.playerStats.playerDraw[0]);
-        // The card goes into the hand before it leaves the draw pile, and the pile counters are
-        // refreshed afterwards.
-        PlayerManager.instance.playerStats.playerDraw.Remove(PlayerManager.instance.playerStats.playerDraw[0]);
+        if (PlayerManager.instance.playerStats.playerDraw.Count > 0)
+        {
+            GameObject dragObject = Instantiate(FightManager.instance.cardBuilder, FightManager.instance.cardHolder.transform);
+            FightManager.instance.cardsQ.Enqueue(dragObject);
+            // Takes the top card after the shuffle. This needs a non-empty pile, or indexing at 0
+            // throws.
+            dragObject.GetComponent<CardBuilder>().BuildCard(true, PlayerManager.instance.playerStats.playerDraw[0]);
+            PlayerManager.instance.playerStats.playerHand.Add(PlayerManager.instance.playerStats.playerDraw[0]);
+            // The card goes into the hand before it leaves the draw pile, and the pile counters are
+            // refreshed afterwards.
+            PlayerManager.instance.playerStats.playerDraw.Remove(PlayerManager.instance.playerStats.playerDraw[0]);
+        }
         FightManager.instance.drawAreaCardCount.text = PlayerManager.instance.playerStats.playerDraw.Count.ToString();
         FightManager.instance.discardAreaCardCount.text = 0.ToString();
         StartCoroutine(Wait());
