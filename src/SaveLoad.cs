@@ -593,9 +593,8 @@ public class SaveLoad : MonoBehaviour
             {
                 foreach (OdysseyStats po in loadData.odysseyStats)
                 {
-                    // This compares the asset name, while the save side stores className. The two
-                    // must hold the same string or no class will match.
-                    ClassScriptableObject c = ResetManager.instance.classDatabase.allClasses.Find(x => x.name == po.className);
+                    // This compares className, the same field that the save side stores.
+                    ClassScriptableObject c = ResetManager.instance.classDatabase.allClasses.Find(x => x.className == po.className);
 
                     if (c != null)
                     {
