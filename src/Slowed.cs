@@ -5,22 +5,19 @@ public class Slowed : MonoBehaviour, Iboon
 
     public BoonScriptableObject thisboon { get; set; }
 
-    public void SetBoon()
-    {
-
-    }
-
     /// <summary>
-    /// Unity calls Start once, so energy and hand size are each lowered by 1 for the life of this
-    /// object. EndEffect does not restore them.
+    /// Energy and hand size are each lowered by 1 when the boon is given; a continue rebuilds this
+    /// object without SetBoon, as the saved stats already hold the change. EndEffect restores them.
     /// </summary>
-    public void Start()
+    public void SetBoon()
     {
         PlayerManager.instance.playerStats.maxEnergy--;
         PlayerManager.instance.playerStats.handSize--;
     }
     public void EndEffect()
     {
+        PlayerManager.instance.playerStats.maxEnergy++;
+        PlayerManager.instance.playerStats.handSize++;
 
         BoonManager.instance.RemoveBoon(thisboon);
         Destroy(gameObject);
