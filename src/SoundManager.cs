@@ -56,6 +56,7 @@ public class SoundManager : MonoBehaviour
         this.firstSourceInUse = true;
         this.audioSources[1].Pause();
         this.audioSources[2].Pause();
+        this.mapSourceTwo.Pause();
 
         int randInt = UnityEngine.Random.Range(0, this.MusicDatabase.battleMusic.Count);
         this.audioSources[0].clip = this.MusicDatabase.battleMusic[randInt]; 
@@ -67,6 +68,7 @@ public class SoundManager : MonoBehaviour
     {
         this.audioSources[0].Stop();
         this.audioSources[1].Play();
+        this.mapSourceTwo.UnPause();
     }
 
     public void PlayMainSongs()
@@ -75,6 +77,7 @@ public class SoundManager : MonoBehaviour
         this.audioSources[0].Play();
         this.audioSources[1].Pause();
         this.audioSources[2].Pause();
+        this.mapSourceTwo.Stop();
     }
 
     public void ChangeOutMusic()
