@@ -33,10 +33,11 @@ public class StunningBlow : MonoBehaviour, IplayableCard
         if (random <= 4)
         {
             EffectManager.instance.SetEffect("stun", true, 0);
+            RemoveEffect();
         }
         else
         {
-            // Only the no-stun branch destroys this object.
+            // The no-stun branch also destroys this object.
             RemoveEffect();
         }
 
