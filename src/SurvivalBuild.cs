@@ -315,8 +315,8 @@ public class SurvivalBuild : MonoBehaviour {
 			expertiseDownBtn.interactable = false;
 		}
 
-		// Energy can't go below the base of 3 set in ResetPlayer. The other stats floor at 0, so
-		// vitality can be sold down under its starting 15.
+		// Energy can't go below the base of 3 set in ResetPlayer, and vitality can't go below its
+		// starting 15. The other stats floor at 0.
 		if (playerStats.maxEnergy != 3) {
 			energyDownBtn.interactable = true;
 		}
@@ -324,7 +324,7 @@ public class SurvivalBuild : MonoBehaviour {
 			energyDownBtn.interactable = false;
 		}
 
-		if (playerStats.playerVitality != 0) {
+		if (playerStats.playerVitality > 15) {
 			healthDownBtn.interactable = true;
 		}
 		else {
@@ -927,10 +927,10 @@ public class SurvivalBuild : MonoBehaviour {
 		int i = 0;
 		int j = 0;
 		bool same = false;
-		// The match is on equipment name, not on slot. The last matching index wins; when nothing
-		// matches the item is appended, so two pieces for the same slot can both be kept.
+		// The match is on equipment slot. The last matching index wins; when nothing matches the
+		// item is appended, so each slot holds one piece.
 		foreach (EquipmentScriptableObject eq in playerStats.survivalEquipment) {
-			if (eq.equipmentName == selectedItem.equipmentName) {
+			if (eq.equipmentSlot == selectedItem.equipmentSlot) {
 				same = true;
 				j = i;
 			}
@@ -939,7 +939,7 @@ public class SurvivalBuild : MonoBehaviour {
 		//if the bool is true replace that item
 		if (same) {
 			// Swapping in place keeps the list order, so SetUpEquipment still shows one card per
-			// slot, and the last piece in the list wins when slots repeat.
+			// slot.
 			playerStats.survivalEquipment[j] = selectedItem;
 		}
 		//if the bool is false then add the new item

@@ -51,6 +51,19 @@ public class ModeTests : World
     }
 
     [Fact]
+    public void SurvivalVitalityIsNotSoldBelowItsStartingFifteen()
+    {
+        Boot();
+        Type("click Survival", "wait 1", "click BuyStats");
+        SurvivalBuild build = Object.FindObjectOfType<SurvivalBuild>();
+        Assert.False(build.healthDownBtn.interactable);
+        Type("click HealthUp", "click HealthDown");
+
+        Assert.Equal(15, Stats.playerVitality);
+        Assert.False(build.healthDownBtn.interactable);
+    }
+
+    [Fact]
     public void ATrialStartedAtEasyRunsWithItsObjectAndAWinMarksEasyBeat()
     {
         Boot();
