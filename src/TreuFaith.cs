@@ -43,6 +43,11 @@ public class TreuFaith : MonoBehaviour, IplayableCard
         {
             FightManager.instance.DiscardToDraw();
         }
+        if (PlayerManager.instance.playerStats.playerDraw.Count == 0)
+        {
+            RemoveEffect();
+            yield break;
+        }
 
 
 
