@@ -21,10 +21,14 @@ public class TrollToll : MonoBehaviour, IplayableCard
             PlayerManager.instance.playerStats.playerGold -= 600;
             // Running fight coroutines are stopped before ending the fight without reward.
             FightManager.instance.StopAllCo();
+            // NoReward runs on this object, which the fight's clearing destroys with the card
+            // effect area.
             StartCoroutine(FightManager.instance.NoReward());
         }
-        
-        RemoveEffect();
+        else
+        {
+            RemoveEffect();
+        }
     }
 
     public int GetTotal()

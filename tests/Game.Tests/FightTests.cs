@@ -96,6 +96,23 @@ public class FightTests : FightWorld
     }
 
     [Fact]
+    public void PayingTheTrollsTollEndsTheFightWithNoReward()
+    {
+        Run("Warrior");
+        StartFight("Troll");
+        Stats.playerGold = 600;
+        Deal("TrollToll");
+
+        Play("TrollToll");
+        host.Execute("wait 1");
+
+        Assert.Equal(0, Stats.playerGold);
+        Assert.False(fight.gameObject.activeSelf);
+        Assert.Null(Enemy);
+        Assert.False(rewardScreen.activeSelf);
+    }
+
+    [Fact]
     public void TheBatHealsByTheHealthItsCardTook()
     {
         Run("Warrior");
