@@ -70,7 +70,6 @@ public class TurnTheTide : MonoBehaviour, IplayableCard
         }
 
         StartCoroutine(Wait());
-        Destroy(this.gameObject);
     }
 
     public int GetTotal()
