@@ -23,8 +23,8 @@ public class UndeadAttack : MonoBehaviour
     {
         int insert = GameManager.instance.eventOrder.Count;
         // With 10 queued events the insert index is 6, 7 or 8, since the upper bound is exclusive.
-        // Fewer than 4 queued events give a negative index, which Insert rejects.
-        insert = Random.Range(insert - 4, insert - 1);
+        // With fewer than 4 queued events the bounds are held at 0 or above, so the index stays valid.
+        insert = Random.Range(Mathf.Max(insert - 4, 0), Mathf.Max(insert - 1, 0));
         GameManager.instance.eventOrder.Insert(insert, EventManager.instance.currentEvent);
     }
 
