@@ -126,16 +126,18 @@ public class UnlockUI : MonoBehaviour
 
         if (card.Count > 1)
         {
+            cardObjSecond.SetActive(true);
             cardObjSecond.GetComponent<CardBuilder>().BuildCard(true, card[1]);
         }
         else
         {
-            // Slots hidden here are never re-enabled in this class, so a later unlock with more
-            // cards leaves them hidden.
+            // Slots hidden here are shown again when a later unlock has enough cards to fill
+            // them.
             cardObjSecond.SetActive(false);
         }
         if (card.Count > 2)
         {
+            cardObjThird.SetActive(true);
             cardObjThird.GetComponent<CardBuilder>().BuildCard(true, card[2]);
         }
         else
@@ -171,6 +173,7 @@ public class UnlockUI : MonoBehaviour
 
         if(item.Count > 1)
         {
+            itemObjSecond.SetActive(true);
             itemObjSecond.GetComponent<ItemCardBuilder>().BuildCard(item[1]);
         }
         else
@@ -239,6 +242,7 @@ public class UnlockUI : MonoBehaviour
 
         if (card.Count > 0)
         {
+            cardOne.SetActive(true);
             cardOne.GetComponent<CardBuilder>().BuildCard(true, card[0]);
         }
         else
@@ -249,6 +253,7 @@ public class UnlockUI : MonoBehaviour
 
         if (card.Count > 1)
         {
+            cardTwo.SetActive(true);
             cardTwo.GetComponent<CardBuilder>().BuildCard(true, card[1]);
         }
         else
@@ -258,6 +263,7 @@ public class UnlockUI : MonoBehaviour
 
         if (card.Count > 2)
         {
+            cardThree.SetActive(true);
             cardThree.GetComponent<CardBuilder>().BuildCard(true, card[2]);
         }
         else
@@ -267,6 +273,7 @@ public class UnlockUI : MonoBehaviour
 
         if (item.Count > 0)
         {
+            itemOne.SetActive(true);
             itemOne.GetComponent<ItemCardBuilder>().BuildCard(item[0]);
         }
         else
@@ -277,6 +284,7 @@ public class UnlockUI : MonoBehaviour
 
         if (item.Count > 1)
         {
+            itemTwo.SetActive(true);
             itemTwo.GetComponent<ItemCardBuilder>().BuildCard(item[1]);
         }
         else
