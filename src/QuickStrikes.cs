@@ -49,8 +49,8 @@ public class QuickStrikes : MonoBehaviour, IplayableCard
     {
         // Each hit is power plus 1.
         totalValue = Mathf.RoundToInt(PlayerManager.instance.playerStats.playerPower + 1);
-        // The integer division truncates before CeilToInt, so expertise 7 gives 2 hits.
-        secondValue = Mathf.CeilToInt(PlayerManager.instance.playerStats.playerExpertise / 3);
+        // Expertise / 3 is rounded up, so expertise 7 gives 3 hits.
+        secondValue = Mathf.CeilToInt(PlayerManager.instance.playerStats.playerExpertise / 3f);
         // Makes sure the card always hits at least once.
         if(secondValue == 0)
         {
