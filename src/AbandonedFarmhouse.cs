@@ -51,9 +51,9 @@ public class AbandonedFarmhouse : MonoBehaviour
     public void Resend()
     {
         int m = GameManager.instance.eventOrder.Count;
-        // Random.Range with ints excludes the max, so with 10 events queued m is 6, 7 or 8. Needs
-        // at least 4 entries, or the index goes negative and Insert throws.
-        m = UnityEngine.Random.Range(m - 4, m - 1);
+        // Random.Range with ints excludes the max, so with 10 events queued m is 6, 7 or 8. With
+        // fewer than 4 entries both bounds are held at 0 or above, so the index stays valid.
+        m = UnityEngine.Random.Range(Mathf.Max(0, m - 4), Mathf.Max(0, m - 1));
         GameManager.instance.eventOrder.Insert(m, EventManager.instance.currentEvent);
     }
 
