@@ -154,9 +154,9 @@ public class AbandonedMines : MonoBehaviour
     public void Resend()
     {
         int m = GameManager.instance.eventOrder.Count;
-        // Inserts this event again 2 to 4 places from the end of the queue. Needs at least 4
-        // queued events, or the index goes negative and Insert throws.
-        m = UnityEngine.Random.Range(m - 4, m - 1);
+        // Inserts this event again 2 to 4 places from the end of the queue. With fewer than 4
+        // queued events the bounds are held at 0 or above, so the index stays valid.
+        m = UnityEngine.Random.Range(Mathf.Max(0, m - 4), Mathf.Max(0, m - 1));
         GameManager.instance.eventOrder.Insert(m, EventManager.instance.currentEvent);
     }
 
