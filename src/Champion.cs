@@ -31,7 +31,7 @@ public class Champion : MonoBehaviour
     {
         int countOfHexes = GameManager.instance.eventOrder.Count;
 
-        int num = UnityEngine.Random.Range(countOfHexes - 4, countOfHexes - 1);
+        int num = UnityEngine.Random.Range(Mathf.Max(0, countOfHexes - 4), Mathf.Max(0, countOfHexes - 1));
         GameManager.instance.eventOrder.Insert(num, EventManager.instance.currentEvent);
     }
 
