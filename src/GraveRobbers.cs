@@ -29,8 +29,8 @@ public class GraveRobbers : MonoBehaviour
         //Resend this day to near the end
         int indexer = GameManager.instance.eventOrder.Count;
         // With Count n the new index is n-4 to n-2, placing the event near the end; n below 4
-        // gives a negative index and Insert throws.
-        indexer = UnityEngine.Random.Range(indexer - 4, indexer - 1);
+        // has both bounds held at 0 or above, so the index stays valid.
+        indexer = UnityEngine.Random.Range(Mathf.Max(0, indexer - 4), Mathf.Max(0, indexer - 1));
         GameManager.instance.eventOrder.Insert(indexer, EventManager.instance.currentEvent);
 
         
