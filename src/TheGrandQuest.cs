@@ -30,8 +30,8 @@ public class TheGrandQuest : MonoBehaviour
         EventManager.instance.SwitchPages(initialArea, passedArea);
 
         // The int Random.Range upper bound is exclusive, so the quest lands at index 2, 3 or 4;
-        // the queue must already hold at least 2, 3 or 4 entries for that index to be valid.
-        int drop = Random.Range(2, 5);
+        // the index is capped at the number of queued entries, so Insert stays in range.
+        int drop = Mathf.Min(Random.Range(2, 5), GameManager.instance.eventOrder.Count);
         GameManager.instance.eventOrder.Insert(drop, grandQuest);
     }
 }
