@@ -81,8 +81,8 @@ public class LostLetter : MonoBehaviour
     public void LeaveWithLetter()
     {
         // The integer Range excludes Count, so the second letter lands at index 4 up to Count - 1
-        // and never in the first four slots.
-        int r = Random.Range(4, GameManager.instance.eventOrder.Count);
+        // and never in the first four slots; a queue of four or fewer gets it at the end.
+        int r = Random.Range(Mathf.Min(4, GameManager.instance.eventOrder.Count), GameManager.instance.eventOrder.Count);
         GameManager.instance.eventOrder.Insert(r, letterTwo);
         Leave();
     }
