@@ -35,7 +35,7 @@ public class DeathsCall : MonoBehaviour, IplayableCard
             int howFarIn = Random.Range(9, GameManager.instance.eventOrder.Count);
             // howFarIn / 3 is integer division, so a roll of 14 inserts the curse at index 4, in
             // the first third of the order.
-            GameManager.instance.eventOrder.Insert(Mathf.RoundToInt((howFarIn / 3)), curse);
+            GameManager.instance.eventOrder.Insert(Mathf.Min(Mathf.RoundToInt((howFarIn / 3)), GameManager.instance.eventOrder.Count), curse);
         }
         PlayerManager.instance.playerStats.playerVitality += 3;
         // Max health is rebuilt as vitality times 5, so adding 3 vitality adds 15 max health.
