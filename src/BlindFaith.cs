@@ -27,11 +27,16 @@ public class BlindFaith : MonoBehaviour, IplayableCard
 
     IEnumerator RunCard()
     {
-        // Shuffles discard back into the draw pile first. If both piles are empty, indexing the
-        // first card will throw.
+        // Shuffles discard back into the draw pile first. If both piles are empty, the card is
+        // removed without playing anything.
         if(PlayerManager.instance.playerStats.playerDraw.Count == 0)
         {
             FightManager.instance.DiscardToDraw();
+        }
+        if(PlayerManager.instance.playerStats.playerDraw.Count == 0)
+        {
+            RemoveEffect();
+            yield break;
         }
 
         var playedCard = PlayerManager.instance.playerStats.playerDraw[0];
