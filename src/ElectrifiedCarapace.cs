@@ -24,6 +24,7 @@ public class ElectrifiedCarapace : MonoBehaviour, IplayableCard
         MonsterTotal();
         Damager.PlayerDamage(totalValue);
         EffectManager.instance.SetEffect("deflect", false, secondaryValue);
+        Destroy(this.gameObject);
     }
 
     public int GetTotal()
