@@ -26,8 +26,9 @@ public class FreshMeat : MonoBehaviour, IplayableCard
     public void UseCard(bool player)
     {
         MonsterTotal();
-        // Health is added directly with no cap, and this card never destroys its own object.
+        // Health is added directly with no cap, and this card destroys its own object after use.
         GameManager.instance.currentEnemy.enemyHealth += totalValue;
+        Destroy(gameObject);
 
 
 
