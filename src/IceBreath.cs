@@ -19,8 +19,9 @@ public class IceBreath : MonoBehaviour, IplayableCard
     {
         MonsterTotal();
         Damager.PlayerDamage(totalValue);
-        // The card object is not destroyed after use.
+        // The card object is destroyed after use.
         EffectManager.instance.SetEffect("frost",false, secondaryValue);
+        Destroy(this.gameObject);
     }
 
     public int GetTotal()
