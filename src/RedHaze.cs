@@ -27,6 +27,7 @@ public class RedHaze : MonoBehaviour, IplayableCard
         MonsterTotal();
 
         Damager.EnemyArmor(totalValue);
+        Destroy(gameObject);
 
     }
 
