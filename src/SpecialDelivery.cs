@@ -25,6 +25,7 @@ public class SpecialDelivery : MonoBehaviour, IplayableCard
 
         Damager.PlayerDamage(totalValue);
         EffectManager.instance.SetEffect("burn", false, secondaryValue);
+        Destroy(gameObject);
     }
 
     public int GetTotal()
