@@ -25,8 +25,9 @@ public class Tenderize : MonoBehaviour, IplayableCard
     {
         MonsterTotal();
         
-      // This card never destroys its own object after dealing damage.
+      // This card destroys its own object after dealing damage.
       Damager.PlayerDamage(totalValue);
+      Destroy(gameObject);
     }
 
     public int GetTotal()
