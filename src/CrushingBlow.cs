@@ -34,6 +34,7 @@ public class CrushingBlow : MonoBehaviour, IplayableCard
         EffectManager.instance.SetEffect("weaken", true, 1);
 
         thisCard = FightManager.instance.playedCard;
+        Destroy(gameObject);
 
     }
 
