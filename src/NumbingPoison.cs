@@ -26,6 +26,7 @@ public class NumbingPoison : MonoBehaviour, IplayableCard
         Damager.EnemyDamage(totalValue);
         thisCard = FightManager.instance.playedCard;
         EffectManager.instance.SetEffect("weaken", true, 1);
+        Destroy(gameObject);
     }
 
     public int GetTotal()
