@@ -25,6 +25,7 @@ public class PhantomDaggers : MonoBehaviour, IplayableCard
             GameManager.instance.currentEnemy.enemyHealth -= totalValue;
             attacked.Raise();
         }
+        Destroy(gameObject);
     }
 
     public int GetTotal()
