@@ -53,8 +53,8 @@ public class MarchOfTheFallen : MonoBehaviour, IplayableCard
 
     public int MonsterTotal()
     {
-        // Damage is the stat minus 20; the stat below 20 gives negative damage.
-        totalValue = PlayerManager.instance.playerStats.gameStatHexLost - 20;
+        // Damage is the stat minus 20; the stat below 20 is clamped to 0.
+        totalValue = Mathf.Max(0, PlayerManager.instance.playerStats.gameStatHexLost - 20);
         return totalValue;
     }
 
