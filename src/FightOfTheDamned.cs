@@ -78,8 +78,8 @@ public class FightOfTheDamned : MonoBehaviour, IplayableCard
 
     public int MonsterTotal()
     {
-        // Example: the stat at 50 deals 30; the stat below 20 gives negative damage.
-        totalValue = PlayerManager.instance.playerStats.gameStatHexLost - 20;
+        // Example: the stat at 50 deals 30; the stat below 20 is clamped to 0.
+        totalValue = Mathf.Max(0, PlayerManager.instance.playerStats.gameStatHexLost - 20);
         // Burn scales with the player's own Arcana, not the enemy stat.
         burnAmount = PlayerManager.instance.playerStats.playerArcana + 3 + 4;
         // Integer average of the three player stats, then plus 2. Example: 10, 11, 12 gives 11 + 2
