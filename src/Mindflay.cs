@@ -28,7 +28,7 @@ public class Mindflay : MonoBehaviour, IplayableCard
 
             if(cardRarity == "Common")
             {
-                Damager.PlayerDamage(PlayerManager.instance.playerStats.gameStatHexLost - 20);
+                Damager.PlayerDamage(Mathf.Max(0, PlayerManager.instance.playerStats.gameStatHexLost - 20));
             }
             else if (cardRarity == "Uncommon")
             {
