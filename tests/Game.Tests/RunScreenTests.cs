@@ -152,6 +152,8 @@ public class RunScreenTests : World
     {
         host = StartRun(screen);
         int vitality = Stats.playerVitality;
+        // A camp boss whose card destroys a worn item would leave its slot empty for the gear.
+        UnityEngine.Random.InitState(1);
         Travel(h => h.isCamp = true);
         WinFight();
 
