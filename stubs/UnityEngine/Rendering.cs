@@ -138,10 +138,12 @@ namespace UnityEngine
         public bool isPlaying { get; private set; }
         public Audio.AudioMixerGroup outputAudioMixerGroup;
         public AudioClip lastOneShot { get; private set; }
-        public void Play() => isPlaying = clip != null;
-        public void Stop() => isPlaying = false;
-        public void Pause() => isPlaying = false;
-        public void UnPause() => isPlaying = clip != null;
+        bool paused;
+        public void Play() { isPlaying = clip != null; paused = false; }
+        public void Stop() => isPlaying = paused = false;
+        /// <summary>Pauses a playing source; UnPause resumes only a paused one, not a stopped one.</summary>
+        public void Pause() { paused |= isPlaying; isPlaying = false; }
+        public void UnPause() { isPlaying |= paused; paused = false; }
         public void PlayOneShot(AudioClip c) => lastOneShot = c;
         public void PlayOneShot(AudioClip c, float volumeScale) => lastOneShot = c;
     }
