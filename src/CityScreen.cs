@@ -454,9 +454,7 @@ public class CityScreen : MonoBehaviour
         // A 0.2 discount rounds to 30 off, giving 120.
         innCost = 50 * (MapData.currentHex.GetComponent<HexInfo>().hexLevel + 1);
 
-        var minusCostBy = Mathf.RoundToInt((float)innCost * PlayerManager.instance.playerStats.playerDiscount);
-
-        innCost = (int)((float)innCost - minusCostBy);
+        innCost -= Mathf.RoundToInt(innCost * PlayerManager.instance.playerStats.playerDiscount);
         innAmount.text = innCost.ToString();
 
         // Removing a card always costs 50 more than the discounted rest price. For example, 120 to
@@ -663,19 +661,19 @@ public class CityScreen : MonoBehaviour
             currentCardIndex = 0;
 
             cardHolder.GetComponent<CardBuilder>().BuildCard(true, currentHex.cardShop[0].cardForSale);
-            // strCardPrice is the amount knocked off, not the price. The shown price is cost minus
+            // minusCostBy is the amount knocked off. The shown price is cost minus
             // discount. For example, cost 300 with a 0.2 discount removes 60 and shows 240.
-            var strCardPrice = Mathf.RoundToInt(currentHex.cardShop[0].cardCost * PlayerManager.instance.playerStats.playerDiscount);
+            var minusCostBy = Mathf.RoundToInt(currentHex.cardShop[0].cardCost * PlayerManager.instance.playerStats.playerDiscount);
             // With the king discount the amount knocked off equals the full cost, so the item
             // shows and charges 0 gold.
             if (PlayerManager.instance.playerStats.hasKingDiscount)
             {
-                strCardPrice = currentHex.cardShop[0].cardCost;
+                minusCostBy = currentHex.cardShop[0].cardCost;
             }
             // The text is always computed from item 0, because currentCardIndex was just reset to
             // 0. The gold check below uses the same item.
-            cardPrice.text = (currentHex.cardShop[0].cardCost - strCardPrice).ToString();
-            if (PlayerManager.instance.playerStats.playerGold < currentHex.cardShop[currentCardIndex].cardCost - strCardPrice)
+            cardPrice.text = (currentHex.cardShop[0].cardCost - minusCostBy).ToString();
+            if (PlayerManager.instance.playerStats.playerGold < currentHex.cardShop[currentCardIndex].cardCost - minusCostBy)
             {
                 cardBuyBtn.interactable = false;
             }
@@ -700,15 +698,15 @@ public class CityScreen : MonoBehaviour
         SoundManager.instance.PlaySound(cardCycle, .5f);
         currentCardIndex = i;
         cardHolder.GetComponent<CardBuilder>().BuildCard(true, currentHex.cardShop[currentCardIndex].cardForSale);
-        var strCardPrice = Mathf.RoundToInt(currentHex.cardShop[currentCardIndex].cardCost * PlayerManager.instance.playerStats.playerDiscount);
+        var minusCostBy = Mathf.RoundToInt(currentHex.cardShop[currentCardIndex].cardCost * PlayerManager.instance.playerStats.playerDiscount);
         if (PlayerManager.instance.playerStats.hasKingDiscount)
         {
-            strCardPrice = currentHex.cardShop[currentCardIndex].cardCost;
+            minusCostBy = currentHex.cardShop[currentCardIndex].cardCost;
         }
-        cardPrice.text = (currentHex.cardShop[currentCardIndex].cardCost - strCardPrice).ToString();
+        cardPrice.text = (currentHex.cardShop[currentCardIndex].cardCost - minusCostBy).ToString();
 
 
-        if (PlayerManager.instance.playerStats.playerGold < currentHex.cardShop[currentCardIndex].cardCost - strCardPrice)
+        if (PlayerManager.instance.playerStats.playerGold < currentHex.cardShop[currentCardIndex].cardCost - minusCostBy)
         {
             cardBuyBtn.interactable = false;
         }
@@ -729,50 +727,46 @@ public class CityScreen : MonoBehaviour
             // roll is turned into a bonus of 0 to 2 on the hex level used to pick rarity. With
             // luck 0 the +2 bonus can never occur, because 8 is the largest roll.
             var rarityEvent = Random.Range(0, 9) + PlayerManager.instance.playerStats.playerLuck;
-            int strdeckLevel;
+            int deckLevel;
             if (rarityEvent <= 6)
             {
-                strdeckLevel = 0;
+                deckLevel = 0;
             }
             else
             {
                 if (rarityEvent < 9)
                 {
-                    strdeckLevel = 1;
+                    deckLevel = 1;
                 }
                 else
                 {
-                    strdeckLevel = 2;
+                    deckLevel = 2;
                 }
             }
             // The bonus is added to the hex level before asking for the level's rarity table. A
             // bonus of 2 on a level 3 hex looks up level 5.
-            var rarityResult = RarityGenerator.CalculateDrop(GetLevelRarity.LevelRarity(MapData.currentHex.GetComponent<HexInfo>().hexLevel + strdeckLevel));
+            var rarityResult = RarityGenerator.CalculateDrop(GetLevelRarity.LevelRarity(MapData.currentHex.GetComponent<HexInfo>().hexLevel + deckLevel));
             cardForSale = CardManager.instance.GetRandomCard(rarityResult);
             newCard.cardForSale = cardForSale;
             if (cardForSale.cardRarity.ToString() == "Common")
             {
-                var strPrice = Random.Range(125, 175);
-                newCard.cardCost = strPrice;
+                newCard.cardCost = Random.Range(125, 175);
             }
             else
             {
                 if (cardForSale.cardRarity.ToString() == "Uncommon")
                 {
-                    var strPrice = Random.Range(250, 400);
-                    newCard.cardCost = strPrice;
+                    newCard.cardCost = Random.Range(250, 400);
                 }
                 else
                 {
                     if (cardForSale.cardRarity.ToString() == "Rare")
                     {
-                        var strPrice = Random.Range(550, 750);
-                        newCard.cardCost = strPrice;
+                        newCard.cardCost = Random.Range(550, 750);
                     }
                     else
                     {
-                        var strPrice = Random.Range(900, 1200);
-                        newCard.cardCost = strPrice;
+                        newCard.cardCost = Random.Range(900, 1200);
                     }
                 }
             }
@@ -844,13 +838,13 @@ public class CityScreen : MonoBehaviour
             currentPotionIndex = 0;
 
             potionHolder.GetComponent<CardBuilder>().BuildCard(true, currentHex.potionShop[0].cardForSale);
-            var strCardPrice = Mathf.RoundToInt(currentHex.potionShop[0].cardCost * PlayerManager.instance.playerStats.playerDiscount);
+            var minusCostBy = Mathf.RoundToInt(currentHex.potionShop[0].cardCost * PlayerManager.instance.playerStats.playerDiscount);
             if (PlayerManager.instance.playerStats.hasKingDiscount)
             {
-                strCardPrice = currentHex.potionShop[0].cardCost;
+                minusCostBy = currentHex.potionShop[0].cardCost;
             }
-            potionPrice.text = (currentHex.potionShop[0].cardCost - strCardPrice).ToString();
-            if (PlayerManager.instance.playerStats.playerGold < currentHex.potionShop[currentPotionIndex].cardCost - strCardPrice)
+            potionPrice.text = (currentHex.potionShop[0].cardCost - minusCostBy).ToString();
+            if (PlayerManager.instance.playerStats.playerGold < currentHex.potionShop[currentPotionIndex].cardCost - minusCostBy)
             {
                 potionBuyBtn.interactable = false;
             }
@@ -875,15 +869,15 @@ public class CityScreen : MonoBehaviour
         SoundManager.instance.PlaySound(cardCycle, .5f);
         currentPotionIndex = i;
         potionHolder.GetComponent<CardBuilder>().BuildCard(true, currentHex.potionShop[currentPotionIndex].cardForSale);
-        var strCardPrice = Mathf.RoundToInt(currentHex.potionShop[currentPotionIndex].cardCost * PlayerManager.instance.playerStats.playerDiscount);
+        var minusCostBy = Mathf.RoundToInt(currentHex.potionShop[currentPotionIndex].cardCost * PlayerManager.instance.playerStats.playerDiscount);
         if (PlayerManager.instance.playerStats.hasKingDiscount)
         {
-            strCardPrice = currentHex.potionShop[currentPotionIndex].cardCost;
+            minusCostBy = currentHex.potionShop[currentPotionIndex].cardCost;
         }
-        potionPrice.text = (currentHex.potionShop[currentPotionIndex].cardCost - strCardPrice).ToString();
+        potionPrice.text = (currentHex.potionShop[currentPotionIndex].cardCost - minusCostBy).ToString();
 
 
-        if (PlayerManager.instance.playerStats.playerGold < currentHex.potionShop[currentPotionIndex].cardCost - strCardPrice)
+        if (PlayerManager.instance.playerStats.playerGold < currentHex.potionShop[currentPotionIndex].cardCost - minusCostBy)
         {
             potionBuyBtn.interactable = false;
         }
@@ -993,14 +987,14 @@ public class CityScreen : MonoBehaviour
             currentEquipmentIndex = 0;
 
             equipmentHolder.GetComponent<ItemCardBuilder>().BuildCard(currentHex.equipmentShop[0].cardForSale);
-            var strCardPrice = Mathf.RoundToInt(currentHex.equipmentShop[0].cardCost * PlayerManager.instance.playerStats.playerDiscount);
+            var minusCostBy = Mathf.RoundToInt(currentHex.equipmentShop[0].cardCost * PlayerManager.instance.playerStats.playerDiscount);
             if (PlayerManager.instance.playerStats.hasKingDiscount)
             {
-                strCardPrice = currentHex.equipmentShop[0].cardCost;
+                minusCostBy = currentHex.equipmentShop[0].cardCost;
             }
-            equipmentPrice.text = (currentHex.equipmentShop[0].cardCost - strCardPrice).ToString();
+            equipmentPrice.text = (currentHex.equipmentShop[0].cardCost - minusCostBy).ToString();
 
-            if (PlayerManager.instance.playerStats.playerGold < currentHex.equipmentShop[currentEquipmentIndex].cardCost - strCardPrice)
+            if (PlayerManager.instance.playerStats.playerGold < currentHex.equipmentShop[currentEquipmentIndex].cardCost - minusCostBy)
             {
                 equipmentBuyBtn.interactable = false;
             }
@@ -1032,23 +1026,23 @@ public class CityScreen : MonoBehaviour
             // luck 0 that is +0 seven times in nine and +1 twice in nine. With luck 3 or more, +2
             // is reached on higher rolls.
             var rarityEvent = Random.Range(0, 9) + PlayerManager.instance.playerStats.playerLuck;
-            int strdeckLevel;
+            int deckLevel;
             if (rarityEvent <= 6)
             {
-                strdeckLevel = 0;
+                deckLevel = 0;
             }
             else
             {
                 if (rarityEvent < 9)
                 {
-                    strdeckLevel = 1;
+                    deckLevel = 1;
                 }
                 else
                 {
-                    strdeckLevel = 2;
+                    deckLevel = 2;
                 }
             }
-            var rarityResult = RarityGenerator.CalculateDrop(GetLevelRarity.LevelRarity(MapData.currentHex.GetComponent<HexInfo>().hexLevel + strdeckLevel));
+            var rarityResult = RarityGenerator.CalculateDrop(GetLevelRarity.LevelRarity(MapData.currentHex.GetComponent<HexInfo>().hexLevel + deckLevel));
             equipForSale = EquipmentManager.instance.GetRandomGear(rarityResult);
             newCard.cardForSale = equipForSale;
             // The first item goes straight in. Deduplication only matters once there is something
@@ -1110,14 +1104,14 @@ public class CityScreen : MonoBehaviour
         SoundManager.instance.PlaySound(cardCycle, .5f);
         currentEquipmentIndex = index;
         equipmentHolder.GetComponent<ItemCardBuilder>().BuildCard(currentHex.equipmentShop[currentEquipmentIndex].cardForSale);
-        var strCardPrice = Mathf.RoundToInt(currentHex.equipmentShop[currentEquipmentIndex].cardCost * PlayerManager.instance.playerStats.playerDiscount);
+        var minusCostBy = Mathf.RoundToInt(currentHex.equipmentShop[currentEquipmentIndex].cardCost * PlayerManager.instance.playerStats.playerDiscount);
         if (PlayerManager.instance.playerStats.hasKingDiscount)
         {
-            strCardPrice = currentHex.equipmentShop[currentEquipmentIndex].cardCost;
+            minusCostBy = currentHex.equipmentShop[currentEquipmentIndex].cardCost;
         }
-        equipmentPrice.text = (currentHex.equipmentShop[currentEquipmentIndex].cardCost - strCardPrice).ToString();
+        equipmentPrice.text = (currentHex.equipmentShop[currentEquipmentIndex].cardCost - minusCostBy).ToString();
 
-        if (PlayerManager.instance.playerStats.playerGold < currentHex.equipmentShop[currentEquipmentIndex].cardCost - strCardPrice)
+        if (PlayerManager.instance.playerStats.playerGold < currentHex.equipmentShop[currentEquipmentIndex].cardCost - minusCostBy)
         {
             equipmentBuyBtn.interactable = false;
         }
@@ -1130,7 +1124,7 @@ public class CityScreen : MonoBehaviour
 
     public void PurchaseEquipmentCard()
     {
-        int strEquipmentSlot = (int)currentHex.equipmentShop[currentEquipmentIndex].cardForSale.equipmentSlot;
+        int slot = (int)currentHex.equipmentShop[currentEquipmentIndex].cardForSale.equipmentSlot;
 
         var minusCostBy = Mathf.RoundToInt(currentHex.equipmentShop[currentEquipmentIndex].cardCost * PlayerManager.instance.playerStats.playerDiscount);
         if (PlayerManager.instance.playerStats.hasKingDiscount)
@@ -1142,7 +1136,7 @@ public class CityScreen : MonoBehaviour
         // The slot index comes from the item's equipmentSlot enum. The item is bought directly
         // only when that slot is empty. Otherwise a dialogue is shown with the already-discounted
         // price, and the purchase finishes through PurchasedOverOther.
-        if (PlayerManager.instance.playerStats.playerEquipment[strEquipmentSlot] == null)
+        if (PlayerManager.instance.playerStats.playerEquipment[slot] == null)
         {
             MyAnalytics.BoughtItem(currentHex.equipmentShop[currentEquipmentIndex].cardForSale);
             SoundManager.instance.PlaySound(purchaseSound, 1);
@@ -1248,8 +1242,7 @@ public class CityScreen : MonoBehaviour
 
         trainerHealthPriceInt = 500 * (hexLevel + 1);
 
-        var strNewPrice = Mathf.RoundToInt(trainerHealthPriceInt * PlayerManager.instance.playerStats.playerDiscount);
-        trainerHealthPriceInt = (int)((float)trainerHealthPriceInt - strNewPrice);
+        trainerHealthPriceInt -= Mathf.RoundToInt(trainerHealthPriceInt * PlayerManager.instance.playerStats.playerDiscount);
 
         trainerHealthPrice.text = trainerHealthPriceInt.ToString();
 
@@ -1259,14 +1252,11 @@ public class CityScreen : MonoBehaviour
             trainerArcPriceInt = 600 + 600 * PlayerManager.instance.playerStats.level1ArcBought;
             trainerExpPriceInt = 600 + 600 * PlayerManager.instance.playerStats.level1ExpBought;
 
-            var strNewPowerP = Mathf.RoundToInt(trainerPowPriceInt * PlayerManager.instance.playerStats.playerDiscount);
-            trainerPowPriceInt = (int)((float)trainerPowPriceInt - strNewPowerP);
+            trainerPowPriceInt -= Mathf.RoundToInt(trainerPowPriceInt * PlayerManager.instance.playerStats.playerDiscount);
 
-            var strNewArcPrice = Mathf.RoundToInt(trainerArcPriceInt * PlayerManager.instance.playerStats.playerDiscount);
-            trainerArcPriceInt = (int)((float)trainerArcPriceInt - strNewArcPrice);
+            trainerArcPriceInt -= Mathf.RoundToInt(trainerArcPriceInt * PlayerManager.instance.playerStats.playerDiscount);
 
-            var strNewExpPrice = Mathf.RoundToInt(trainerExpPriceInt * PlayerManager.instance.playerStats.playerDiscount);
-            trainerExpPriceInt = (int)((float)trainerExpPriceInt - strNewExpPrice);
+            trainerExpPriceInt -= Mathf.RoundToInt(trainerExpPriceInt * PlayerManager.instance.playerStats.playerDiscount);
         }
         else
         {
@@ -1276,14 +1266,11 @@ public class CityScreen : MonoBehaviour
                 trainerArcPriceInt = 900 + 900 * PlayerManager.instance.playerStats.level2ArcBought;
                 trainerExpPriceInt = 900 + 900 * PlayerManager.instance.playerStats.level2ExpBought;
 
-                var strNewPowerP = Mathf.RoundToInt(trainerPowPriceInt * PlayerManager.instance.playerStats.playerDiscount);
-                trainerPowPriceInt = (int)((float)trainerPowPriceInt - strNewPowerP);
+                trainerPowPriceInt -= Mathf.RoundToInt(trainerPowPriceInt * PlayerManager.instance.playerStats.playerDiscount);
 
-                var strNewArcPrice = Mathf.RoundToInt(trainerArcPriceInt * PlayerManager.instance.playerStats.playerDiscount);
-                trainerArcPriceInt = (int)((float)trainerArcPriceInt - strNewArcPrice);
+                trainerArcPriceInt -= Mathf.RoundToInt(trainerArcPriceInt * PlayerManager.instance.playerStats.playerDiscount);
 
-                var strNewExpPrice = Mathf.RoundToInt(trainerExpPriceInt * PlayerManager.instance.playerStats.playerDiscount);
-                trainerExpPriceInt = (int)((float)trainerExpPriceInt - strNewExpPrice);
+                trainerExpPriceInt -= Mathf.RoundToInt(trainerExpPriceInt * PlayerManager.instance.playerStats.playerDiscount);
             }
             else
             {
@@ -1293,14 +1280,11 @@ public class CityScreen : MonoBehaviour
                     trainerArcPriceInt = 1500 + 1500 * PlayerManager.instance.playerStats.level3ArcBought;
                     trainerExpPriceInt = 1500 + 1500 * PlayerManager.instance.playerStats.level3ExpBought;
 
-                    var strNewPowerP = Mathf.RoundToInt(trainerPowPriceInt * PlayerManager.instance.playerStats.playerDiscount);
-                    trainerPowPriceInt = (int)((float)trainerPowPriceInt - strNewPowerP);
+                    trainerPowPriceInt -= Mathf.RoundToInt(trainerPowPriceInt * PlayerManager.instance.playerStats.playerDiscount);
 
-                    var strNewArcPrice = Mathf.RoundToInt(trainerArcPriceInt * PlayerManager.instance.playerStats.playerDiscount);
-                    trainerArcPriceInt = (int)((float)trainerArcPriceInt - strNewArcPrice);
+                    trainerArcPriceInt -= Mathf.RoundToInt(trainerArcPriceInt * PlayerManager.instance.playerStats.playerDiscount);
 
-                    var strNewExpPrice = Mathf.RoundToInt(trainerExpPriceInt * PlayerManager.instance.playerStats.playerDiscount);
-                    trainerExpPriceInt = (int)((float)trainerExpPriceInt - strNewExpPrice);
+                    trainerExpPriceInt -= Mathf.RoundToInt(trainerExpPriceInt * PlayerManager.instance.playerStats.playerDiscount);
                 }
                 else
                 {
@@ -1310,14 +1294,11 @@ public class CityScreen : MonoBehaviour
                         trainerArcPriceInt = 2400 + 2400 * PlayerManager.instance.playerStats.level4ArcBought;
                         trainerExpPriceInt = 2400 + 2400 * PlayerManager.instance.playerStats.level4ExpBought;
 
-                        var strNewPowerP = Mathf.RoundToInt(trainerPowPriceInt * PlayerManager.instance.playerStats.playerDiscount);
-                        trainerPowPriceInt = (int)((float)trainerPowPriceInt - strNewPowerP);
+                        trainerPowPriceInt -= Mathf.RoundToInt(trainerPowPriceInt * PlayerManager.instance.playerStats.playerDiscount);
 
-                        var strNewArcPrice = Mathf.RoundToInt(trainerArcPriceInt * PlayerManager.instance.playerStats.playerDiscount);
-                        trainerArcPriceInt = (int)((float)trainerArcPriceInt - strNewArcPrice);
+                        trainerArcPriceInt -= Mathf.RoundToInt(trainerArcPriceInt * PlayerManager.instance.playerStats.playerDiscount);
 
-                        var strNewExpPrice = Mathf.RoundToInt(trainerExpPriceInt * PlayerManager.instance.playerStats.playerDiscount);
-                        trainerExpPriceInt = (int)((float)trainerExpPriceInt - strNewExpPrice);
+                        trainerExpPriceInt -= Mathf.RoundToInt(trainerExpPriceInt * PlayerManager.instance.playerStats.playerDiscount);
                     }
                     else
                     {
@@ -1326,14 +1307,11 @@ public class CityScreen : MonoBehaviour
                         trainerArcPriceInt = 3600 + 3600 * PlayerManager.instance.playerStats.level5ArcBought;
                         trainerExpPriceInt = 3600 + 3600 * PlayerManager.instance.playerStats.level5ExpBought;
 
-                        var strNewPowerP = Mathf.RoundToInt(trainerPowPriceInt * PlayerManager.instance.playerStats.playerDiscount);
-                        trainerPowPriceInt = (int)((float)trainerPowPriceInt - strNewPowerP);
+                        trainerPowPriceInt -= Mathf.RoundToInt(trainerPowPriceInt * PlayerManager.instance.playerStats.playerDiscount);
 
-                        var strNewArcPrice = Mathf.RoundToInt(trainerArcPriceInt * PlayerManager.instance.playerStats.playerDiscount);
-                        trainerArcPriceInt = (int)((float)trainerArcPriceInt - strNewArcPrice);
+                        trainerArcPriceInt -= Mathf.RoundToInt(trainerArcPriceInt * PlayerManager.instance.playerStats.playerDiscount);
 
-                        var strNewExpPrice = Mathf.RoundToInt(trainerExpPriceInt * PlayerManager.instance.playerStats.playerDiscount);
-                        trainerExpPriceInt = (int)((float)trainerExpPriceInt - strNewExpPrice);
+                        trainerExpPriceInt -= Mathf.RoundToInt(trainerExpPriceInt * PlayerManager.instance.playerStats.playerDiscount);
                     }
                 }
             }
@@ -1545,8 +1523,7 @@ public class CityScreen : MonoBehaviour
         if (PlayerManager.instance.playerStats.powerLevel == -1)
         {
             pricePowerUpgrade = 1000;
-            var strNeWPrice = Mathf.RoundToInt(pricePowerUpgrade * PlayerManager.instance.playerStats.playerDiscount);
-            pricePowerUpgrade = (int)((float)pricePowerUpgrade - strNeWPrice);
+            pricePowerUpgrade -= Mathf.RoundToInt(pricePowerUpgrade * PlayerManager.instance.playerStats.playerDiscount);
             if (pricePowerUpgrade < 0)
             {
                 pricePowerUpgrade = 0;
@@ -1561,8 +1538,7 @@ public class CityScreen : MonoBehaviour
             if (PlayerManager.instance.playerStats.powerLevel == 0)
             {
                 pricePowerUpgrade = 1500;
-                var strNeWPrice = Mathf.RoundToInt(pricePowerUpgrade * PlayerManager.instance.playerStats.playerDiscount);
-                pricePowerUpgrade = (int)((float)pricePowerUpgrade - strNeWPrice);
+                pricePowerUpgrade -= Mathf.RoundToInt(pricePowerUpgrade * PlayerManager.instance.playerStats.playerDiscount);
                 if (pricePowerUpgrade < 0)
                 {
                     pricePowerUpgrade = 0;
@@ -1575,8 +1551,7 @@ public class CityScreen : MonoBehaviour
             else
             {
                 pricePowerUpgrade = 3500;
-                var strNeWPrice = Mathf.RoundToInt(pricePowerUpgrade * PlayerManager.instance.playerStats.playerDiscount);
-                pricePowerUpgrade = (int)((float)pricePowerUpgrade - strNeWPrice);
+                pricePowerUpgrade -= Mathf.RoundToInt(pricePowerUpgrade * PlayerManager.instance.playerStats.playerDiscount);
                 if (pricePowerUpgrade < 0)
                 {
                     pricePowerUpgrade = 0;
@@ -1632,8 +1607,7 @@ public class CityScreen : MonoBehaviour
 
         bmItemPrice = Random.Range(2000, 2250);
 
-        var strNewPrice = Mathf.RoundToInt(bmItemPrice * PlayerManager.instance.playerStats.playerDiscount);
-        bmItemPrice = (int)((float)bmItemPrice - strNewPrice);
+        bmItemPrice -= Mathf.RoundToInt(bmItemPrice * PlayerManager.instance.playerStats.playerDiscount);
         if (bmItemPrice < 0)
         {
             bmItemPrice = 0;
@@ -1675,8 +1649,7 @@ public class CityScreen : MonoBehaviour
         // The curse removal price is reset to 2000 on every entry, so the inspector value is only
         // a starting value. The same applies to the donation prices below.
         cursePrice = 2000;
-        var strNewPrice = Mathf.RoundToInt(cursePrice * PlayerManager.instance.playerStats.playerDiscount);
-        cursePrice = (int)((float)cursePrice - strNewPrice);
+        cursePrice -= Mathf.RoundToInt(cursePrice * PlayerManager.instance.playerStats.playerDiscount);
         if (cursePrice < 0)
         {
             cursePrice = 0;
@@ -1702,8 +1675,7 @@ public class CityScreen : MonoBehaviour
         }
 
         smallDonation = 1000;
-        var strNewPriceSmallDcount = Mathf.RoundToInt(smallDonation * PlayerManager.instance.playerStats.playerDiscount);
-        smallDonation = (int)((float)smallDonation - strNewPriceSmallDcount);
+        smallDonation -= Mathf.RoundToInt(smallDonation * PlayerManager.instance.playerStats.playerDiscount);
         if (smallDonation < 0)
         {
             smallDonation = 0;
@@ -1719,8 +1691,7 @@ public class CityScreen : MonoBehaviour
         }
 
         largeDonation = 2500;
-        var strNewPriceLargeDiscount = Mathf.RoundToInt(largeDonation * PlayerManager.instance.playerStats.playerDiscount);
-        largeDonation = (int)((float)largeDonation - strNewPriceLargeDiscount);
+        largeDonation -= Mathf.RoundToInt(largeDonation * PlayerManager.instance.playerStats.playerDiscount);
         if (largeDonation < 0)
         {
             largeDonation = 0;
