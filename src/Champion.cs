@@ -29,9 +29,9 @@ public class Champion : MonoBehaviour
     /// </summary>
     public void Resend()
     {
-        int countOfHexes = GameManager.instance.eventOrder.Count;
+        int eventCount = GameManager.instance.eventOrder.Count;
 
-        int num = UnityEngine.Random.Range(Mathf.Max(0, countOfHexes - 4), Mathf.Max(0, countOfHexes - 1));
+        int num = UnityEngine.Random.Range(Mathf.Max(0, eventCount - 4), Mathf.Max(0, eventCount - 1));
         GameManager.instance.eventOrder.Insert(num, EventManager.instance.currentEvent);
     }
 

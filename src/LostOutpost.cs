@@ -19,9 +19,9 @@ public class LostOutpost : MonoBehaviour {
 
     public void Resend()
     {
-        int dayMax = GameManager.instance.eventOrder.Count;
+        int eventCount = GameManager.instance.eventOrder.Count;
         // With Count 10 this gives 6 to 8, placing the event again near the end of the order.
-        int relocate = Random.Range(Mathf.Max(0, dayMax - 4), Mathf.Max(0, dayMax -1));
+        int relocate = Random.Range(Mathf.Max(0, eventCount - 4), Mathf.Max(0, eventCount -1));
         GameManager.instance.eventOrder.Insert(relocate, EventManager.instance.currentEvent);
     }
 
