@@ -1725,14 +1725,15 @@ public class CityScreen : MonoBehaviour
             }
 
         }
-        // Re-entering refreshes prices and buttons, and the result set above is then shown on the
-        // interior in templeText.
-        bool removed = templeInterior.activeSelf;
-        var outcome = templeCurseText.text;
-        EnterTemple();
-        if (removed)
+        // Re-entering refreshes prices and buttons; a curse lifted above is then shown on the
+        // interior.
+        if (templeInterior.activeSelf)
         {
-            ShowTempleOutcome(outcome);
+            ShowTempleOutcome();
+        }
+        else
+        {
+            EnterTemple();
         }
     }
 
@@ -1757,9 +1758,7 @@ public class CityScreen : MonoBehaviour
             templeEntrance.SetActive(false);
             templeInterior.SetActive(true);
         }
-        var outcome = templeCurseText.text;
-        EnterTemple();
-        ShowTempleOutcome(outcome);
+        ShowTempleOutcome();
     }
 
     public void LargeDonation()
@@ -1771,14 +1770,17 @@ public class CityScreen : MonoBehaviour
         templeCurseText.text = "You feel " + thisBoon.boonName;
         templeEntrance.SetActive(false);
         templeInterior.SetActive(true);
-        var outcome = templeCurseText.text;
-        EnterTemple();
-        ShowTempleOutcome(outcome);
+        ShowTempleOutcome();
     }
 
-    private void ShowTempleOutcome(string outcome)
+    /// <summary>
+    /// Re-enters the temple to refresh prices and buttons, which writes the curse price over
+    /// templeCurseText, then shows the result that was set there on the interior's templeText.
+    /// </summary>
+    private void ShowTempleOutcome()
     {
-        templeText.text = outcome;
+        templeText.text = templeCurseText.text;
+        EnterTemple();
         templeEntrance.SetActive(false);
         templeInterior.SetActive(true);
     }
