@@ -31,11 +31,11 @@ public class Beffuddlement : MonoBehaviour, IplayableCard
         MonsterTotal();
         Damager.PlayerDamage(totalValue);
 
-        // The base stats are saved in fields for the swap, and the prior modifiers are saved so
+        // The base stats are saved in fields for the swap, and the prior modifiers are kept so
         // the change the swap makes can be worked out below.
-        powerShift = PlayerManager.instance.playerStats.playerPowerModifier;
-        arcanaShift = PlayerManager.instance.playerStats.playerArcanaModifier;
-        expertiseShift = PlayerManager.instance.playerStats.playerExpertiseModifier;
+        int powerBefore = PlayerManager.instance.playerStats.playerPowerModifier;
+        int arcanaBefore = PlayerManager.instance.playerStats.playerArcanaModifier;
+        int expertiseBefore = PlayerManager.instance.playerStats.playerExpertiseModifier;
         power = PlayerManager.instance.playerStats.playerPower;
         arcana = PlayerManager.instance.playerStats.playerArcana;
         expertise = PlayerManager.instance.playerStats.playerExpertise;
@@ -97,9 +97,9 @@ public class Beffuddlement : MonoBehaviour, IplayableCard
 
 
         // What the swap changed, so RemoveEffect takes back only that.
-        powerShift = PlayerManager.instance.playerStats.playerPowerModifier - powerShift;
-        arcanaShift = PlayerManager.instance.playerStats.playerArcanaModifier - arcanaShift;
-        expertiseShift = PlayerManager.instance.playerStats.playerExpertiseModifier - expertiseShift;
+        powerShift = PlayerManager.instance.playerStats.playerPowerModifier - powerBefore;
+        arcanaShift = PlayerManager.instance.playerStats.playerArcanaModifier - arcanaBefore;
+        expertiseShift = PlayerManager.instance.playerStats.playerExpertiseModifier - expertiseBefore;
 
         // The card object stays alive as a player status box for one round instead of being
         // destroyed, so RemoveEffect can undo the swap.
