@@ -1,14 +1,15 @@
 using UnityEngine;
 
 /// <summary>
-/// When the played card has a heal effect, heals again by the difference between current health now
-/// and the value read at the start of this method.
+/// When the played card has a heal effect, heals again by the difference between current health after
+/// the card and the value CheckCard read before its effect.
 /// </summary>
 public class Bandages : MonoBehaviour, IequipmentCard
 {
     public GameObject effectBox;
     private GameObject box;
     public EquipmentScriptableObject thisItem;
+    int currentHealth;
 
     public void EquipEquipment()
     {
@@ -18,14 +19,16 @@ public class Bandages : MonoBehaviour, IequipmentCard
     {
     }
 
+    public void CheckCard()
+    {
+        currentHealth = PlayerManager.instance.playerStats.currentHealth;
+    }
+
     public void PlayedCard()
     {
-        int currentHealth = PlayerManager.instance.playerStats.currentHealth;
-
         if(FightManager.instance.playedCard.cardEffects.Contains(CardEffectTypes.heal))
         {
-            // Both readings are taken within this method before any heal here, so this is the gain
-            // since the value was captured.
+            // The health the card itself restored.
             int increaseAmount = PlayerManager.instance.playerStats.currentHealth - currentHealth;
 
             Damager.PlayerHeal(increaseAmount);

@@ -51,12 +51,12 @@ public class Bravado : MonoBehaviour, IplayableCard
     }
 
     /// <summary>
-    /// Adds every player debuff amount to val and grants that much armor. val is never reset, so
-    /// the armor grows each turn by the sum of current debuffs: debuffs of 5 on two turns in a row
-    /// give 5 armor, then 10.
+    /// Adds every player debuff amount to val and grants that much armor: the sum of the current
+    /// debuffs, so debuffs of 5 on two turns in a row give 5 armor each turn.
     /// </summary>
     public void PlayerTurnSTart()
     {
+        val = 0;
         if (PlayerManager.instance.playerStats.poisonAmount != 0)
         {
             val += PlayerManager.instance.playerStats.poisonAmount;

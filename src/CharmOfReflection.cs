@@ -33,9 +33,9 @@ public class CharmOfReflection : MonoBehaviour, IequipmentCard
             int rand = UnityEngine.Random.Range(0, 10);
             if (rand < 2)
             {
-                // Deals the card's total monster damage a second time, read from its effect
+                // Deals the card's total player damage a second time, read from its effect
                 // object's IplayableCard component.
-                int cardDamageTotal = FightManager.instance.playedCard.cardEffectObject.GetComponent<IplayableCard>().MonsterTotal();
+                int cardDamageTotal = FightManager.instance.playedCard.cardEffectObject.GetComponent<IplayableCard>().GetTotal();
                 Damager.EnemyDamage(cardDamageTotal);
             }
             

@@ -54,11 +54,11 @@ public class ConsumedByLight : MonoBehaviour
         }
 
         // This branch also runs when both counts are 0, so a player with no boons still gets a
-        // boon here.
+        // curse here.
         if (countNeg >= countPos )
         {
             curseObject.SetActive(true);
-            curse = BoonManager.instance.GetRandomPositiveBoon();
+            curse = BoonManager.instance.GetRandomNegativeBoon();
 
             BoonManager.instance.SetBoon(curse);
             curseObjectText.text = $"You feel {curse.boonName}";

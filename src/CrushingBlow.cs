@@ -24,14 +24,19 @@ public class CrushingBlow : MonoBehaviour, IplayableCard
         return (text);
     }
 
-    /// <summary>
-    /// UseCard always uses the player formula and damages the enemy, whichever side is passed in.
-    /// </summary>
     public void UseCard(bool player)
     {
-        GetTotal();
-        Damager.EnemyDamage(totalValue);
-        EffectManager.instance.SetEffect("weaken", true, 1);
+        if (player)
+        {
+            GetTotal();
+            Damager.EnemyDamage(totalValue);
+        }
+        else
+        {
+            MonsterTotal();
+            Damager.PlayerDamage(totalValue);
+        }
+        EffectManager.instance.SetEffect("weaken", player, 1);
 
         thisCard = FightManager.instance.playedCard;
         Destroy(gameObject);

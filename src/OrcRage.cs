@@ -28,9 +28,8 @@ public class OrcRage : MonoBehaviour, IplayableCard
     }
     public int MonsterTotal()
     {
-        // The threshold is a tenth of the current health, not of max health, so health is never at
-        // or below it while above zero.
-        int bloodied = Mathf.FloorToInt(GameManager.instance.currentEnemy.enemyHealth * 0.1f);
+        // Bloodied is at or below a tenth of max health.
+        int bloodied = Mathf.FloorToInt(GameManager.instance.currentEnemy.maxEnemyHealth * 0.1f);
         if (GameManager.instance.currentEnemy.enemyHealth <= bloodied)
         {
             totalValue = 8;

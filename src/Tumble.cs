@@ -30,16 +30,24 @@ public class Tumble : MonoBehaviour, IplayableCard
     {
         // Stored so PlayerTurn only counts down when the player played the card.
         isPlayer = player;
-        GetTotal();
         // Grants armor once now and adds reinforce for the following turns.
-        Damager.PlayerArmor(totalValue);
+        if (player)
+        {
+            GetTotal();
+            Damager.PlayerArmor(totalValue);
+        }
+        else
+        {
+            MonsterTotal();
+            Damager.EnemyArmor(totalValue);
+        }
         thisCard = FightManager.instance.playedCard;
-        transform.SetParent(FightManager.instance.playerStatusEffectArea);
+        transform.SetParent(player ? FightManager.instance.playerStatusEffectArea : FightManager.instance.enemyStatusEffectArea);
         gameObject.GetComponent<EffectBox>().effectDescription.text = "<b>Reinforce</b> "+totalValue+" for the next " + turns + " turns";
         gameObject.GetComponent<EffectBox>().rounds = turns;
         gameObject.GetComponent<EffectBox>().UpdateEffect();
         gameObject.GetComponent<EffectBox>().AlwaysActive();
-        EffectManager.instance.SetEffect("reinforce", true, totalValue);
+        EffectManager.instance.SetEffect("reinforce", player, totalValue);
     }
 
     public int GetTotal()

@@ -23,11 +23,10 @@ public class UndertakerStriker : MonoBehaviour, IplayableCard
         MonsterTotal();
         Damager.PlayerDamage(totalValue);
 
-        // The check uses the enemy's health, not the player's as the description says; integer
-        // division drops the half, so 101 max gives 50.
-        int halfHealth = Mathf.RoundToInt(GameManager.instance.currentEnemy.maxEnemyHealth/2);
+        // Integer division drops the half, so 101 max gives 50.
+        int halfHealth = Mathf.RoundToInt(PlayerManager.instance.playerStats.maxHealth/2);
 
-        if(GameManager.instance.currentEnemy.enemyHealth < halfHealth)
+        if(PlayerManager.instance.playerStats.currentHealth < halfHealth)
         {
             // totalValue / 2 is integer division, so 27 gives 13.
             int additionalDamage = Mathf.RoundToInt(totalValue / 2);

@@ -64,7 +64,7 @@ public static class GameEventTable
             {
                 "EndCardPlayed", "PlayerPlayedCardEnd", "LateCardPlay", "PlayerEndCard", "AfterCardPlayed",
                 "EndOfPlayerPlayedCard", "LastCardPlayed", "LateCall", "Cleansed", "KeepPoison", "CheckHealth",
-                "UnfetteredAssault.CheckDamage"
+                "UnfetteredAssault.CheckDamage", "Bandages.PlayedCard"
             }
         },
         // Player turn end, after the hand is discarded, while the enemy keeps the armour left from the

@@ -154,6 +154,17 @@ public class EventTests : World
     }
 
     [Fact]
+    public void ConsumedByLightCursesAPlayerWithNoMoreBlessingsThanCurses()
+    {
+        StartRun("ConsumedByLight");
+        OpenEventHex();
+
+        BoonDatabase boons = GameData.current.boons;
+        BoonScriptableObject curse = Assert.Single(PlayerManager.instance.playerStats.boons);
+        Assert.Contains(curse, boons.negativeCommonBoon.Concat(boons.negativeUnommonBoon).Concat(boons.negativeRareBoon));
+    }
+
+    [Fact]
     public void AnEventIsPlayedByClickingItsButtons()
     {
         StartRun("Gambler");

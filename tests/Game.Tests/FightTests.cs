@@ -415,4 +415,89 @@ public class FightTests : FightWorld
         Assert.False(GameManager.instance.inGame);
         Assert.Equal(lost + 1, PlayerManager.instance.PlayerProgress.lostFights);
     }
+
+    [Fact]
+    public void BandagesHealAgainByTheHealthAHealCardRestored()
+    {
+        Run("Warrior");
+        Equip<Bandages>();
+        StartFight("Orc Warrior");
+        Stats.maxHealth = 1000;
+        Stats.currentHealth = 100;
+        Deal("DivineBlessing");
+        int heal = CardAsset("DivineBlessing").cardEffectObject.GetComponent<IplayableCard>().GetTotal();
+
+        Play("DivineBlessing");
+
+        Assert.Equal(100 + 2 * heal, Stats.currentHealth);
+    }
+
+    [Fact]
+    public void BravadoGivesArmourEachTurnForTheDebuffsOfThatTurnOnly()
+    {
+        Run("Warrior");
+        StartFight("Orc Warrior");
+        Stats.currentHealth = Stats.maxHealth = 1000;
+        Deal("Bravado");
+        Play("Bravado");
+
+        Stats.weakenedAmount = 5;
+        EnemyNext("Club");
+        EndTurn();
+        int armour = Stats.playerArmor;
+        Assert.True(armour > 0);
+        Stats.weakenedAmount = 5;
+        EnemyNext("Club");
+        EndTurn();
+
+        Assert.Equal(armour, Stats.playerArmor);
+    }
+
+    [Fact]
+    public void TheCharmOfReflectionRepeatsThePlayersDamage()
+    {
+        Run("Warrior");
+        Equip<CharmOfReflection>();
+        StartFight("Orc Warrior");
+        Enemy.enemyHealth = Enemy.maxEnemyHealth = 1000;
+        Enemy.enemyArmor = 0;
+        Deal("Slash");
+        int damage = CardAsset("Slash").cardEffectObject.GetComponent<IplayableCard>().GetTotal();
+
+        Random.InitState(14);
+        Play("Slash");
+
+        Assert.Equal(1000 - 2 * damage, Enemy.enemyHealth);
+    }
+
+    [Fact]
+    public void TheOrcsRageGivesMorePowerWhenBloodied()
+    {
+        Run("Warrior");
+        StartFight("Orc Warrior");
+        Enemy.enemyHealth = Enemy.maxEnemyHealth / 10;
+        int power = Enemy.enemyPowerModifier;
+        EnemyNext("OrcRage");
+
+        EndTurn();
+
+        Assert.Contains("Orc Warrior plays OrcRage", fight.fightLog);
+        Assert.Equal(power + 8, Enemy.enemyPowerModifier);
+    }
+
+    [Fact]
+    public void TheUndertakersStrikeHitsHardAgainWhenThePlayerIsBelowHalfHealth()
+    {
+        Run("Warrior");
+        StartFight("Undead Assassin");
+        Stats.maxHealth = 1000;
+        Stats.currentHealth = 400;
+        Stats.playerArmor = 0;
+        EnemyNext("UndertakerStriker");
+        int hit = CardAsset("UndertakerStriker").cardEffectObject.GetComponent<IplayableCard>().MonsterTotal();
+
+        EndTurn();
+
+        Assert.Equal(400 - hit - hit / 2, Stats.currentHealth);
+    }
 }
